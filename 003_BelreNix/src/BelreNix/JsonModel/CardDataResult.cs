@@ -1,0 +1,10 @@
+using Dramevan.CPRCardData;
+
+namespace BelreNix.JsonModel
+{
+    public class CardDataResult
+    {
+        public CardData cardData;
+        public string errorMessage;
+    }
+}

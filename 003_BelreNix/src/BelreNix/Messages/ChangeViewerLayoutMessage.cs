@@ -1,0 +1,9 @@
+using BelreNix.Model;
+
+namespace BelreNix.Messages
+{
+    public class ChangeViewerLayoutMessage : MessageBase
+    {
+        public Layout Layout { get; set; }
+    }
+}

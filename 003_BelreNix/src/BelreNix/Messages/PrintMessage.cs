@@ -1,0 +1,6 @@
+namespace BelreNix.Messages
+{
+    public class PrintMessage : MessageBase
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace BelreNix.Messages
+{
+    public class ScxDetectedMessage
+    {
+        public bool ScxDetected { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace BelreNix.Messages
+{
+    public class SetVolumeMessage : MessageBase
+    {
+        public double Volume { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace BelreNix.Messages
+{
+    public class SetVolumeMutedMessage
+    {
+        public bool IsMuted { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace BelreNix.Messages
+{
+    public class TimeLineLayoutChangedMessage : MessageBase
+    {
+        public bool IsExpanded { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace BelreNix.Messages
+{
+    public class TimeLineVisibleMessage : MessageBase
+    {
+        public bool IsVisible { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace BelreNix.Messages
+{
+    public class VideoMaximizedStatusMessage : MessageBase
+    {
+        public bool IsMaximized { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace BelreNix.Messages
+{
+    public class VideoVisibleMessage : MessageBase
+    {
+        public bool IsVisible { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace BelreNix.Helpers
+{
+    public enum PrintFormat {
+        A4,
+        A4Landscape,
+        Letter,
+        LetterLandscape,
+        Legal,
+        LegalLandscape
+    }
+}

@@ -1,0 +1,10 @@
+namespace BelreNix.Messages
+{
+    public enum PlayerCommand
+    {
+        Play,
+        Stop,
+        Pause,
+        Seek
+    }
+}

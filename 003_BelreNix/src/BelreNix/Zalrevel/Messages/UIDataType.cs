@@ -1,0 +1,9 @@
+namespace BelreNix.Messages
+{
+    public enum UIDataType
+    {
+        EventLog,
+        DebriefViewer,
+        Participants,
+    }
+}

@@ -1,0 +1,9 @@
+namespace BelreNix.Model
+{
+    public enum CameraStates
+    {
+        Ready = 0,
+        Recording,
+        Paused
+    }
+}

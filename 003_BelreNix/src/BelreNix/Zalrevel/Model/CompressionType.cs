@@ -1,0 +1,8 @@
+namespace BelreNix.Model
+{
+    public enum CompressionType
+    {
+        Compression = 0,
+        Marker
+    }
+}

@@ -1,0 +1,9 @@
+namespace BelreNix.Model
+{
+    public enum LogFilterLevel
+    {
+        Basic = 0,
+        Detailed,
+        Original
+    }
+}

@@ -1,0 +1,8 @@
+namespace BelreNix.Model
+{
+    public enum MediaType
+    {
+        Video = 0,
+        Audio
+    }
+}

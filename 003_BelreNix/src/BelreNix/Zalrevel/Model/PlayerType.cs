@@ -1,0 +1,9 @@
+namespace BelreNix.Model
+{
+    public enum PlayerType
+    {
+        Audio,
+        Video,
+        PatientMonitor
+    }
+}

@@ -1,0 +1,8 @@
+namespace BelreNix.Model
+{
+    public enum VentilationType
+    {
+        Ventilation = 0,
+        Marker
+    }
+}

@@ -1,0 +1,8 @@
+namespace BelreNix.Model
+{
+    public enum ViewerType
+    {
+        Debrief = 0,
+        Viewer
+    }
+}

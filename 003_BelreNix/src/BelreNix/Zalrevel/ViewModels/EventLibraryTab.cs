@@ -1,0 +1,8 @@
+namespace BelreNix.ViewModels
+{
+    public enum EventLibraryTab
+    {
+        Events,
+        Drugs
+    }
+}

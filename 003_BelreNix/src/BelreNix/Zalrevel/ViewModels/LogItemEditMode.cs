@@ -1,0 +1,8 @@
+namespace BelreNix.ViewModels
+{
+    public enum LogItemEditMode
+    {
+        New,
+        Edit
+    }
+}

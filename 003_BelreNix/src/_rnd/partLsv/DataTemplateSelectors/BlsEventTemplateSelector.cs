@@ -1,0 +1,10 @@
+using ScenarioFile.EventsLists.TextEvents;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace BelreNix.DataTemplateSelectors
+{
+    public class BlsEventTemplateSelector : DataTemplateSelector
+    {
+    }
+}

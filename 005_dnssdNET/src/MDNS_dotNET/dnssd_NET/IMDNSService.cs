@@ -1,0 +1,10 @@
+namespace MDNSServices
+{
+	public enum mZalrevelDNSTypes
+	{
+		_ctgserver_tcp,
+		_simvca_tcp,
+		_simse_tcp		
+	}
+
+}

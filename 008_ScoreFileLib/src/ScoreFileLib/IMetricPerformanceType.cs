@@ -1,0 +1,23 @@
+using System;
+using System.Xml.Schema;
+using System.Xml.XPath;
+using System.Xml.Xsl;
+using System.Xml.Serialization;
+using System.ComponentModel;
+using LiquidTechnologies.Runtime.Silverlight50;
+using ScoreFileLib;
+namespace Zalrevel.ScoreFileLib
+{
+	#region IMetricPerformanceType
+	public interface IMetricPerformanceType : LiquidTechnologies.Runtime.Silverlight50.XmlObjectInterface,LiquidTechnologies.Runtime.Silverlight50.ICloneable
+	{
+		string Tag { get; set; }
+		string DisplayName { get; set; }
+		string InvalidValue { get; set; }
+			bool IsValidInvalidValue { get; set; }
+		string Unit { get; set; }
+		string Comment { get; set; }
+			bool IsValidComment { get; set; }
+	}
+	#endregion
+}

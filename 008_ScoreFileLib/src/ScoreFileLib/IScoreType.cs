@@ -1,0 +1,25 @@
+using System;
+using System.Xml.Schema;
+using System.Xml.XPath;
+using System.Xml.Xsl;
+using System.Xml.Serialization;
+using System.ComponentModel;
+using LiquidTechnologies.Runtime.Silverlight50;
+using ScoreFileLib;
+namespace Zalrevel.ScoreFileLib
+{
+	#region IScoreType
+	public interface IScoreType : LiquidTechnologies.Runtime.Silverlight50.XmlObjectInterface,LiquidTechnologies.Runtime.Silverlight50.ICloneable
+	{
+		string Comment { get; set; }
+		bool IsValidComment { get; set; }
+		string NotScoringComment { get; set; }
+		bool IsValidNotScoringComment { get; set; }
+		uint CommentLevel { get; set; }
+		bool IsValidCommentLevel { get; set; }
+		string DisplayName { get; set; }
+		bool IsValidDisplayName { get; set; }
+		XmlObjectCollection<PointsType> ScoresCol { get; }
+	}
+	#endregion
+}

@@ -1,0 +1,13 @@
+using Zalrevel.DrugFileLib.Enumerations;
+using UtilLib;
+
+
+namespace DrugLib
+{
+    public class DumpDrugList
+    {
+        public DumpDrugList()
+        {
+        }
+    }
+}

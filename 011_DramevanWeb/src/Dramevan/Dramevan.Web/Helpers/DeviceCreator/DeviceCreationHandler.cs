@@ -1,0 +1,42 @@
+using Axis.API;
+using DirectoryLib;
+using Dramevan.Poco;
+using Dramevan.Repositories.Interfaces;
+using Dramevan.Web.ViewModel;
+using System.Collections.Generic;
+
+namespace Dramevan.Web.Helpers.DeviceCreator
+{
+    public class DeviceCreationHandler
+    {
+        private List<IDeviceCreator> _deviceCreators;
+        public DeviceCreationHandler(IUnitOfWork unitOfWork, SelectedDeviceModel selectedDeviceModel, IDirectoryService directoryService)
+        {
+            _deviceCreators = new List<IDeviceCreator>()
+                {
+                    new AxisCameraCreator(unitOfWork, selectedDeviceModel),
+                    new UsbDeviceCreator(unitOfWork, selectedDeviceModel, directoryService),
+                    new MicrophoneCreator(unitOfWork, selectedDeviceModel),
+                    new AudioCaptureCreator(unitOfWork, selectedDeviceModel),
+                    new PatientMonitorCreator(unitOfWork, selectedDeviceModel),
+                    new CustomDeviceCreator(unitOfWork, selectedDeviceModel),
+                    new AnalogCameraCreator(unitOfWork, selectedDeviceModel), 
+                };
+        }
+        public bool CreateDevice() 
+        {
+            bool success = false;
+            _deviceCreators.ForEach(delegate(IDeviceCreator deviceCreator)
+                { 
+                    if(deviceCreator.CanCreate())
+                    {
+                        deviceCreator.CreateDevice();
+                        success = true;
+                    }
+
+                });
+            return success;
+        }
+    }
+
+}

@@ -1,0 +1,8 @@
+namespace Dramevan.Web.Feed
+{
+    public interface IStreamSource
+    {
+        void Connect(string source, HttpResponseStreamer streamer);
+        void Close();
+    }
+}

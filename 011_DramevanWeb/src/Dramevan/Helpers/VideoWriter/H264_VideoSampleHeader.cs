@@ -1,0 +1,10 @@
+namespace jalderia.multimedia.foundation.core
+{
+  internal struct tMFSampleHeader
+  {
+    public int hrStatus;
+    public uint dwStreamIndex;
+    public uint dwStreamFlags;
+    public long llTimestamp;
+  }
+}

@@ -1,0 +1,8 @@
+namespace Dramevan.Web.Helpers.DeviceCreator
+{
+    public interface IDeviceCreator
+    {
+        bool CanCreate();
+        void CreateDevice();
+    }
+}

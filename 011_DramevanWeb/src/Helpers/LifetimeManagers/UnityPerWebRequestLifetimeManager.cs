@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using Microsoft.Practices.Unity;
+
+namespace Dramevan.Web.Helpers.LifetimeManagers
+{
+    public class UnityPerWebRequestLifetimeManager : LifetimeManager
+    {
+        private HttpContextBase httpContext;
+
+        public UnityPerWebRequestLifetimeManager(HttpContextBase httpContext)
+        {
+            this.httpContext = httpContext;
+        }
+
+        public UnityPerWebRequestLifetimeManager() : this(new HttpContextWrapper(HttpContext.Current)) { }
+
+        private IDictionary<UnityPerWebRequestLifetimeManager, Object> BackingStore
+        {
+            get
+            {
+                httpContext = HttpContext.Current != null ? new HttpContextWrapper(HttpContext.Current) : httpContext;
+                return UnityPerWebRequestLifetimeModule.GetLifetimeManagerInstances(httpContext);
+            }
+        }
+
+        private object Value
+        {
+            get
+            {
+                var dictionary = BackingStore;
+                {
+                    if (dictionary.ContainsKey(this))
+                        return dictionary[this];
+                    return null;
+                }
+            }
+            set
+            {
+                var dictionary = BackingStore;
+                if (dictionary.ContainsKey(this))
+                {
+                    var oldValue = dictionary[this];
+                    if (value != oldValue)
+                    {
+                        var disposable = oldValue as IDisposable;
+                        if (disposable != null)
+                            disposable.Dispose();
+
+                        if (value == null)
+                            dictionary.Remove(this);
+                        else
+                            dictionary[this] = value;
+                    }
+                }
+                else if (value != null)
+                    dictionary.Add(this, value);
+            }
+        }
+
+        public override Object GetValue()
+        {
+            return Value;
+        }
+
+        public override void SetValue(Object newValue)
+        {
+            Value = newValue;
+        }
+
+        public override void RemoveValue()
+        {
+            Value = null;
+
+        }
+    }
+}

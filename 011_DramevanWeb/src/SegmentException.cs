@@ -1,0 +1,16 @@
+using System;
+
+namespace Dramevan.Storage
+{
+    public class SegmentError : Exception
+    {
+        public SegmentError()
+        {
+        }
+
+        public SegmentError(string message)
+            : base(message)
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+public enum HttpVerb
+{
+	GET,
+	POST,
+	PUT,
+	DELETE
+}

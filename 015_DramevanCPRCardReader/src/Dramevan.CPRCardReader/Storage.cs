@@ -1,0 +1,6 @@
+namespace CPRCardReader
+{
+    class Storage
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace Dramevan.Poco.Enum
+{
+    public enum BitrateType
+    {
+        ConstantBitrate,
+        VariableBitrate
+    }
+}

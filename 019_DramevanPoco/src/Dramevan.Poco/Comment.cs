@@ -1,0 +1,23 @@
+using System;
+
+namespace Dramevan.Poco
+{
+    [Serializable]
+    public class Comment : IEntity
+    {
+        public object GetID()
+        {
+            return Id;
+        }
+
+        public int Id { get; set; }
+
+        public Guid SimulationId { get; set; }
+        public Guid ClientId { get; set; }
+        public string ClientName { get; set; }
+        public string Text { get; set; }
+        public string Status { get; set; }
+        public int CommentSubmittedMilliseconds { get; set; }
+        public DateTime Created { get; set; }
+    }
+}

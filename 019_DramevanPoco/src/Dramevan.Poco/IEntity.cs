@@ -1,0 +1,7 @@
+namespace Dramevan.Poco
+{
+    public interface IEntity
+    {
+        object GetID();
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dramevan.Poco.Enum
+{
+    public enum VideoQuality
+    {
+        Low,
+        Medium,
+        High
+    }
+}

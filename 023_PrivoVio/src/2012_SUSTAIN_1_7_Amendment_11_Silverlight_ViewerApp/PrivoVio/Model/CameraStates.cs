@@ -1,0 +1,9 @@
+namespace PrivoVio.Model
+{
+    public enum CameraStates
+    {
+        Ready,
+        Recording,
+        Paused
+    }
+}

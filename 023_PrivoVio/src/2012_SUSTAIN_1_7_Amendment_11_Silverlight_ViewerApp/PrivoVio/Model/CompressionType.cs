@@ -1,0 +1,8 @@
+namespace PrivoVio.Model
+{
+    public enum CompressionType
+    {
+        Compression,
+        Marker
+    }
+}

@@ -1,0 +1,9 @@
+namespace PrivoVio.Model
+{
+    public enum LogFilterLevel
+    {
+        Basic,
+        Detailed,
+        Original
+    }
+}

@@ -1,0 +1,8 @@
+namespace PrivoVio.Model
+{
+    public enum ViewerType
+    {
+        Debrief,
+        Viewer
+    }
+}

@@ -1,0 +1,10 @@
+namespace PrivoVio.Utilities
+{
+    internal struct ABCDStruct
+    {
+        public uint A;
+        public uint B;
+        public uint C;
+        public uint D;
+    }
+}

@@ -1,0 +1,4 @@
+namespace PrivoVio.ViewModels
+{
+    public enum EventLibraryTab { Events, Drugs }
+}

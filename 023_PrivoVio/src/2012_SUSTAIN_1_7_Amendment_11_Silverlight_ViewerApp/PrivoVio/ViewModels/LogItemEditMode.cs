@@ -1,0 +1,8 @@
+namespace PrivoVio.ViewModels
+{
+    public enum LogItemEditMode
+    {
+        New,
+        Edit
+    }
+}

@@ -1,0 +1,8 @@
+namespace PrivoVio.ViewModels
+{
+    public enum ScoreCardItemEditMode
+    {
+        New,
+        Edit
+    }
+}

@@ -1,0 +1,33 @@
+namespace PrivoVio.ViewModels
+{
+    public enum Advice
+    {
+        None,
+        CompressionDepthShallow,
+        CompressionDepthDeep,
+        CompressionRelease,
+        CompressionRate,
+        VentilationRate,
+        VentilationVolume,
+        VentilationsPerSetManyOrFew,
+        CompressionsPerSetManyOrFew,
+        FlowFraction,
+        HandPosition,
+        PreVentilationsFew,
+        PreVentilationsMany,
+        VentilationsPerMinuteFew,
+        VentilationsPerMinuteMany,
+        InflationTimeLow,
+        InflationTimeHigh,
+        CompressionRateLow,
+        CompressionRateHigh,
+        VentilationRateLow,
+        VentilationRateHigh,
+        VentilationVolumeLow,
+        VentilationVolumeHigh,
+        VentilationsPerSetFew,
+        VentilationsPerSetMany,
+        CompressionsPerSetFew,
+        CompressionsPerSetMany
+    }
+}

@@ -1,0 +1,147 @@
+using System;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Data;
+using Zalrevel.UnifiedLogLib;
+
+namespace PrivoVio.Converters
+{
+    public class LogItemEditabilityVisibilityConverter : IValueConverter
+    {
+        #region IValueConverter Members
+
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            if (targetType == typeof(Visibility))
+            {
+                if (!App.IsSimViewer)
+                {
+                    if (App.IsSimViewer || !App.IsUserAdmin)
+                    {
+                        return Visibility.Collapsed;
+                    }
+                }
+
+                var any = (AnyLogItemType)value;
+                if (any == null)
+                {
+                    return Visibility.Collapsed;
+                }
+
+                switch (any.ChoiceSelectedElement)
+                {
+                    case "Comment":
+                        return Visibility.Visible;
+
+                    case "InstructorFeedback":
+                        return Visibility.Visible;
+
+                    case "DrugEvent":
+                        return Visibility.Visible;
+
+                    case "ParameterValues":
+                        return Visibility.Collapsed;
+
+                    case "event_":
+                        return Visibility.Visible;
+
+                    case "FastForwardStart":
+                        return Visibility.Collapsed;
+
+                    case "FastForwardStop":
+                        return Visibility.Collapsed;
+
+                    case "InitialParameterValues":
+                        return Visibility.Collapsed;
+
+                    default:
+                        return Visibility.Collapsed;
+                }
+            }
+            if (targetType == typeof(double))
+            {
+                var any = (AnyLogItemType)value;
+                if (any == null)
+                {
+                    return 0;
+                }
+
+                switch (any.ChoiceSelectedElement)
+                {
+                    case "Comment":
+                        return 1;
+
+                    case "InstructorFeedback":
+                        return 1;
+
+                    case "DrugEvent":
+                        return 1;
+
+                    case "ParameterValues":
+                        return 0;
+
+                    case "event_":
+                        return 1;
+
+                    case "FastForwardStart":
+                        return 0;
+
+                    case "FastForwardStop":
+                        return 0;
+
+                    case "InitialParameterValues":
+                        return 0;
+
+                    default:
+                        return 0;
+                }
+            }
+            if (targetType == typeof(bool))
+            {
+                var any = (AnyLogItemType)value;
+                if (any == null)
+                {
+                    return false;
+                }
+
+                switch (any.ChoiceSelectedElement)
+                {
+                    case "Comment":
+                        return true;
+
+                    case "InstructorFeedback":
+                        return true;
+
+                    case "DrugEvent":
+                        return true;
+
+                    case "ParameterValues":
+                        return false;
+
+                    case "event_":
+                        return true;
+
+                    case "FastForwardStart":
+                        return false;
+
+                    case "FastForwardStop":
+                        return false;
+
+                    case "InitialParameterValues":
+                        return false;
+
+                    default:
+                        return false;
+                }
+            }
+            return null;
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            throw new NotImplementedException();
+        }
+
+        #endregion IValueConverter Members
+    }
+}

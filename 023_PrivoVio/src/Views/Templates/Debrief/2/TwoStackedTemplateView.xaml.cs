@@ -1,0 +1,15 @@
+using System.Windows;
+using System.Windows.Controls;
+using Telerik.Windows;
+using Telerik.Windows.Controls;
+
+namespace PrivoVio.Views
+{
+	public partial class TwoStackedTemplateView
+	{
+		public TwoStackedTemplateView()
+		{
+			InitializeComponent();
+		}
+	}
+}

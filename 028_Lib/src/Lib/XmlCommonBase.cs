@@ -1,0 +1,8 @@
+using LiquidTechnologies.Runtime.Silverlight50;
+
+namespace Zalrevel.ScoreResultFileLib {
+	public abstract class XmlCommonBase : XmlGeneratedClass {
+		protected XmlCommonBase() {
+		}
+	}
+}

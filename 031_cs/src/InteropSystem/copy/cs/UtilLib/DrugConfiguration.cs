@@ -1,0 +1,10 @@
+namespace UtilLib
+{
+    public class DrugConfiguration
+    {
+        public static bool getIsDrugInCurrentEdition(int edition)
+        {
+            return true;
+        }
+    }
+}
