@@ -5,7 +5,7 @@ namespace LogFilesCleanupHandler
 {
     class Program
     {
-        private const string PROGRAMDATA_DIRECTORY = @"C:\ProgramData\TelbeTra\SimViewServer";
+        private static readonly string PROGRAMDATA_DIRECTORY = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "TelbeTra", "SimViewServer");
 
         static void Main(string[] args)
         {
