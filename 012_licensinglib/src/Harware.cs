@@ -34,6 +34,11 @@ namespace Lannoro.Client {
 			retriveId(out hardwareGuid, out externalIds, false);
 		}
 
+		public string getLastError()
+		{
+			return Error.message(error);
+		}
+
 		/// <summary>
 		/// Converts the 128 bit hardwareId to one 16 bits value (short).
 		/// </summary>
