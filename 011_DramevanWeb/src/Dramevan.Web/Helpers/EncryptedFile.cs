@@ -12,7 +12,7 @@ namespace Dramevan.Web.Helpers
         /// <summary>
         /// Encryption keys. Must be equal on Mandator encryption
         /// </summary>
-        private static byte[] codeKey = new Byte[24];
+        private static byte[] codeKey = Encoding.ASCII.GetBytes("DRAMEVAN-CY9-PLACEHOLDER"); // placeholder key: the real one is not to be had (all zero is a weak key that TripleDES refuses)
         private static byte[] initializationVector = new Byte[8];
 
         public static string Read( string filePath )

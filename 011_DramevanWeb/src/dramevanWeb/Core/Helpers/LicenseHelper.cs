@@ -89,6 +89,8 @@ namespace Dramevan.Web.Helpers
         /// <returns></returns>
         public static Guid? GetHardwareId()
         {
+            // one Licensing serves every request: its error fields are shared, so one request at a time
+            lock (licensing)
             try
             {
                 Guid? ret = licensing.getHardwareId();
