@@ -1,6 +1,6 @@
 using System;
 using LiquidTechnologies.Runtime.Net40;
-using LiquidTechnologies.Runtime.Net40.Conversions;
+using static LiquidTechnologies.Runtime.Net40.Conversions;
 
 namespace Zalrevel.UnifiedLogLib
 {

@@ -1,5 +1,5 @@
-using LiquidTechnologies.Runtime.Silverlight50;
-using LiquidTechnologies.Runtime.Silverlight50.Conversions;
+using LiquidTechnologies.Runtime.Net40;
+using static LiquidTechnologies.Runtime.Net40.Conversions;
 
 namespace Zalrevel.UnifiedLogLib {
 	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.eg_element,XmlObjectBase.XmlElementType.et_global_element,"VentilationRateMaxDuringTwoRescuerCPR","",true,false,ConversionType.Unset,null, false)]

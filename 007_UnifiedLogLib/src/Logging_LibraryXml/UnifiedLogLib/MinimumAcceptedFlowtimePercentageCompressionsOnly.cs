@@ -18,8 +18,8 @@
 using System;
 using System.Xml.Schema;
 using LiquidTechnologies.Runtime.Net40;
-using LiquidTechnologies.Runtime.Net40.Conversions;
-using LiquidTechnologies.Runtime.Net40.WhitespaceUtils;
+using static LiquidTechnologies.Runtime.Net40.Conversions;
+using static LiquidTechnologies.Runtime.Net40.WhitespaceUtils;
 using Zalrevel.UnifiedLogLib;
 namespace Zalrevel.UnifiedLogLib
 {

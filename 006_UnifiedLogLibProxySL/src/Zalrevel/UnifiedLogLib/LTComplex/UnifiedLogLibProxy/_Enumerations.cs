@@ -4,7 +4,7 @@ namespace Zalrevel.UnifiedLogLib
 	using System.Collections.Generic;
 	using System.Xml.Schema;
 	using System.Xml.Serialization;
-	using LiquidTechnologies.Runtime.Silverlight50;
+	using LiquidTechnologies.Runtime.Net40;
 	public class Enumerations
 	{
 		public static string EditStatusEnumToString(EditStatusEnum enumValue)

@@ -7,7 +7,7 @@ namespace Zalrevel.SimulationLib
 	
 	/// <summary>Simulation</summary>
 	[LiquidTechnologies.Runtime.Net40.XmlObjectInfo(pXmlElementGroup = LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.LtNone, pXmlEnclosingGroup = LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.LtNone, pElementName = @"Simulation", pElementNamespace = @"")]
-	public class Simulation : LiquidTechnologies.Runtime.Net40.XmlCommonBase
+	public class Simulation : XmlCommonBase
 	{
 		protected bool m_IsValidCreated;
 		protected LiquidTechnologies.Runtime.Net40.XmlDateTime m_Created;
@@ -48,7 +48,7 @@ namespace Zalrevel.SimulationLib
 		}
 		protected override void Init()
 		{
-			LiquidTechnologies.Runtime.Net40.Registration.iRegistrationIndicator = 0;
+			Registration.iRegistrationIndicator = 0;
 			m_Created = new LiquidTechnologies.Runtime.Net40.XmlDateTime(LiquidTechnologies.Runtime.Net40.XmlDateTime.DateType.XmlDate);
 			m_IsValidCreated = false;
 			m_Active = LiquidTechnologies.Runtime.Net40.Conversions.booleanFromString(@"false", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse);

@@ -1,13 +1,13 @@
 using System;
 using Lte = LiquidTechnologies;
 using Primitives = LiquidTechnologies.Runtime;
-using LiquidTechnologies.Runtime.Silverlight50;
-using LiquidTechnologies.Runtime.Silverlight50.Xsd;
+using LiquidTechnologies.Runtime.Net40;
+using LiquidTechnologies.Runtime.Net40.Xsd;
 #pragma warning disable 108 // new keyword hiding
 #pragma warning disable 114 // new keyword hiding
 namespace Zalrevel.UnifiedLogLib
 {
-[LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfo(LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.ElementDefinition, LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Primitive, @"UsingDefaultValues", @"", true, false, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.String, null, false)]
+[LiquidTechnologies.Runtime.Net40.XmlObjectInfo(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.ElementDefinition, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Primitive, @"UsingDefaultValues", @"", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, false)]
  public  class UsingDefaultValues : XmlCommonBase
  {
  protected bool m_IsValidValue;
@@ -15,21 +15,21 @@ protected string m_Value;
 /// <summary>
 /// attribute value
 /// </summary>
-[LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitive(@"value", @"", "IsValidValue", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Preserve, null, @"", @"-1", @"-1", @"", @"", @"", @"", @"-1", @"-1", @"-1")]
+[LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive(@"value", @"", "IsValidValue", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, @"", @"-1", @"-1", @"", @"", @"", @"", @"-1", @"-1", @"-1")]
 public string Value
 {
   get
   {
    if (m_IsValidValue == false)
    {
-     throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException(@"The Property value is not valid. Set valueValid = true");
+     throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException(@"The Property value is not valid. Set valueValid = true");
    }
    return m_Value;
   }
   set
   {
    this.CheckAttributeRestriction(0, value);
-   value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+   value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
    m_IsValidValue = true; m_Value = (string)value;
   }
 }
@@ -53,14 +53,14 @@ protected bool m_IsValidUnit;
 /// <summary>
 /// attribute unit
 /// </summary>
-[LiquidTechnologies.Runtime.Silverlight50.AttributeInfoEnum(@"unit", @"", "IsValidUnit", typeof(Enumerations), @"TYPEUnitFromString", "TYPEUnitToString", null)]
+[LiquidTechnologies.Runtime.Net40.AttributeInfoEnum(@"unit", @"", "IsValidUnit", typeof(Enumerations), @"TYPEUnitFromString", "TYPEUnitToString", null)]
 public Enumerations.TYPEUnit Unit
 {
   get
   {
    if (m_IsValidUnit == false)
    {
-     throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException(@"The Property unit is not valid. Set unitValid = true");
+     throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException(@"The Property unit is not valid. Set unitValid = true");
    }
    return m_Unit;
   }
@@ -94,7 +94,7 @@ public string PrimitiveValue
   }
   set
   {
-      _primitiveValue = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+      _primitiveValue = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
   }
 }
 public UsingDefaultValues()
@@ -109,7 +109,7 @@ public UsingDefaultValues(string elementName)
 }
 override protected void Init()
 {
- this.Registration.iRegistrationIndicator = 0;
+ Registration.iRegistrationIndicator = 0;
  m_Value = "";
  m_IsValidValue = false;
  m_Unit = Enumerations.TYPEUnit.None;
@@ -144,7 +144,7 @@ override protected string TargetNamespace
   return @"";
  }
 }
-public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()
+public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase()
 {
  return this;
 }
@@ -152,7 +152,7 @@ public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()
 }
 namespace Zalrevel.UnifiedLogLib
 {
-[LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfo(LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.ElementDefinition, LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Primitive, @"UsingHandPosForScore", @"", true, false, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.String, null, false)]
+[LiquidTechnologies.Runtime.Net40.XmlObjectInfo(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.ElementDefinition, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Primitive, @"UsingHandPosForScore", @"", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, false)]
  public  class UsingHandPosForScore : XmlCommonBase
  {
  protected bool m_IsValidValue;
@@ -160,21 +160,21 @@ protected string m_Value;
 /// <summary>
 /// attribute value
 /// </summary>
-[LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitive(@"value", @"", "IsValidValue", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Preserve, null, @"", @"-1", @"-1", @"", @"", @"", @"", @"-1", @"-1", @"-1")]
+[LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive(@"value", @"", "IsValidValue", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, @"", @"-1", @"-1", @"", @"", @"", @"", @"-1", @"-1", @"-1")]
 public string Value
 {
   get
   {
    if (m_IsValidValue == false)
    {
-     throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException(@"The Property value is not valid. Set valueValid = true");
+     throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException(@"The Property value is not valid. Set valueValid = true");
    }
    return m_Value;
   }
   set
   {
    this.CheckAttributeRestriction(0, value);
-   value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+   value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
    m_IsValidValue = true; m_Value = (string)value;
   }
 }
@@ -198,14 +198,14 @@ protected bool m_IsValidUnit;
 /// <summary>
 /// attribute unit
 /// </summary>
-[LiquidTechnologies.Runtime.Silverlight50.AttributeInfoEnum(@"unit", @"", "IsValidUnit", typeof(Enumerations), @"TYPEUnitFromString", "TYPEUnitToString", null)]
+[LiquidTechnologies.Runtime.Net40.AttributeInfoEnum(@"unit", @"", "IsValidUnit", typeof(Enumerations), @"TYPEUnitFromString", "TYPEUnitToString", null)]
 public Enumerations.TYPEUnit Unit
 {
   get
   {
    if (m_IsValidUnit == false)
    {
-     throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException(@"The Property unit is not valid. Set unitValid = true");
+     throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException(@"The Property unit is not valid. Set unitValid = true");
    }
    return m_Unit;
   }
@@ -239,7 +239,7 @@ public string PrimitiveValue
   }
   set
   {
-      _primitiveValue = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+      _primitiveValue = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
   }
 }
 public UsingHandPosForScore()
@@ -254,7 +254,7 @@ public UsingHandPosForScore(string elementName)
 }
 override protected void Init()
 {
- this.Registration.iRegistrationIndicator = 0;
+ Registration.iRegistrationIndicator = 0;
  m_Value = "";
  m_IsValidValue = false;
  m_Unit = Enumerations.TYPEUnit.None;
@@ -289,7 +289,7 @@ override protected string TargetNamespace
   return @"";
  }
 }
-public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()
+public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase()
 {
  return this;
 }
@@ -297,14 +297,14 @@ public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()
 }
 namespace Zalrevel.UnifiedLogLib
 {
-[LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfo(LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.ElementDefinition, LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Primitive, @"ValueTimeType", @"", true, false, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.Double, null, false)]
+[LiquidTechnologies.Runtime.Net40.XmlObjectInfo(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.ElementDefinition, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Primitive, @"ValueTimeType", @"", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Double, null, false)]
  public  class ValueTimeType : XmlCommonBase
  {
 protected double m_V;
 /// <summary>
 /// attribute V
 /// </summary>
-[LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitive(@"V", @"", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.Double, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse, null, @"", @"-1", @"-1", @"", @"", @"", @"", @"-1", @"-1", @"-1")]
+[LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive(@"V", @"", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Double, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, @"", @"-1", @"-1", @"", @"", @"", @"", @"-1", @"-1", @"-1")]
 public double V
 {
   get
@@ -321,7 +321,7 @@ protected int m_T;
 /// <summary>
 /// attribute T
 /// </summary>
-[LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitive(@"T", @"", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.Integer, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse, null, @"", @"-1", @"-1", @"", @"", @"", @"", @"-1", @"-1", @"-1")]
+[LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive(@"T", @"", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Integer, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, @"", @"-1", @"-1", @"", @"", @"", @"", @"-1", @"-1", @"-1")]
 public int T
 {
   get
@@ -346,7 +346,7 @@ public ValueTimeType(string elementName)
 }
 override protected void Init()
 {
- this.Registration.iRegistrationIndicator = 0;
+ Registration.iRegistrationIndicator = 0;
  m_V = 0;
  m_T = 0;
 }
@@ -375,7 +375,7 @@ override protected string TargetNamespace
   return @"";
  }
 }
-public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()
+public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase()
 {
  return this;
 }
@@ -383,7 +383,7 @@ public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()
 }
 namespace Zalrevel.UnifiedLogLib
 {
-[LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfo(LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.ElementDefinition, LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Primitive, @"VentilationDetectVolume", @"", true, false, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.String, null, false)]
+[LiquidTechnologies.Runtime.Net40.XmlObjectInfo(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.ElementDefinition, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Primitive, @"VentilationDetectVolume", @"", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, false)]
  public  class VentilationDetectVolume : XmlCommonBase
  {
  protected bool m_IsValidValue;
@@ -391,21 +391,21 @@ protected string m_Value;
 /// <summary>
 /// attribute value
 /// </summary>
-[LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitive(@"value", @"", "IsValidValue", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Preserve, null, @"", @"-1", @"-1", @"", @"", @"", @"", @"-1", @"-1", @"-1")]
+[LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive(@"value", @"", "IsValidValue", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, @"", @"-1", @"-1", @"", @"", @"", @"", @"-1", @"-1", @"-1")]
 public string Value
 {
   get
   {
    if (m_IsValidValue == false)
    {
-     throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException(@"The Property value is not valid. Set valueValid = true");
+     throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException(@"The Property value is not valid. Set valueValid = true");
    }
    return m_Value;
   }
   set
   {
    this.CheckAttributeRestriction(0, value);
-   value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+   value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
    m_IsValidValue = true; m_Value = (string)value;
   }
 }
@@ -429,14 +429,14 @@ protected bool m_IsValidUnit;
 /// <summary>
 /// attribute unit
 /// </summary>
-[LiquidTechnologies.Runtime.Silverlight50.AttributeInfoEnum(@"unit", @"", "IsValidUnit", typeof(Enumerations), @"TYPEUnitFromString", "TYPEUnitToString", null)]
+[LiquidTechnologies.Runtime.Net40.AttributeInfoEnum(@"unit", @"", "IsValidUnit", typeof(Enumerations), @"TYPEUnitFromString", "TYPEUnitToString", null)]
 public Enumerations.TYPEUnit Unit
 {
   get
   {
    if (m_IsValidUnit == false)
    {
-     throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException(@"The Property unit is not valid. Set unitValid = true");
+     throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException(@"The Property unit is not valid. Set unitValid = true");
    }
    return m_Unit;
   }
@@ -470,7 +470,7 @@ public string PrimitiveValue
   }
   set
   {
-      _primitiveValue = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+      _primitiveValue = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
   }
 }
 public VentilationDetectVolume()
@@ -485,7 +485,7 @@ public VentilationDetectVolume(string elementName)
 }
 override protected void Init()
 {
- this.Registration.iRegistrationIndicator = 0;
+ Registration.iRegistrationIndicator = 0;
  m_Value = "";
  m_IsValidValue = false;
  m_Unit = Enumerations.TYPEUnit.None;
@@ -520,7 +520,7 @@ override protected string TargetNamespace
   return @"";
  }
 }
-public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()
+public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase()
 {
  return this;
 }
@@ -528,7 +528,7 @@ public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()
 }
 namespace Zalrevel.UnifiedLogLib
 {
-[LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfo(LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.ElementDefinition, LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Primitive, @"VentilationInactivityTimeout", @"", true, false, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.String, null, false)]
+[LiquidTechnologies.Runtime.Net40.XmlObjectInfo(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.ElementDefinition, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Primitive, @"VentilationInactivityTimeout", @"", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, false)]
  public  class VentilationInactivityTimeout : XmlCommonBase
  {
  protected bool m_IsValidValue;
@@ -536,21 +536,21 @@ protected string m_Value;
 /// <summary>
 /// attribute value
 /// </summary>
-[LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitive(@"value", @"", "IsValidValue", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Preserve, null, @"", @"-1", @"-1", @"", @"", @"", @"", @"-1", @"-1", @"-1")]
+[LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive(@"value", @"", "IsValidValue", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, @"", @"-1", @"-1", @"", @"", @"", @"", @"-1", @"-1", @"-1")]
 public string Value
 {
   get
   {
    if (m_IsValidValue == false)
    {
-     throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException(@"The Property value is not valid. Set valueValid = true");
+     throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException(@"The Property value is not valid. Set valueValid = true");
    }
    return m_Value;
   }
   set
   {
    this.CheckAttributeRestriction(0, value);
-   value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+   value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
    m_IsValidValue = true; m_Value = (string)value;
   }
 }
@@ -574,14 +574,14 @@ protected bool m_IsValidUnit;
 /// <summary>
 /// attribute unit
 /// </summary>
-[LiquidTechnologies.Runtime.Silverlight50.AttributeInfoEnum(@"unit", @"", "IsValidUnit", typeof(Enumerations), @"TYPEUnitFromString", "TYPEUnitToString", null)]
+[LiquidTechnologies.Runtime.Net40.AttributeInfoEnum(@"unit", @"", "IsValidUnit", typeof(Enumerations), @"TYPEUnitFromString", "TYPEUnitToString", null)]
 public Enumerations.TYPEUnit Unit
 {
   get
   {
    if (m_IsValidUnit == false)
    {
-     throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException(@"The Property unit is not valid. Set unitValid = true");
+     throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException(@"The Property unit is not valid. Set unitValid = true");
    }
    return m_Unit;
   }
@@ -615,7 +615,7 @@ public string PrimitiveValue
   }
   set
   {
-      _primitiveValue = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+      _primitiveValue = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
   }
 }
 public VentilationInactivityTimeout()
@@ -630,7 +630,7 @@ public VentilationInactivityTimeout(string elementName)
 }
 override protected void Init()
 {
- this.Registration.iRegistrationIndicator = 0;
+ Registration.iRegistrationIndicator = 0;
  m_Value = "";
  m_IsValidValue = false;
  m_Unit = Enumerations.TYPEUnit.None;
@@ -665,7 +665,7 @@ override protected string TargetNamespace
   return @"";
  }
 }
-public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()
+public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase()
 {
  return this;
 }
@@ -673,7 +673,7 @@ public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()
 }
 namespace Zalrevel.UnifiedLogLib
 {
-[LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfo(LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.ElementDefinition, LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Primitive, @"VentilationInflationTimeMax", @"", true, false, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.String, null, false)]
+[LiquidTechnologies.Runtime.Net40.XmlObjectInfo(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.ElementDefinition, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Primitive, @"VentilationInflationTimeMax", @"", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, false)]
  public  class VentilationInflationTimeMax : XmlCommonBase
  {
  protected bool m_IsValidValue;
@@ -681,21 +681,21 @@ protected string m_Value;
 /// <summary>
 /// attribute value
 /// </summary>
-[LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitive(@"value", @"", "IsValidValue", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Preserve, null, @"", @"-1", @"-1", @"", @"", @"", @"", @"-1", @"-1", @"-1")]
+[LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive(@"value", @"", "IsValidValue", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, @"", @"-1", @"-1", @"", @"", @"", @"", @"-1", @"-1", @"-1")]
 public string Value
 {
   get
   {
    if (m_IsValidValue == false)
    {
-     throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException(@"The Property value is not valid. Set valueValid = true");
+     throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException(@"The Property value is not valid. Set valueValid = true");
    }
    return m_Value;
   }
   set
   {
    this.CheckAttributeRestriction(0, value);
-   value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+   value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
    m_IsValidValue = true; m_Value = (string)value;
   }
 }
@@ -719,14 +719,14 @@ protected bool m_IsValidUnit;
 /// <summary>
 /// attribute unit
 /// </summary>
-[LiquidTechnologies.Runtime.Silverlight50.AttributeInfoEnum(@"unit", @"", "IsValidUnit", typeof(Enumerations), @"TYPEUnitFromString", "TYPEUnitToString", null)]
+[LiquidTechnologies.Runtime.Net40.AttributeInfoEnum(@"unit", @"", "IsValidUnit", typeof(Enumerations), @"TYPEUnitFromString", "TYPEUnitToString", null)]
 public Enumerations.TYPEUnit Unit
 {
   get
   {
    if (m_IsValidUnit == false)
    {
-     throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException(@"The Property unit is not valid. Set unitValid = true");
+     throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException(@"The Property unit is not valid. Set unitValid = true");
    }
    return m_Unit;
   }
@@ -760,7 +760,7 @@ public string PrimitiveValue
   }
   set
   {
-      _primitiveValue = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+      _primitiveValue = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
   }
 }
 public VentilationInflationTimeMax()
@@ -775,7 +775,7 @@ public VentilationInflationTimeMax(string elementName)
 }
 override protected void Init()
 {
- this.Registration.iRegistrationIndicator = 0;
+ Registration.iRegistrationIndicator = 0;
  m_Value = "";
  m_IsValidValue = false;
  m_Unit = Enumerations.TYPEUnit.None;
@@ -810,7 +810,7 @@ override protected string TargetNamespace
   return @"";
  }
 }
-public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()
+public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase()
 {
  return this;
 }
@@ -818,7 +818,7 @@ public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()
 }
 namespace Zalrevel.UnifiedLogLib
 {
-[LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfo(LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.ElementDefinition, LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Primitive, @"VentilationInflationTimeMin", @"", true, false, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.String, null, false)]
+[LiquidTechnologies.Runtime.Net40.XmlObjectInfo(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.ElementDefinition, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Primitive, @"VentilationInflationTimeMin", @"", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, false)]
  public  class VentilationInflationTimeMin : XmlCommonBase
  {
  protected bool m_IsValidValue;
@@ -826,21 +826,21 @@ protected string m_Value;
 /// <summary>
 /// attribute value
 /// </summary>
-[LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitive(@"value", @"", "IsValidValue", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Preserve, null, @"", @"-1", @"-1", @"", @"", @"", @"", @"-1", @"-1", @"-1")]
+[LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive(@"value", @"", "IsValidValue", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, @"", @"-1", @"-1", @"", @"", @"", @"", @"-1", @"-1", @"-1")]
 public string Value
 {
   get
   {
    if (m_IsValidValue == false)
    {
-     throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException(@"The Property value is not valid. Set valueValid = true");
+     throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException(@"The Property value is not valid. Set valueValid = true");
    }
    return m_Value;
   }
   set
   {
    this.CheckAttributeRestriction(0, value);
-   value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+   value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
    m_IsValidValue = true; m_Value = (string)value;
   }
 }
@@ -864,14 +864,14 @@ protected bool m_IsValidUnit;
 /// <summary>
 /// attribute unit
 /// </summary>
-[LiquidTechnologies.Runtime.Silverlight50.AttributeInfoEnum(@"unit", @"", "IsValidUnit", typeof(Enumerations), @"TYPEUnitFromString", "TYPEUnitToString", null)]
+[LiquidTechnologies.Runtime.Net40.AttributeInfoEnum(@"unit", @"", "IsValidUnit", typeof(Enumerations), @"TYPEUnitFromString", "TYPEUnitToString", null)]
 public Enumerations.TYPEUnit Unit
 {
   get
   {
    if (m_IsValidUnit == false)
    {
-     throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException(@"The Property unit is not valid. Set unitValid = true");
+     throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException(@"The Property unit is not valid. Set unitValid = true");
    }
    return m_Unit;
   }
@@ -905,7 +905,7 @@ public string PrimitiveValue
   }
   set
   {
-      _primitiveValue = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+      _primitiveValue = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
   }
 }
 public VentilationInflationTimeMin()
@@ -920,7 +920,7 @@ public VentilationInflationTimeMin(string elementName)
 }
 override protected void Init()
 {
- this.Registration.iRegistrationIndicator = 0;
+ Registration.iRegistrationIndicator = 0;
  m_Value = "";
  m_IsValidValue = false;
  m_Unit = Enumerations.TYPEUnit.None;
@@ -955,7 +955,7 @@ override protected string TargetNamespace
   return @"";
  }
 }
-public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()
+public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase()
 {
  return this;
 }
@@ -963,7 +963,7 @@ public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()
 }
 namespace Zalrevel.UnifiedLogLib
 {
-[LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfo(LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.ElementDefinition, LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Primitive, @"VentilationRateMaxDuringCPR", @"", true, false, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.String, null, false)]
+[LiquidTechnologies.Runtime.Net40.XmlObjectInfo(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.ElementDefinition, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Primitive, @"VentilationRateMaxDuringCPR", @"", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, false)]
  public  class VentilationRateMaxDuringCPR : XmlCommonBase
  {
  protected bool m_IsValidValue;
@@ -971,21 +971,21 @@ protected string m_Value;
 /// <summary>
 /// attribute value
 /// </summary>
-[LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitive(@"value", @"", "IsValidValue", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Preserve, null, @"", @"-1", @"-1", @"", @"", @"", @"", @"-1", @"-1", @"-1")]
+[LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive(@"value", @"", "IsValidValue", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, @"", @"-1", @"-1", @"", @"", @"", @"", @"-1", @"-1", @"-1")]
 public string Value
 {
   get
   {
    if (m_IsValidValue == false)
    {
-     throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException(@"The Property value is not valid. Set valueValid = true");
+     throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException(@"The Property value is not valid. Set valueValid = true");
    }
    return m_Value;
   }
   set
   {
    this.CheckAttributeRestriction(0, value);
-   value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+   value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
    m_IsValidValue = true; m_Value = (string)value;
   }
 }
@@ -1009,14 +1009,14 @@ protected bool m_IsValidUnit;
 /// <summary>
 /// attribute unit
 /// </summary>
-[LiquidTechnologies.Runtime.Silverlight50.AttributeInfoEnum(@"unit", @"", "IsValidUnit", typeof(Enumerations), @"TYPEUnitFromString", "TYPEUnitToString", null)]
+[LiquidTechnologies.Runtime.Net40.AttributeInfoEnum(@"unit", @"", "IsValidUnit", typeof(Enumerations), @"TYPEUnitFromString", "TYPEUnitToString", null)]
 public Enumerations.TYPEUnit Unit
 {
   get
   {
    if (m_IsValidUnit == false)
    {
-     throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException(@"The Property unit is not valid. Set unitValid = true");
+     throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException(@"The Property unit is not valid. Set unitValid = true");
    }
    return m_Unit;
   }
@@ -1050,7 +1050,7 @@ public string PrimitiveValue
   }
   set
   {
-      _primitiveValue = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+      _primitiveValue = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
   }
 }
 public VentilationRateMaxDuringCPR()
@@ -1065,7 +1065,7 @@ public VentilationRateMaxDuringCPR(string elementName)
 }
 override protected void Init()
 {
- this.Registration.iRegistrationIndicator = 0;
+ Registration.iRegistrationIndicator = 0;
  m_Value = "";
  m_IsValidValue = false;
  m_Unit = Enumerations.TYPEUnit.None;
@@ -1100,7 +1100,7 @@ override protected string TargetNamespace
   return @"";
  }
 }
-public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()
+public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase()
 {
  return this;
 }
