@@ -1,5 +1,5 @@
 using System.ComponentModel;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 using System.Windows;
 namespace Zalrevel.ScenarioFileLib
 {

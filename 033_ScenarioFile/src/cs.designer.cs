@@ -1,7 +1,7 @@
 using Zalrevel.ScenarioFile;
 using Zalrevel.ScenarioFileLib;
-using LiquidTechnologies.Runtime.Silverlight50;
-using WhitespaceRule = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule;
+using LiquidTechnologies.Runtime.Net40;
+using WhitespaceRule = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule;
 using System;
 namespace Zalrevel.ScenarioFileLib
 {

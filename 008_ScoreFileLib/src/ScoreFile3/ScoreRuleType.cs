@@ -1,6 +1,6 @@
 using System;
 using System.Xml.Schema;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 using UInt64 = System.UInt64;
 
 namespace Zalrevel.ScoreFileLib

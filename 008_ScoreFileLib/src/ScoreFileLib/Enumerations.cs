@@ -4,8 +4,8 @@ using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Collections.Generic;
 
-using LiquidTechnologies.Runtime.Silverlight50;
-using LiquidTechnologies.Runtime.Silverlight50.Conversions;
+using LiquidTechnologies.Runtime.Net40;
+using static LiquidTechnologies.Runtime.Net40.Conversions;
 
 namespace Zalrevel.ScoreFileLib
 {

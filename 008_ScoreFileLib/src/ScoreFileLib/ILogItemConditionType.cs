@@ -3,12 +3,11 @@ using System.Xml.Schema;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.Xml.Serialization;
-using LiquidTechnologies.Runtime.Silverlight50;
-using ScoreFileLib;
+using LiquidTechnologies.Runtime.Net40;
 namespace Zalrevel.ScoreFileLib
 {
 	#region ILogItemConditionType
-	public interface ILogItemConditionType : LiquidTechnologies.Runtime.Silverlight50.XmlObjectInterface,LiquidTechnologies.Runtime.Silverlight50.ICloneable
+	public interface ILogItemConditionType : LiquidTechnologies.Runtime.Net40.XmlObjectInterface,System.ICloneable
 	{
 		string LogItemId { get; set; }
 		Enumerations.TrueWhenEnum TrueWhen { get; set; }

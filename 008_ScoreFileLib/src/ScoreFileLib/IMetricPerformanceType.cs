@@ -4,12 +4,11 @@ using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.Xml.Serialization;
 using System.ComponentModel;
-using LiquidTechnologies.Runtime.Silverlight50;
-using ScoreFileLib;
+using LiquidTechnologies.Runtime.Net40;
 namespace Zalrevel.ScoreFileLib
 {
 	#region IMetricPerformanceType
-	public interface IMetricPerformanceType : LiquidTechnologies.Runtime.Silverlight50.XmlObjectInterface,LiquidTechnologies.Runtime.Silverlight50.ICloneable
+	public interface IMetricPerformanceType : LiquidTechnologies.Runtime.Net40.XmlObjectInterface,System.ICloneable
 	{
 		string Tag { get; set; }
 		string DisplayName { get; set; }

@@ -4,12 +4,11 @@ using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.Xml.Serialization;
 using System.ComponentModel;
-using LiquidTechnologies.Runtime.Silverlight50;
-using ScoreFileLib;
+using LiquidTechnologies.Runtime.Net40;
 namespace Zalrevel.ScoreFileLib
 {
 	#region IScoreType
-	public interface IScoreType : LiquidTechnologies.Runtime.Silverlight50.XmlObjectInterface,LiquidTechnologies.Runtime.Silverlight50.ICloneable
+	public interface IScoreType : LiquidTechnologies.Runtime.Net40.XmlObjectInterface,System.ICloneable
 	{
 		string Comment { get; set; }
 		bool IsValidComment { get; set; }

@@ -3,12 +3,11 @@ using System.Xml.Schema;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.Xml.Serialization;
-using LiquidTechnologies.Runtime.Silverlight50;
-using ScoreFileLib;
+using LiquidTechnologies.Runtime.Net40;
 namespace Zalrevel.ScoreFileLib
 {
 	#region IValueConditionType
-	public interface IValueConditionType : LiquidTechnologies.Runtime.Silverlight50.XmlObjectInterface,LiquidTechnologies.Runtime.Silverlight50.ICloneable,ILogItemConditionType
+	public interface IValueConditionType : LiquidTechnologies.Runtime.Net40.XmlObjectInterface,System.ICloneable,ILogItemConditionType
 	{
 		string StringValue { get; set; }
 		Enumerations.ConditionOperatorEnum TestOperator { get; set; }

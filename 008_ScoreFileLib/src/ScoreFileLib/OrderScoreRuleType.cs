@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 namespace Zalrevel.ScoreFileLib {
 /// <summary>
 /// Class OrderScoreRuleType to handle element &lt;OrderScoreRuleType&gt; of complexType OrderScoreRuleType
@@ -290,7 +290,7 @@ public  class OrderScoreRuleType : XmlCommonBase, IScoreType, XmlObjectInterface
      /// <summary> 
      /// Returns the underlying XmlObjectBase
      /// </summary>
-     public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase() {
+     public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase() {
             return this;
      }
      

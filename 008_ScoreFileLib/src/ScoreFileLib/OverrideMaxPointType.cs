@@ -1,4 +1,4 @@
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 namespace Zalrevel.ScoreFileLib {
 /// <summary>
 /// Class OverrideMaxPointType to handle element &lt;OverrideMaxPointType&gt; of complexType OverrideMaxPointType
@@ -124,7 +124,7 @@ public  class OverrideMaxPointType : XmlCommonBase {
      /// <summary> 
      /// Returns the underlying XmlObjectBase
      /// </summary>
-     public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase() {
+     public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase() {
             return this;
      }
      

@@ -1,4 +1,4 @@
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 namespace Zalrevel.ScoreFileLib {
 /// <summary>
 /// Class OverrideMaxPointsType to handle element &lt;OverrideMaxPointsType&gt; of complexType OverrideMaxPointsType
@@ -95,7 +95,7 @@ public  class OverrideMaxPointsType : XmlCommonBase {
      /// <summary> 
      /// Returns the underlying XmlObjectBase
      /// </summary>
-     public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase() {
+     public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase() {
             return this;
      }
      

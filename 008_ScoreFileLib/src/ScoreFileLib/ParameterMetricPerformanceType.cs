@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 namespace Zalrevel.ScoreFileLib {
 /// <summary>
 /// Class ParameterMetricPerformanceType to handle element &lt;ParameterMetricPerformanceType&gt; of complexType ParameterMetricPerformanceType
@@ -260,7 +260,7 @@ public  class ParameterMetricPerformanceType : XmlCommonBase, IMetricPerformance
      /// <summary> 
      /// Returns the underlying XmlObjectBase
      /// </summary>
-     public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase() {
+     public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase() {
             return this;
      }
      

@@ -1,4 +1,4 @@
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 
 namespace Zalrevel.ScoreFileLib
 {
@@ -9,7 +9,7 @@ namespace Zalrevel.ScoreFileLib
       XmlObjectBase.Register("LICENSEE_NAME_PLACEHOLDER", "ScoreFile.xsd", "LICENSE_KEY_PLACEHOLDER");
 
       // Setup some defaults in the XmlSerializationContext. This context is used when you call Parse without specifying any context.
-      XmlSerializationContext.Default.SchemaType = LiquidTechnologies.Runtime.Silverlight50.SchemaType.XSD;
+      XmlSerializationContext.Default.SchemaType = LiquidTechnologies.Runtime.Net40.SchemaType.XSD;
 
       // Add a namespace alias for the target namespace "http://www.w3.org/2001/XMLSchema-instance". 
       // When the document is next output, the aliases are used.

@@ -1,45 +1,7 @@
 namespace Zalrevel.ScoreFileLib {
-    using LiquidTechnologies.Runtime.Silverlight50;
+    using LiquidTechnologies.Runtime.Net40;
     using System;
 
-    public static partial class Enumerations {
-
-        /// <summary>
-        /// Enumeration representing the SelectInGroupEnum type in the C# domain model. Controls how many and which rules to select in a group.
-        /// </summary>
-        public enum SelectInGroupEnum {
-            RULES_WITH_MOST_POINTS,
-            RULES_WITH_FEW_POINTS,
-            FIRST_RULES,
-        }
-        
-        public static string SelectInGroupEnumToString(Enumerations.SelectInGroupEnum iEnum) {
-            switch (iEnum) {
-                case Enumerations.SelectInGroupEnum.RULES_WITH_MOST_POINTS:
-                    return "RULES_WITH_MOST_POINTS";
-                case Enumerations.SelectInGroupEnum.RULES_WITH_FEW_POINTS:
-                    return "RULES_WITH_FEW_POINTS";
-                case Enumerations.SelectInGroupEnum.FIRST_RULES:
-                    return "FIRST_RULES";
-                default:
-                    return "UnknownStringValue";
-            }
-        }
-        
-        public static Enumerations.SelectInGroupEnum SelectInGroupEnumFromString(string str) {
-            switch (str) {
-                case "RULES_WITH_MOST_POINTS":
-                    return Enumerations.SelectInGroupEnum.RULES_WITH_MOST_POINTS;
-                case "RULES_WITH_FEW_POINTS":
-                    return Enumerations.SelectInGroupEnum.RULES_WITH_FEW_POINTS;
-                case "FIRST_RULES":
-                    return Enumerations.SelectInGroupEnum.FIRST_RULES;
-                default:
-                    throw new Exception(("String does not match any enum value: " 
-                                    + (str + " is defined for type: SelectInGroupEnum")));
-            }
-        }
-    }
 
     /// <summary>
     /// Class representing the GroupScoreRuleType element within the Scenario.xsd document. Currently only used within Score configuration documents uploaded as part of a scoring.

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 
 using System.Xml.Linq;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 
 namespace Zalrevel.ScoreResultFileLib {
    

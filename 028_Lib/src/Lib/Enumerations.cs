@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 
 
 

@@ -3,9 +3,9 @@ using System;
 
 
 
-using LiquidTechnologies.Runtime.Silverlight50;
-using ConversionType = LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType;
-using WhitespaceRule = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule;
+using LiquidTechnologies.Runtime.Net40;
+using ConversionType = LiquidTechnologies.Runtime.Net40.Conversions.ConversionType;
+using WhitespaceRule = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule;
 
 
 namespace Zalrevel.ScoreResultFileLib {

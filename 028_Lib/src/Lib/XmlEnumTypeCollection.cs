@@ -7,7 +7,7 @@ namespace Zalrevel.ScoreResultFileLib {
 	/// </summary>
 	/// <typeparam name="T">The type of element that must comply with 
 	/// the XmlObjectInterface</typeparam>
-	public class XmlEnumTypeCollection<T> : LiquidTechnologies.Runtime.Silverlight50.XmlEnumCollection<T> {
+	public class XmlEnumTypeCollection<T> : LiquidTechnologies.Runtime.Net40.XmlEnumCollection<T> {
 		/// <summary>
 		/// Create an XML collection of 'enum' types
 		/// </summary>

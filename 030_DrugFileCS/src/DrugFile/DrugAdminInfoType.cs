@@ -1,10 +1,10 @@
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 using Zalrevel.DrugFile;
 using System.Windows;
 
 namespace Zalrevel.DrugFileLib
 {
-    [XmlObjectInfoAttribute ( XmlObjectBase.XmlElementGroupType.XmlElementGroupSequence , XmlObjectBase.XmlElementType.XmlComplex , "DrugAdminInfoType" , "http://schemas.example/DrugFile" , true , false , LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.Unknown , null , false )]
+    [XmlObjectInfoAttribute ( XmlObjectBase.XmlElementGroupType.XmlElementGroupSequence , XmlObjectBase.XmlElementType.XmlComplex , "DrugAdminInfoType" , "http://www.zalrevel.com/DrugFile" , true , false , LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Unknown , null , false )]
     public class DrugAdminInfoType : XmlCommonBase
     {
         protected UnitValueType m_DefaultValue ;
@@ -146,7 +146,7 @@ namespace Zalrevel.DrugFileLib
         {
             get
             {
-                return "http://schemas.example/DrugFile" ;
+                return "http://www.zalrevel.com/DrugFile" ;
             }
         }
 
@@ -305,7 +305,7 @@ namespace Zalrevel.DrugFileLib
             set
             {
                 CheckElementRestriction(7, value);
-                value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+                value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
 
                 m_IsValidTitle = true;
                 m_Title = (value);
@@ -339,7 +339,7 @@ namespace Zalrevel.DrugFileLib
             }
             set
             {
-                value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+                value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
                 CheckElementRestriction(8, value);
 
                 m_AdminName = (value);
@@ -362,7 +362,7 @@ namespace Zalrevel.DrugFileLib
             set
             {
                 CheckElementRestriction(9, value);
-                value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+                value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
 
                 m_IsValidDescription = true;
                 m_Description = (value);
@@ -396,7 +396,7 @@ namespace Zalrevel.DrugFileLib
             }
             set
             {
-                value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+                value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
                 CheckElementRestriction(10, value);
 
                 m_TsNote = (value);
@@ -590,7 +590,7 @@ namespace Zalrevel.DrugFileLib
             }
             set
             {
-                value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+                value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
                 CheckElementRestriction(18, value);
 
                 m_DrugRFID = (value);
@@ -695,7 +695,7 @@ namespace Zalrevel.DrugFileLib
         {
             get
             {
-                return "http://schemas.example/DrugFile";
+                return "http://www.zalrevel.com/DrugFile";
             }
         }
     public override XmlObjectBase GetBase()

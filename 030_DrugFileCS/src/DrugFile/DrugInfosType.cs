@@ -1,11 +1,11 @@
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 using Zalrevel.DrugFile;
 using System;
 using System.Windows;
 
 namespace Zalrevel.DrugFileLib
 {
-    [XmlObjectInfoAttribute ( XmlObjectBase.XmlElementGroupType.XmlElementGroupSequence , XmlObjectBase.XmlElementType.XmlComplex , "DrugInfosType" , "http://schemas.example/DrugFile" , true , false , LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.Unknown , null , false )]
+    [XmlObjectInfoAttribute ( XmlObjectBase.XmlElementGroupType.XmlElementGroupSequence , XmlObjectBase.XmlElementType.XmlComplex , "DrugInfosType" , "http://www.zalrevel.com/DrugFile" , true , false , LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Unknown , null , false )]
     public class DrugInfosType : XmlCommonBase
     {
         protected XmlObjectCollection<DrugInfoType> m_DrugInfoCol ;
@@ -43,7 +43,7 @@ namespace Zalrevel.DrugFileLib
         {
             get
             {
-                return "http://schemas.example/DrugFile" ;
+                return "http://www.zalrevel.com/DrugFile" ;
             }
         }
 
@@ -60,7 +60,7 @@ namespace Zalrevel.DrugFileLib
         {
             get
             {
-                return "http://schemas.example/DrugFile";
+                return "http://www.zalrevel.com/DrugFile";
             }
         }
     public override XmlObjectBase GetBase()

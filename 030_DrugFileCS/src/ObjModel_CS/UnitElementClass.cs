@@ -2,7 +2,7 @@ namespace Zalrevel.DrugFileLib
 { 
 using System;
 using System.Xml;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 using Zalrevel.DrugFile;
 
 #region Global Types Class - UnitElementType
@@ -14,8 +14,8 @@ public class UnitElementType : XmlCommonBase
 
 #region Member Variables
 
-	protected Zalrevel.DrugFile.Enumerations.UnitPrefixEnum m_Prefix;
-	protected Zalrevel.DrugFile.Enumerations.UnitEnum m_UnitType;
+	protected Zalrevel.DrugFileLib.Enumerations.UnitPrefixEnum m_Prefix;
+	protected Zalrevel.DrugFileLib.Enumerations.UnitEnum m_UnitType;
 	protected BigInteger m_Exponent;
 
 #endregion
@@ -51,8 +51,8 @@ public class UnitElementType : XmlCommonBase
 		Registration.iRegistrationIndicator = 0;
 		//default xml schema values
 
-		m_Prefix = Zalrevel.DrugFile.Enumerations.UnitPrefixEnum.NANO;
-		m_UnitType = Zalrevel.DrugFile.Enumerations.UnitEnum.UNIT_G;
+		m_Prefix = Zalrevel.DrugFileLib.Enumerations.UnitPrefixEnum.NANO;
+		m_UnitType = Zalrevel.DrugFileLib.Enumerations.UnitEnum.UNIT_G;
 		m_Exponent = 0; 
 	}
 
@@ -90,8 +90,8 @@ public class UnitElementType : XmlCommonBase
 
 	/// <summary>Element in Sequence option: Prefix
 	///</summary>
-	[ElementInfoSeqEnumMndAttribute("Prefix", "", null, typeof(Zalrevel.DrugFile.Enumerations), "UnitPrefixEnumFromString", "UnitPrefixEnumToString")]
-	public Zalrevel.DrugFile.Enumerations.UnitPrefixEnum Prefix
+	[ElementInfoSeqEnumMndAttribute("Prefix", "", null, typeof(Zalrevel.DrugFileLib.Enumerations), "UnitPrefixEnumFromString", "UnitPrefixEnumToString")]
+	public Zalrevel.DrugFileLib.Enumerations.UnitPrefixEnum Prefix
 	{
 		get { return m_Prefix; }
 		set { m_Prefix = value; NotifyPropertyChanged("Prefix"); }
@@ -99,8 +99,8 @@ public class UnitElementType : XmlCommonBase
 
 	/// <summary>Element in Sequence option: UnitType
 	///</summary>
-	[ElementInfoSeqEnumMndAttribute("UnitType", "", null, typeof(Zalrevel.DrugFile.Enumerations), "UnitEnumFromString", "UnitEnumToString")]
-	public Zalrevel.DrugFile.Enumerations.UnitEnum UnitType
+	[ElementInfoSeqEnumMndAttribute("UnitType", "", null, typeof(Zalrevel.DrugFileLib.Enumerations), "UnitEnumFromString", "UnitEnumToString")]
+	public Zalrevel.DrugFileLib.Enumerations.UnitEnum UnitType
 	{
 		get { return m_UnitType; }
 		set { m_UnitType = value; NotifyPropertyChanged("UnitType"); }

@@ -2,7 +2,7 @@ namespace Zalrevel.DrugFileLib
 { 
 using System;
 using System.Xml;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 using Zalrevel.DrugFile;
 
 #region Global Types Class - UnitValueType

@@ -1,5 +1,5 @@
 using System;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 using Zalrevel.ScenarioFile;
 
 
@@ -44,9 +44,9 @@ namespace Zalrevel.ScenarioFileLib
             m_Roles = null;
             m_InstructorProperties = null;
             m_LogMessage = null;
-            m_ShowAsSimple = LiquidTechnologies.Runtime.Silverlight50.Conversions.booleanFromString("false", WhitespaceUtils.WhitespaceRule.Collapse);
+            m_ShowAsSimple = LiquidTechnologies.Runtime.Net40.Conversions.booleanFromString("false", WhitespaceUtils.WhitespaceRule.Collapse);
             m_IsValidShowAsSimple = true;
-            m_AllowReportWithoutValue = LiquidTechnologies.Runtime.Silverlight50.Conversions.booleanFromString("false", WhitespaceUtils.WhitespaceRule.Collapse);
+            m_AllowReportWithoutValue = LiquidTechnologies.Runtime.Net40.Conversions.booleanFromString("false", WhitespaceUtils.WhitespaceRule.Collapse);
             m_IsValidAllowReportWithoutValue = true;
             m_DrugAdminCol = new XmlObjectCollection<DrugAdminType>("DrugAdmin" , "" , 0 , -1  , false);
 			 
@@ -560,7 +560,7 @@ namespace Zalrevel.ScenarioFileLib
             {
                 if (value != m_IsValidShowAsSimple)
                 {
-                    ShowAsSimple = LiquidTechnologies.Runtime.Silverlight50.Conversions.booleanFromString("false", WhitespaceUtils.WhitespaceRule.Collapse);
+                    ShowAsSimple = LiquidTechnologies.Runtime.Net40.Conversions.booleanFromString("false", WhitespaceUtils.WhitespaceRule.Collapse);
                     m_IsValidShowAsSimple = value;
                 }
             }
@@ -600,7 +600,7 @@ namespace Zalrevel.ScenarioFileLib
             {
                 if (value != m_IsValidAllowReportWithoutValue)
                 {
-                    AllowReportWithoutValue = LiquidTechnologies.Runtime.Silverlight50.Conversions.booleanFromString("false", WhitespaceUtils.WhitespaceRule.Collapse);
+                    AllowReportWithoutValue = LiquidTechnologies.Runtime.Net40.Conversions.booleanFromString("false", WhitespaceUtils.WhitespaceRule.Collapse);
                     m_IsValidAllowReportWithoutValue = value;
                 }
             }

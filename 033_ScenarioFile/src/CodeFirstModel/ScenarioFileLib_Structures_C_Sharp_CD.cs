@@ -1,8 +1,8 @@
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 
 namespace Zalrevel.ScenarioFileLib
 {
-	[global::LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfoAttribute(global::LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.Sequence, global::LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Element, "DrugConditionType", "http://www.zalrevel.com/Scenario", true, true, global::LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.type_none, null, false)]
+	[global::LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.Sequence, global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, "DrugConditionType", "http://www.zalrevel.com/Scenario", true, true, global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_none, null, false)]
 	public class DrugConditionType:global::Zalrevel.ScenarioFile.XmlCommonBase, IDrugConditionType
 	{
 		protected Enumerations.TransitionEnum m_Transition;
@@ -40,15 +40,15 @@ namespace Zalrevel.ScenarioFileLib
 			global::Zalrevel.ScenarioFile.Registration.iRegistrationIndicator = 0;
 			m_Transition = Enumerations.TransitionEnum.NONE;
 			m_IsValidTransition = true;
-			m_NextExecutionElementStorageId = Conversions.ui4FromString(@"0", global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse);
+			m_NextExecutionElementStorageId = Conversions.ui4FromString(@"0", global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse);
 			m_IsValidNextExecutionElementStorageId = true;
 			m_Description = null;
 			m_Response = null;
 			m_IdToTest = @"";
 			m_TrueWhen = Enumerations.TrueWhenEnum.WHEN_TRUE;
-			m_MustBeTrueFor_Seconds = Conversions.ui4FromString(@"0", global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse);
+			m_MustBeTrueFor_Seconds = Conversions.ui4FromString(@"0", global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse);
 			m_IsValidMustBeTrueFor_Seconds = true;
-			m_Timeout_Seconds = Conversions.ui4FromString(@"0", global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse);
+			m_Timeout_Seconds = Conversions.ui4FromString(@"0", global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse);
 			m_IsValidTimeout_Seconds = true;
 			m_TypeOfTimeout = Enumerations.TimeoutEnum.NONE;
 			m_IsValidTypeOfTimeout = true;
@@ -98,7 +98,7 @@ namespace Zalrevel.ScenarioFileLib
 			}
 		}
 
-		[global::LiquidTechnologies.Runtime.Silverlight50.AttributeInfoEnumAttribute("Transition", "", "IsValidTransition", typeof(Enumerations), "TransitionEnumFromString", "TransitionEnumToString", "NONE")]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoEnumAttribute("Transition", "", "IsValidTransition", typeof(Enumerations), "TransitionEnumFromString", "TransitionEnumToString", "NONE")]
 		public Enumerations.TransitionEnum Transition
 		{
 			get
@@ -133,7 +133,7 @@ namespace Zalrevel.ScenarioFileLib
 			}
 		}
 
-		[global::LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("NextExecutionElementStorageId", "", "IsValidNextExecutionElementStorageId", global::LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.type_ui4, null, global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse, "0", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("NextExecutionElementStorageId", "", "IsValidNextExecutionElementStorageId", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_ui4, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "0", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public uint NextExecutionElementStorageId
 		{
 			get
@@ -163,13 +163,13 @@ namespace Zalrevel.ScenarioFileLib
 			{
 				if (value != m_IsValidNextExecutionElementStorageId)
 				{
-					NextExecutionElementStorageId = Conversions.ui4FromString(@"0", global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse);
+					NextExecutionElementStorageId = Conversions.ui4FromString(@"0", global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse);
 					m_IsValidNextExecutionElementStorageId = value;
 				}
 			}
 		}
 
-		[global::LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsOptAttribute("Description", "", global::LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Element, typeof(TranslatableStringType))]
+		[global::LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("Description", "", global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, typeof(TranslatableStringType))]
 		public TranslatableStringType Description
 		{
 			get
@@ -191,7 +191,7 @@ namespace Zalrevel.ScenarioFileLib
 			}
 		}
 
-		[global::LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsOptAttribute("Response", "", global::LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Element, typeof(ResponseGroupType))]
+		[global::LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("Response", "", global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, typeof(ResponseGroupType))]
 		public ResponseGroupType Response
 		{
 			get
@@ -213,7 +213,7 @@ namespace Zalrevel.ScenarioFileLib
 			}
 		}
 
-		[global::LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("IdToTest", "", global::LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("IdToTest", "", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public string IdToTest
 		{
 			get
@@ -229,7 +229,7 @@ namespace Zalrevel.ScenarioFileLib
 			}
 		}
 
-		[global::LiquidTechnologies.Runtime.Silverlight50.AttributeInfoEnumAttribute("TrueWhen", "", typeof(Enumerations), "TrueWhenEnumFromString", "TrueWhenEnumToString", null)]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoEnumAttribute("TrueWhen", "", typeof(Enumerations), "TrueWhenEnumFromString", "TrueWhenEnumToString", null)]
 		public Enumerations.TrueWhenEnum TrueWhen
 		{
 			get
@@ -243,7 +243,7 @@ namespace Zalrevel.ScenarioFileLib
 			}
 		}
 
-		[global::LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("MustBeTrueFor_Seconds", "", "IsValidMustBeTrueFor_Seconds", global::LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.type_ui4, null, global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse, "0", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("MustBeTrueFor_Seconds", "", "IsValidMustBeTrueFor_Seconds", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_ui4, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "0", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public uint MustBeTrueFor_Seconds
 		{
 			get
@@ -273,13 +273,13 @@ namespace Zalrevel.ScenarioFileLib
 			{
 				if (value != m_IsValidMustBeTrueFor_Seconds)
 				{
-					MustBeTrueFor_Seconds = Conversions.ui4FromString(@"0", global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse);
+					MustBeTrueFor_Seconds = Conversions.ui4FromString(@"0", global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse);
 					m_IsValidMustBeTrueFor_Seconds = value;
 				}
 			}
 		}
 
-		[global::LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("Timeout_Seconds", "", "IsValidTimeout_Seconds", global::LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.type_ui4, null, global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse, "0", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Timeout_Seconds", "", "IsValidTimeout_Seconds", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_ui4, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "0", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public uint Timeout_Seconds
 		{
 			get
@@ -309,13 +309,13 @@ namespace Zalrevel.ScenarioFileLib
 			{
 				if (value != m_IsValidTimeout_Seconds)
 				{
-					Timeout_Seconds = Conversions.ui4FromString(@"0", global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse);
+					Timeout_Seconds = Conversions.ui4FromString(@"0", global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse);
 					m_IsValidTimeout_Seconds = value;
 				}
 			}
 		}
 
-		[global::LiquidTechnologies.Runtime.Silverlight50.AttributeInfoEnumAttribute("TypeOfTimeout", "", "IsValidTypeOfTimeout", typeof(Enumerations), "TimeoutEnumFromString", "TimeoutEnumToString", "NONE")]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoEnumAttribute("TypeOfTimeout", "", "IsValidTypeOfTimeout", typeof(Enumerations), "TimeoutEnumFromString", "TimeoutEnumToString", "NONE")]
 		public Enumerations.TimeoutEnum TypeOfTimeout
 		{
 			get
@@ -350,7 +350,7 @@ namespace Zalrevel.ScenarioFileLib
 			}
 		}
 
-		[global::LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("TimerId", "", "IsValidTimerId", global::LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("TimerId", "", "IsValidTimerId", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public string TimerId
 		{
 			get
@@ -387,7 +387,7 @@ namespace Zalrevel.ScenarioFileLib
 			}
 		}
 
-		[global::LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("RouteEnumId", "", "IsValidRouteEnumId", global::LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("RouteEnumId", "", "IsValidRouteEnumId", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public string RouteEnumId
 		{
 			get

@@ -1,8 +1,8 @@
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 
 namespace Zalrevel.ScenarioFileLib
 {
-	[global::LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfoAttribute(global::LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.Sequence, global::LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Element, "DrugDoseOrRateType", "http://www.zalrevel.com/Scenario", true, false, global::LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.type_none, null, false)]
+	[global::LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.Sequence, global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, "DrugDoseOrRateType", "http://www.zalrevel.com/Scenario", true, false, global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_none, null, false)]
 	public class DrugDoseOrRateType:global::Zalrevel.ScenarioFile.XmlCommonBase
 	{
 		protected double m_DefaultValue;
@@ -33,7 +33,7 @@ namespace Zalrevel.ScenarioFileLib
 			m_MinValue = 0d;
 			m_MaxValue = 0d;
 			m_ConversionFactorToISO = 0d;
-			m_IsRelativePatientWeight = Conversions.booleanFromString(@"false", global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse);
+			m_IsRelativePatientWeight = Conversions.booleanFromString(@"false", global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse);
 			m_IsValidIsRelativePatientWeight = true;
 			m_DisplayDecimals = 0d;
 			m_InfusionRateUnit = @"";
@@ -53,7 +53,7 @@ namespace Zalrevel.ScenarioFileLib
 			}
 		}
 
-		[global::LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("DefaultValue", "", global::LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.type_r8, null, global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("DefaultValue", "", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_r8, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public double DefaultValue
 		{
 			get
@@ -68,7 +68,7 @@ namespace Zalrevel.ScenarioFileLib
 			}
 		}
 
-		[global::LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("MinValue", "", global::LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.type_r8, null, global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("MinValue", "", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_r8, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public double MinValue
 		{
 			get
@@ -83,7 +83,7 @@ namespace Zalrevel.ScenarioFileLib
 			}
 		}
 
-		[global::LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("MaxValue", "", global::LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.type_r8, null, global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("MaxValue", "", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_r8, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public double MaxValue
 		{
 			get
@@ -98,7 +98,7 @@ namespace Zalrevel.ScenarioFileLib
 			}
 		}
 
-		[global::LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("ConversionFactorToISO", "", global::LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.type_r8, null, global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("ConversionFactorToISO", "", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_r8, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public double ConversionFactorToISO
 		{
 			get
@@ -113,7 +113,7 @@ namespace Zalrevel.ScenarioFileLib
 			}
 		}
 
-		[global::LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("IsRelativePatientWeight", "", "IsValidIsRelativePatientWeight", global::LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.type_boolean, null, global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse, "false", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("IsRelativePatientWeight", "", "IsValidIsRelativePatientWeight", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_boolean, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "false", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public bool IsRelativePatientWeight
 		{
 			get
@@ -143,13 +143,13 @@ namespace Zalrevel.ScenarioFileLib
 			{
 				if (value != m_IsValidIsRelativePatientWeight)
 				{
-					IsRelativePatientWeight = Conversions.booleanFromString(@"false", global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse);
+					IsRelativePatientWeight = Conversions.booleanFromString(@"false", global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse);
 					m_IsValidIsRelativePatientWeight = value;
 				}
 			}
 		}
 
-		[global::LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("DisplayDecimals", "", global::LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.type_r8, null, global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("DisplayDecimals", "", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_r8, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public double DisplayDecimals
 		{
 			get
@@ -164,7 +164,7 @@ namespace Zalrevel.ScenarioFileLib
 			}
 		}
 
-		[global::LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("InfusionRateUnit", "", "IsValidInfusionRateUnit", global::LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("InfusionRateUnit", "", "IsValidInfusionRateUnit", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public string InfusionRateUnit
 		{
 			get

@@ -2,7 +2,7 @@ namespace Zalrevel.ScenarioFileLib
 {
   using System;
   using Zalrevel.ScenarioFile;
-  using LiquidTechnologies.Runtime.Silverlight50;
+  using LiquidTechnologies.Runtime.Net40;
   
   
   /// <summary>
@@ -234,7 +234,7 @@ namespace Zalrevel.ScenarioFileLib
     /// <summary>
     /// Format version of the file. For managing file compatability.
     /// </summary>
-    [AttributeInfoPrimitive("Version", "http://www.zalrevel.com/Scenario", "IsValidVersion", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.ui4, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Unspecified, "3", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+    [AttributeInfoPrimitive("Version", "http://www.zalrevel.com/Scenario", "IsValidVersion", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.ui4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Unspecified, "3", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
     public uint Version
     {
       get
@@ -278,7 +278,7 @@ namespace Zalrevel.ScenarioFileLib
     /// <summary>
     /// Indication of the tool that was used to edit this.
     /// </summary>
-    [AttributeInfoPrimitive("EditorName", "http://www.zalrevel.com/Scenario", "IsValidEditorName", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.string_, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+    [AttributeInfoPrimitive("EditorName", "http://www.zalrevel.com/Scenario", "IsValidEditorName", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.string_, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
     public string EditorName
     {
       get
@@ -322,7 +322,7 @@ namespace Zalrevel.ScenarioFileLib
     /// <summary>
     /// Version of the Editor tool.
     /// </summary>
-    [AttributeInfoPrimitive("EditorVersion", "http://www.zalrevel.com/Scenario", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.string_, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+    [AttributeInfoPrimitive("EditorVersion", "http://www.zalrevel.com/Scenario", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.string_, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
     public string EditorVersion
     {
       get
@@ -341,7 +341,7 @@ namespace Zalrevel.ScenarioFileLib
     /// <summary>
     /// Minimum version of the executing utility that is required to read this file.
     /// </summary>
-    [AttributeInfoPrimitive("MinimumExecuterVersion", "http://www.zalrevel.com/Scenario", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.ui4, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Unspecified, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+    [AttributeInfoPrimitive("MinimumExecuterVersion", "http://www.zalrevel.com/Scenario", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.ui4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Unspecified, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
     public uint MinimumExecuterVersion
     {
       get
@@ -360,7 +360,7 @@ namespace Zalrevel.ScenarioFileLib
     /// <summary>
     /// Does the Scenario file contain a patient description.
     /// </summary>
-    [AttributeInfoPrimitive("HasPatientDescription", "http://www.zalrevel.com/Scenario", "IsValidHasPatientDescription", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.boolean, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Unspecified, "false", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+    [AttributeInfoPrimitive("HasPatientDescription", "http://www.zalrevel.com/Scenario", "IsValidHasPatientDescription", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.boolean, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Unspecified, "false", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
     public bool HasPatientDescription
     {
       get
@@ -447,7 +447,7 @@ namespace Zalrevel.ScenarioFileLib
     /// <summary>
     /// What is the main application of this scenario, or the main target audience for this scenario. Free form text.
     /// </summary>
-    [ElementInfoSeqPrimMnd("ScenarioType", "http://www.zalrevel.com/Scenario", null, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.string_, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+    [ElementInfoSeqPrimMnd("ScenarioType", "http://www.zalrevel.com/Scenario", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.string_, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
     public string ScenarioType
     {
       get
@@ -596,7 +596,7 @@ namespace Zalrevel.ScenarioFileLib
       }
     }
     
-    [ElementInfoSeqPrimMnd("DefaultLanguage", "http://www.zalrevel.com/Scenario", null, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.string_, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+    [ElementInfoSeqPrimMnd("DefaultLanguage", "http://www.zalrevel.com/Scenario", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.string_, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
     public string DefaultLanguage
     {
       get
@@ -644,7 +644,7 @@ namespace Zalrevel.ScenarioFileLib
       }
     }
     
-    [ElementInfoSeqPrimMnd("TargetedManikin", "http://www.zalrevel.com/Scenario", null, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.string_, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+    [ElementInfoSeqPrimMnd("TargetedManikin", "http://www.zalrevel.com/Scenario", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.string_, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
     public string TargetedManikin
     {
       get
@@ -708,7 +708,7 @@ namespace Zalrevel.ScenarioFileLib
     /// <summary>
     /// Estimated time for the run portion of this scenario.
     /// </summary>
-    [ElementInfoSeqPrimOpt("EstimatedMinutesToRun", "http://www.zalrevel.com/Scenario", "IsValidEstimatedMinutesToRun", null, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.integer, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Unspecified, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+    [ElementInfoSeqPrimOpt("EstimatedMinutesToRun", "http://www.zalrevel.com/Scenario", "IsValidEstimatedMinutesToRun", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.integer, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Unspecified, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
     public BigInteger EstimatedMinutesToRun
     {
       get
@@ -752,7 +752,7 @@ namespace Zalrevel.ScenarioFileLib
     /// <summary>
     /// Estimated time for the debrief portion of this scenario.
     /// </summary>
-    [ElementInfoSeqPrimOpt("EstimatedMinutesToDebrief", "http://www.zalrevel.com/Scenario", "IsValidEstimatedMinutesToDebrief", null, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.integer, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Unspecified, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+    [ElementInfoSeqPrimOpt("EstimatedMinutesToDebrief", "http://www.zalrevel.com/Scenario", "IsValidEstimatedMinutesToDebrief", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.integer, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Unspecified, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
     public BigInteger EstimatedMinutesToDebrief
     {
       get
@@ -796,7 +796,7 @@ namespace Zalrevel.ScenarioFileLib
         /// <summary>
     /// Designation of the person who wrote this scenario.
     /// </summary>
-    [ElementInfoSeqPrimOpt("Author", "http://www.zalrevel.com/Scenario", "IsValidAuthor", null, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.string_, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+    [ElementInfoSeqPrimOpt("Author", "http://www.zalrevel.com/Scenario", "IsValidAuthor", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.string_, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
     public string Author
     {
       get

@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 namespace Zalrevel.ScenarioFileLib {
   [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "ScenarioPatient", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
   public class ScenarioPatient : Zalrevel.ScenarioFile.XmlCommonBase {

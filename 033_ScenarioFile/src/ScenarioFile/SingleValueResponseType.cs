@@ -1,8 +1,7 @@
 using System;
 using System.Xml.Schema;
-using System.Windows.Browser;
 
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 using Zalrevel.ScenarioFile;
 
 namespace Zalrevel.ScenarioFileLib
@@ -46,19 +45,19 @@ namespace Zalrevel.ScenarioFileLib
 		{
 			Registration.iRegistrationIndicator = 0;
 
-			m_Delay_Seconds = LiquidTechnologies.Runtime.Silverlight50.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Collapse);
+			m_Delay_Seconds = LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Collapse);
 			m_IsValidDelay_Seconds = true;
 			m_Id = ("");
 			m_NewValue = ("");
 			m_SetType = Enumerations.SetTypeEnum.SET_ABSOLUTE;
 			m_IsValidSetType = true;
-			m_SetDuration_Seconds = LiquidTechnologies.Runtime.Silverlight50.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Collapse);
+			m_SetDuration_Seconds = LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Collapse);
 			m_IsValidSetDuration_Seconds = true;
 			m_SetDurationCurveType = Enumerations.TrendCurveEnum.LINEAR;
 			m_IsValidSetDurationCurveType = true;
-			m_SetBackAfter_Seconds = LiquidTechnologies.Runtime.Silverlight50.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Collapse);
+			m_SetBackAfter_Seconds = LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Collapse);
 			m_IsValidSetBackAfter_Seconds = true;
-			m_SetBackDuration_Seconds = LiquidTechnologies.Runtime.Silverlight50.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Collapse);
+			m_SetBackDuration_Seconds = LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Collapse);
 			m_IsValidSetBackDuration_Seconds = true;
 			m_SetBackDurationCurveType = Enumerations.TrendCurveEnum.LINEAR;
 			m_IsValidSetBackDurationCurveType = true;
@@ -101,7 +100,7 @@ namespace Zalrevel.ScenarioFileLib
 		#region Delay_Seconds
 		/// <summary>Gets/sets the value of the Delay_Seconds attribute</summary>
 		/// <value>The attribute value</value>
-		[AttributeInfoPrimitiveAttribute("Delay_Seconds", "", "IsValidDelay_Seconds",  LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.UInt32, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[AttributeInfoPrimitiveAttribute("Delay_Seconds", "", "IsValidDelay_Seconds",  LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.UInt32, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public uint Delay_Seconds
 		{
 			get
@@ -133,7 +132,7 @@ namespace Zalrevel.ScenarioFileLib
 			{
 				if (value != m_IsValidDelay_Seconds)
 				{
-					Delay_Seconds = LiquidTechnologies.Runtime.Silverlight50.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Collapse);;
+					Delay_Seconds = LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Collapse);;
 					m_IsValidDelay_Seconds = value;
 				}
 			}
@@ -142,7 +141,7 @@ namespace Zalrevel.ScenarioFileLib
 		#region Id
 		/// <summary>Gets/sets the value of the Id attribute</summary>
 		/// <value>The attribute value</value>
-		[AttributeInfoPrimitiveAttribute("Id", "http://www.zalrevel.com/Scenario",  LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[AttributeInfoPrimitiveAttribute("Id", "http://www.zalrevel.com/Scenario",  LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public string Id
 		{
 			get
@@ -161,7 +160,7 @@ namespace Zalrevel.ScenarioFileLib
 		#region NewValue
 		/// <summary>Gets/sets the value of the NewValue attribute</summary>
 		/// <value>The attribute value</value>
-		[AttributeInfoPrimitiveAttribute("NewValue", "",  LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[AttributeInfoPrimitiveAttribute("NewValue", "",  LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public string NewValue
 		{
 			get
@@ -220,7 +219,7 @@ namespace Zalrevel.ScenarioFileLib
 		#region SetDuration_Seconds
 		/// <summary>Gets/sets the value of the SetDuration_Seconds attribute</summary>
 		/// <value>The attribute value</value>
-		[AttributeInfoPrimitiveAttribute("SetDuration_Seconds", "", "IsValidSetDuration_Seconds",  LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.UInt32, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[AttributeInfoPrimitiveAttribute("SetDuration_Seconds", "", "IsValidSetDuration_Seconds",  LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.UInt32, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public uint SetDuration_Seconds
 		{
 			get
@@ -252,7 +251,7 @@ namespace Zalrevel.ScenarioFileLib
 			{
 				if (value != m_IsValidSetDuration_Seconds)
 				{
-					SetDuration_Seconds = LiquidTechnologies.Runtime.Silverlight50.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Collapse);;
+					SetDuration_Seconds = LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Collapse);;
 					m_IsValidSetDuration_Seconds = value;
 				}
 			}
@@ -301,7 +300,7 @@ namespace Zalrevel.ScenarioFileLib
 		#region SetBackAfter_Seconds
 		/// <summary>Gets/sets the value of the SetBackAfter_Seconds attribute</summary>
 		/// <value>The attribute value</value>
-		[AttributeInfoPrimitiveAttribute("SetBackAfter_Seconds", "", "IsValidSetBackAfter_Seconds",  LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.UInt32, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[AttributeInfoPrimitiveAttribute("SetBackAfter_Seconds", "", "IsValidSetBackAfter_Seconds",  LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.UInt32, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public uint SetBackAfter_Seconds
 		{
 			get
@@ -333,7 +332,7 @@ namespace Zalrevel.ScenarioFileLib
 			{
 				if (value != m_IsValidSetBackAfter_Seconds)
 				{
-					SetBackAfter_Seconds = LiquidTechnologies.Runtime.Silverlight50.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Collapse);;
+					SetBackAfter_Seconds = LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Collapse);;
 					m_IsValidSetBackAfter_Seconds = value;
 				}
 			}
@@ -342,7 +341,7 @@ namespace Zalrevel.ScenarioFileLib
 		#region SetBackDuration_Seconds
 		/// <summary>Gets/sets the value of the SetBackDuration_Seconds attribute</summary>
 		/// <value>The attribute value</value>
-		[AttributeInfoPrimitiveAttribute("SetBackDuration_Seconds", "", "IsValidSetBackDuration_Seconds",  LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.UInt32, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[AttributeInfoPrimitiveAttribute("SetBackDuration_Seconds", "", "IsValidSetBackDuration_Seconds",  LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.UInt32, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public uint SetBackDuration_Seconds
 		{
 			get
@@ -374,7 +373,7 @@ namespace Zalrevel.ScenarioFileLib
 			{
 				if (value != m_IsValidSetBackDuration_Seconds)
 				{
-					SetBackDuration_Seconds = LiquidTechnologies.Runtime.Silverlight50.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Collapse);;
+					SetBackDuration_Seconds = LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Collapse);;
 					m_IsValidSetBackDuration_Seconds = value;
 				}
 			}

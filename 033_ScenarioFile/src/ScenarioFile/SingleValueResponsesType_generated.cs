@@ -1,5 +1,5 @@
 using System;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 
 namespace  Zalrevel.ScenarioFileLib {
 	[XmlObjectInfo(XmlElementGroupType.ElementAsRef,XmlElementType.Element, "SingleValueResponsesType", @"http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.None, null, false)]

@@ -1,8 +1,7 @@
 using System;
 using System.Xml.Schema;
-using System.Windows.Browser;
 
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 using Zalrevel.ScenarioFile;
 
 namespace Zalrevel.ScenarioFileLib
@@ -65,7 +64,7 @@ namespace Zalrevel.ScenarioFileLib
 		#region SizeX
 		/// <summary>Gets/sets the value of the SizeX attribute</summary>
 		/// <value>The attribute value</value>
-		[AttributeInfoPrimitiveAttribute("SizeX", "",  LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.Int32, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[AttributeInfoPrimitiveAttribute("SizeX", "",  LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Int32, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public int SizeX
 		{
 			get
@@ -83,7 +82,7 @@ namespace Zalrevel.ScenarioFileLib
 		#region SizeY
 		/// <summary>Gets/sets the value of the SizeY attribute</summary>
 		/// <value>The attribute value</value>
-		[AttributeInfoPrimitiveAttribute("SizeY", "",  LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.Int32, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[AttributeInfoPrimitiveAttribute("SizeY", "",  LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Int32, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public int SizeY
 		{
 			get
@@ -101,7 +100,7 @@ namespace Zalrevel.ScenarioFileLib
 		#region TopLeftX
 		/// <summary>Gets/sets the value of the TopLeftX attribute</summary>
 		/// <value>The attribute value</value>
-		[AttributeInfoPrimitiveAttribute("TopLeftX", "",  LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.Int32, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[AttributeInfoPrimitiveAttribute("TopLeftX", "",  LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Int32, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public int TopLeftX
 		{
 			get
@@ -119,7 +118,7 @@ namespace Zalrevel.ScenarioFileLib
 		#region TopLeftY
 		/// <summary>Gets/sets the value of the TopLeftY attribute</summary>
 		/// <value>The attribute value</value>
-		[AttributeInfoPrimitiveAttribute("TopLeftY", "",  LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.Int32, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[AttributeInfoPrimitiveAttribute("TopLeftY", "",  LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Int32, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public int TopLeftY
 		{
 			get

@@ -1,11 +1,11 @@
 #pragma warning disable 108, 472, 114, 3021
 
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 using Zalrevel.ScenarioFile;
 
 namespace Zalrevel.ScenarioFileLib
 {
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "ValueSetConditionType", "http://scenario.example/Scenario", true, true, Conversions.ConversionType.type_none, null, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "ValueSetConditionType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.type_none, null, false)]
     public class ValueSetConditionType : XmlCommonBase, ISimpleConditionType
     {
         protected Enumerations.TransitionEnum m_Transition;
@@ -142,7 +142,7 @@ namespace Zalrevel.ScenarioFileLib
 
         protected override string TargetNamespace
         {
-            get { return "http://scenario.example/Scenario"; }
+            get { return "http://www.zalrevel.com/Scenario"; }
         }
 
         [AttributeInfoEnum(@"Transition", @"", "IsValidTransition", typeof(Enumerations), "TransitionEnumFromString", "TransitionEnumToString", "NONE")]
@@ -570,7 +570,7 @@ namespace Zalrevel.ScenarioFileLib
 
         public override string Namespace
         {
-            get { return "http://scenario.example/Scenario"; }
+            get { return "http://www.zalrevel.com/Scenario"; }
         }
 
         public override XmlObjectBase GetBase()

@@ -1,12 +1,12 @@
 #pragma warning disable 108, 472, 114, 3021
 
 using System;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 using Zalrevel.ScenarioFile;
 
 namespace Zalrevel.ScenarioFileLib
 {
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "VariableDefinitionType", "http://scenario.example/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "VariableDefinitionType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
     public class VariableDefinitionType : XmlCommonBase
     {
         protected TranslatableStringType m_Name;
@@ -75,7 +75,7 @@ namespace Zalrevel.ScenarioFileLib
 
         protected override string TargetNamespace
         {
-            get { return "http://scenario.example/Scenario"; }
+            get { return "http://www.zalrevel.com/Scenario"; }
         }
 
         [ElementInfoSeqClsMnd(@"Name", @"", XmlElementType.Element, typeof(TranslatableStringType), false)]
@@ -222,7 +222,7 @@ namespace Zalrevel.ScenarioFileLib
 
         public override string Namespace
         {
-            get { return "http://scenario.example/Scenario"; }
+            get { return "http://www.zalrevel.com/Scenario"; }
         }
 
         public override XmlObjectBase GetBase()

@@ -1,11 +1,11 @@
 #pragma warning disable 108, 472, 114, 3021
 
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 using Zalrevel.ScenarioFile;
 
 namespace Zalrevel.ScenarioFileLib
 {
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "VariableDefinitionsType", "http://scenario.example/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "VariableDefinitionsType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
     public class VariableDefinitionsType : XmlCommonBase
     {
         protected XmlObjectCollection<VariableDefinitionType> m_VariableDefinitionCol;
@@ -42,7 +42,7 @@ namespace Zalrevel.ScenarioFileLib
 
         protected override string TargetNamespace
         {
-            get { return "http://scenario.example/Scenario"; }
+            get { return "http://www.zalrevel.com/Scenario"; }
         }
 
         [ElementInfoSeqClsCol(@"VariableDefinition", @"", XmlElementType.Element)]
@@ -56,7 +56,7 @@ namespace Zalrevel.ScenarioFileLib
 
         public override string Namespace
         {
-            get { return "http://scenario.example/Scenario"; }
+            get { return "http://www.zalrevel.com/Scenario"; }
         }
 
         public override XmlObjectBase GetBase()

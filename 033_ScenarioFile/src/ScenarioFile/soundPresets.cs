@@ -1,8 +1,7 @@
 using System;
 using System.Xml.Schema;
-using System.Windows.Browser;
 
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 using Zalrevel.ScenarioFile;
 
 namespace Zalrevel.ScenarioFileLib
@@ -77,7 +76,7 @@ namespace Zalrevel.ScenarioFileLib
 		#region HeartCount
 		/// <summary>Gets/sets the value of the heartCount attribute</summary>
 		/// <value>The attribute value</value>
-		[AttributeInfoPrimitiveAttribute("heartCount", "",  LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.Int32, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[AttributeInfoPrimitiveAttribute("heartCount", "",  LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Int32, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public int HeartCount
 		{
 			get
@@ -95,7 +94,7 @@ namespace Zalrevel.ScenarioFileLib
 		#region LungsCount
 		/// <summary>Gets/sets the value of the lungsCount attribute</summary>
 		/// <value>The attribute value</value>
-		[AttributeInfoPrimitiveAttribute("lungsCount", "", "IsValidLungsCount",  LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.Int32, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[AttributeInfoPrimitiveAttribute("lungsCount", "", "IsValidLungsCount",  LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Int32, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public int LungsCount
 		{
 			get
@@ -136,7 +135,7 @@ namespace Zalrevel.ScenarioFileLib
 		#region LeftLungCount
 		/// <summary>Gets/sets the value of the leftLungCount attribute</summary>
 		/// <value>The attribute value</value>
-		[AttributeInfoPrimitiveAttribute("leftLungCount", "",  LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.Int32, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[AttributeInfoPrimitiveAttribute("leftLungCount", "",  LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Int32, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public int LeftLungCount
 		{
 			get
@@ -154,7 +153,7 @@ namespace Zalrevel.ScenarioFileLib
 		#region RightLungCount
 		/// <summary>Gets/sets the value of the rightLungCount attribute</summary>
 		/// <value>The attribute value</value>
-		[AttributeInfoPrimitiveAttribute("rightLungCount", "",  LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.Int32, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[AttributeInfoPrimitiveAttribute("rightLungCount", "",  LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Int32, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public int RightLungCount
 		{
 			get
@@ -172,7 +171,7 @@ namespace Zalrevel.ScenarioFileLib
 		#region BowelCount
 		/// <summary>Gets/sets the value of the bowelCount attribute</summary>
 		/// <value>The attribute value</value>
-		[AttributeInfoPrimitiveAttribute("bowelCount", "",  LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.Int32, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[AttributeInfoPrimitiveAttribute("bowelCount", "",  LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Int32, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public int BowelCount
 		{
 			get

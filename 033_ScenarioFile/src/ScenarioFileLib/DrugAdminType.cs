@@ -1,9 +1,8 @@
 using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
-using LiquidTechnologies.Runtime.Silverlight50;
-using System.Windows.Browser;
+using LiquidTechnologies.Runtime.Net40;
 namespace Zalrevel.ScenarioFileLib {
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "DrugAdminType", "http://scenario-schema.example/Scenario", true, false, Conversions.ConversionType.None, null, false)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "DrugAdminType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.None, null, false)]
     public class DrugAdminType : Zalrevel.ScenarioFile.XmlCommonBase {
         /// <summary>
         /// Initializes a new instance of the DrugAdminType class with xml element name DrugAdminType.
@@ -76,7 +75,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// The namespace referred to by the XmlSchema associated with this type.
         /// </summary>
         protected override string TargetNamespace { get
- {return "http://scenario-schema.example/Scenario"; }}
+ {return "http://www.zalrevel.com/Scenario"; }}
         #region Attributes
 
         protected string m_RouteEnumId;
@@ -276,7 +275,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// The namespace that contains the element being wrapped by this class.
         /// </summary>
         public override string Namespace { get
- {return "http://scenario-schema.example/Scenario"; }}
+ {return "http://www.zalrevel.com/Scenario"; }}
     
         /// <summary>
         /// Returns this instance as an XmlObject.

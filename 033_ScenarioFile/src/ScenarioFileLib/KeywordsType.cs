@@ -1,4 +1,4 @@
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 using Zalrevel.ScenarioFile;
 using System;
 
@@ -30,7 +30,7 @@ namespace Zalrevel.ScenarioFileLib
     protected override void Init()
     {
       Registration.iRegistrationIndicator = 0;
-      m_KeywordCol = new XmlSimpleTypeCollection<string>("Keyword", "", Conversions.ConversionType.type_string, 1, -1, null, WhitespaceUtils.WhitespaceRule.Preserve, new LiquidTechnologies.Runtime.Silverlight50.PrimitiveRestrictions("", "-1", "-1", "", "", "", "", "-1", "-1", "-1"));
+      m_KeywordCol = new XmlSimpleTypeCollection<string>("Keyword", "", Conversions.ConversionType.type_string, 1, -1, null, WhitespaceUtils.WhitespaceRule.Preserve, new LiquidTechnologies.Runtime.Net40.PrimitiveRestrictions("", "-1", "-1", "", "", "", "", "-1", "-1", "-1"));
     }
     
     
@@ -61,7 +61,7 @@ namespace Zalrevel.ScenarioFileLib
       
     }
     
-    public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()
+    public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase()
     {
       return this;
     }

@@ -1,4 +1,4 @@
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 using Zalrevel.ScenarioFile;
 using System;
 
@@ -138,7 +138,7 @@ namespace Zalrevel.ScenarioFileLib
       
     }
     
-    public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()
+    public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase()
     {
       return this;
     }

@@ -1,6 +1,6 @@
 namespace Zalrevel.ScenarioFileLib
 {
-    [LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.NONE, LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.ELEMENT, "ValueEventType", "http://www.zalrevel.com/Scenario", true, true, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.NONE, null, false)]
+    [LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.NONE, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.ELEMENT, "ValueEventType", "http://www.zalrevel.com/Scenario", true, true, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.NONE, null, false)]
     public class ValueEventType : Zalrevel.ScenarioFile.XmlCommonBase, IValueEventType
     {
         protected string m_Id;
@@ -101,9 +101,9 @@ namespace Zalrevel.ScenarioFileLib
             this.m_LogMessage = null;
             this.m_FilterTag = "";
             this.m_IsValidFilterTag = false;
-            this.m_AllowReportWithoutValue = LiquidTechnologies.Runtime.Silverlight50.Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.COLLAPSE);
+            this.m_AllowReportWithoutValue = LiquidTechnologies.Runtime.Net40.Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.COLLAPSE);
             this.m_IsValidAllowReportWithoutValue = true;
-            this.m_ShowAsSimple = LiquidTechnologies.Runtime.Silverlight50.Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.COLLAPSE);
+            this.m_ShowAsSimple = LiquidTechnologies.Runtime.Net40.Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.COLLAPSE);
             this.m_IsValidShowAsSimple = true;
             this.m_Unit = "";
             this.m_IsValidUnit = false;
@@ -181,7 +181,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("Id", "http://www.zalrevel.com/Scenario", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.STRING, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.PRESERVE, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Id", "http://www.zalrevel.com/Scenario", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.STRING, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.PRESERVE, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public string Id
         {
             get
@@ -190,21 +190,21 @@ namespace Zalrevel.ScenarioFileLib
             }
             set
             {
-                value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+                value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
                 this.CheckAttributeRestriction(0, value);
                 this.m_Id = ((string)(value));
                 this.NotifyPropertyChanged("Id");
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("Alias", "", "IsValidAlias", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.STRING, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.PRESERVE, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Alias", "", "IsValidAlias", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.STRING, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.PRESERVE, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public string Alias
         {
             get
             {
                 if (!this.m_IsValidAlias)
                 {
-                    throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property Alias is not valid. Set AliasValid = true");
+                    throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property Alias is not valid. Set AliasValid = true");
                 }
 
                 return this.m_Alias;
@@ -212,7 +212,7 @@ namespace Zalrevel.ScenarioFileLib
             set
             {
                 this.CheckAttributeRestriction(1, value);
-                value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+                value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
                 this.m_IsValidAlias = true;
                 this.m_Alias = ((string)(value));
                 this.NotifyPropertyChanged("Alias");
@@ -236,21 +236,21 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("Lang", "", "IsValidLang", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.STRING, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.PRESERVE, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Lang", "", "IsValidLang", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.STRING, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.PRESERVE, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public string Lang
         {
             get
             {
                 if (!this.m_IsValidLang)
                 {
-                    throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property Lang is not valid. Set LangValid = true");
+                    throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property Lang is not valid. Set LangValid = true");
                 }
                 return this.m_Lang;
             }
             set
             {
                 this.CheckAttributeRestriction(2, value);
-                value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+                value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
                 this.m_IsValidLang = true;
                 this.m_Lang = ((string)(value));
                 this.NotifyPropertyChanged("Lang");
@@ -274,23 +274,23 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("Description", "", "IsValidDescription", 
-                LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.STRING, null, 
-                LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.PRESERVE, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Description", "", "IsValidDescription", 
+                LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.STRING, null, 
+                LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.PRESERVE, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public string Description
         {
             get
             {
                 if (!this.m_IsValidDescription)
                 {
-                    throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property Description is not valid. Set DescriptionValid = true");
+                    throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property Description is not valid. Set DescriptionValid = true");
                 }
                 return this.m_Description;
             }
             set
             {
                 this.CheckAttributeRestriction(3, value);
-                value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+                value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
                 this.m_IsValidDescription = true;
                 this.m_Description = ((string)(value));
                 this.NotifyPropertyChanged("Description");
@@ -314,14 +314,14 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("Key", "", "IsValidKey", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.UINT32, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.COLLAPSE, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Key", "", "IsValidKey", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.UINT32, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.COLLAPSE, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public uint Key
         {
             get
             {
                 if (!this.m_IsValidKey)
                 {
-                    throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property Key is not valid. Set KeyValid = true");
+                    throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property Key is not valid. Set KeyValid = true");
                 }
                 return this.m_Key;
             }
@@ -351,21 +351,21 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("MediaFileName", "", "IsValidMediaFileName", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.STRING, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.PRESERVE, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("MediaFileName", "", "IsValidMediaFileName", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.STRING, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.PRESERVE, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public string MediaFileName
         {
             get
             {
                 if (!this.m_IsValidMediaFileName)
                 {
-                    throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property MediaFileName is not valid. Set MediaFileNameValid = true");
+                    throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property MediaFileName is not valid. Set MediaFileNameValid = true");
                 }
                 return this.m_MediaFileName;
             }
             set
             {
                 this.CheckAttributeRestriction(5, value);
-                value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+                value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
                 this.m_IsValidMediaFileName = true;
                 this.m_MediaFileName = ((string)(value));
                 this.NotifyPropertyChanged("MediaFileName");
@@ -389,14 +389,14 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("MediaHeight", "", "IsValidMediaHeight", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.UINT32, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.COLLAPSE, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("MediaHeight", "", "IsValidMediaHeight", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.UINT32, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.COLLAPSE, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public uint MediaHeight
         {
             get
             {
                 if (!this.m_IsValidMediaHeight)
                 {
-                    throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property MediaHeight is not valid. Set MediaHeightValid = true");
+                    throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property MediaHeight is not valid. Set MediaHeightValid = true");
                 }
                 return this.m_MediaHeight;
             }
@@ -426,14 +426,14 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("MediaWidth", "", "IsValidMediaWidth", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.UINT32, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.COLLAPSE, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("MediaWidth", "", "IsValidMediaWidth", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.UINT32, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.COLLAPSE, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public uint MediaWidth
         {
             get
             {
                 if (!this.m_IsValidMediaWidth)
                 {
-                    throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property MediaWidth is not valid. Set MediaWidthValid = true");
+                    throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property MediaWidth is not valid. Set MediaWidthValid = true");
                 }
                 return this.m_MediaWidth;
             }
@@ -463,7 +463,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsOptAttribute("Keywords", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.ELEMENT, typeof(KeywordsType))]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("Keywords", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.ELEMENT, typeof(KeywordsType))]
         public KeywordsType Keywords
         {
             get
@@ -486,7 +486,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsOptAttribute("Roles", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.ELEMENT, typeof(RolesType))]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("Roles", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.ELEMENT, typeof(RolesType))]
         public RolesType Roles
         {
             get
@@ -509,7 +509,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsOptAttribute("InstructorProperties", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.ELEMENT, typeof(InstructorPropertiesType))]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("InstructorProperties", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.ELEMENT, typeof(InstructorPropertiesType))]
         public InstructorPropertiesType InstructorProperties
         {
             get
@@ -532,7 +532,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsOptAttribute("LogMessage", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.ELEMENT, typeof(TranslatableStringType))]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("LogMessage", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.ELEMENT, typeof(TranslatableStringType))]
         public TranslatableStringType LogMessage
         {
             get
@@ -554,21 +554,21 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("FilterTag", "", "IsValidFilterTag", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.STRING, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.PRESERVE, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("FilterTag", "", "IsValidFilterTag", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.STRING, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.PRESERVE, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public string FilterTag
         {
             get
             {
                 if (!this.m_IsValidFilterTag)
                 {
-                    throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property FilterTag is not valid. Set FilterTagValid = true");
+                    throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property FilterTag is not valid. Set FilterTagValid = true");
                 }
                 return this.m_FilterTag;
             }
             set
             {
                 this.CheckAttributeRestriction(8, value);
-                value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+                value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
                 this.m_IsValidFilterTag = true;
                 this.m_FilterTag = ((string)(value));
                 this.NotifyPropertyChanged("FilterTag");
@@ -592,14 +592,14 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("AllowReportWithoutValue", "", "IsValidAllowReportWithoutValue", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.BOOLEAN, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.COLLAPSE, "false", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("AllowReportWithoutValue", "", "IsValidAllowReportWithoutValue", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.BOOLEAN, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.COLLAPSE, "false", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public bool AllowReportWithoutValue
         {
             get
             {
                 if (!this.m_IsValidAllowReportWithoutValue)
                 {
-                    throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property AllowReportWithoutValue is not valid. Set AllowReportWithoutValueValid = true");
+                    throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property AllowReportWithoutValue is not valid. Set AllowReportWithoutValueValid = true");
                 }
                 return this.m_AllowReportWithoutValue;
             }
@@ -622,21 +622,21 @@ namespace Zalrevel.ScenarioFileLib
             {
                 if ((value != this.m_IsValidAllowReportWithoutValue))
                 {
-                    this.AllowReportWithoutValue = LiquidTechnologies.Runtime.Silverlight50.Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.COLLAPSE);
+                    this.AllowReportWithoutValue = LiquidTechnologies.Runtime.Net40.Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.COLLAPSE);
                     //NB We must assign the boolean AFTER calling the property
                     this.m_IsValidAllowReportWithoutValue = value;
                 }
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("ShowAsSimple", "", "IsValidShowAsSimple", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.BOOLEAN, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.COLLAPSE, "false", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("ShowAsSimple", "", "IsValidShowAsSimple", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.BOOLEAN, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.COLLAPSE, "false", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public bool ShowAsSimple
         {
             get
             {
                 if (!this.m_IsValidShowAsSimple)
                 {
-                    throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property ShowAsSimple is not valid. Set ShowAsSimpleValid = true");
+                    throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property ShowAsSimple is not valid. Set ShowAsSimpleValid = true");
                 }
                 return this.m_ShowAsSimple;
             }
@@ -659,28 +659,28 @@ namespace Zalrevel.ScenarioFileLib
             {
                 if ((value != this.m_IsValidShowAsSimple))
                 {
-                    this.ShowAsSimple = LiquidTechnologies.Runtime.Silverlight50.Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.COLLAPSE);
+                    this.ShowAsSimple = LiquidTechnologies.Runtime.Net40.Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.COLLAPSE);
                     //NB We must assign the boolean AFTER calling the property
                     this.m_IsValidShowAsSimple = value;
                 }
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("Unit", "", "IsValidUnit", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.STRING, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.PRESERVE, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Unit", "", "IsValidUnit", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.STRING, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.PRESERVE, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public string Unit
         {
             get
             {
                 if (!this.m_IsValidUnit)
                 {
-                    throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property Unit is not valid. Set UnitValid = true");
+                    throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property Unit is not valid. Set UnitValid = true");
                 }
                 return this.m_Unit;
             }
             set
             {
                 this.CheckAttributeRestriction(11, value);
-                value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+                value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
                 this.m_IsValidUnit = true;
                 this.m_Unit = ((string)(value));
                 this.NotifyPropertyChanged("Unit");
@@ -704,7 +704,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsOptAttribute("UnsetEvent", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.ELEMENT, typeof(UnsetEventType))]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("UnsetEvent", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.ELEMENT, typeof(UnsetEventType))]
         public UnsetEventType UnsetEvent
         {
             get
@@ -738,7 +738,7 @@ namespace Zalrevel.ScenarioFileLib
         /// Method GetBase
         /// returns XmlObjectBase instance
         /// </summary>
-        public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()
+        public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase()
         {
             return this;
         }

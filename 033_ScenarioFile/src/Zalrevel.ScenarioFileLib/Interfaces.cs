@@ -1,5 +1,5 @@
 using System;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 
 using Zalrevel;
 
@@ -8,7 +8,7 @@ namespace Zalrevel.ScenarioFileLib
     /// <summary>
     /// This interface defines the members of the ConditionType element
     /// </summary>
-    public interface IConditionType : XmlObjectInterface, LiquidTechnologies.Runtime.Silverlight50.ICloneable
+    public interface IConditionType : XmlObjectInterface, System.ICloneable
     {
         Zalrevel.ScenarioFileLib.Enumerations.TransitionEnum Transition { get; set; }
 
@@ -27,7 +27,7 @@ namespace Zalrevel.ScenarioFileLib
     /// <summary>
     /// This interface defines the members of the DrugConditionType element
     /// </summary>
-    public interface IDrugConditionType : XmlObjectInterface, LiquidTechnologies.Runtime.Silverlight50.ICloneable, ISimpleConditionType, IConditionType
+    public interface IDrugConditionType : XmlObjectInterface, System.ICloneable, ISimpleConditionType, IConditionType
     {
         string RouteEnumId { get; set; }
 
@@ -38,7 +38,7 @@ namespace Zalrevel.ScenarioFileLib
     /// <summary>
     /// This interface defines the members of the EventType element
     /// </summary>
-    public interface IEventType : XmlObjectInterface, LiquidTechnologies.Runtime.Silverlight50.ICloneable, IViewItemType
+    public interface IEventType : XmlObjectInterface, System.ICloneable, IViewItemType
     {
         Zalrevel.ScenarioFileLib.TranslatableStringType LogMessage { get; set; }
 
@@ -47,7 +47,7 @@ namespace Zalrevel.ScenarioFileLib
     /// <summary>
     /// This interface defines the members of the ExecutionElementsType element
     /// </summary>
-    public interface IExecutionElementsType : XmlObjectInterface, LiquidTechnologies.Runtime.Silverlight50.ICloneable
+    public interface IExecutionElementsType : XmlObjectInterface, System.ICloneable
     {
         Zalrevel.ScenarioFile.XmlObjectCollection<Zalrevel.ScenarioFileLib.ExecutionElementType> ExecutionElementCol { get; }
 
@@ -56,7 +56,7 @@ namespace Zalrevel.ScenarioFileLib
     /// <summary>
     /// This interface defines the members of the ResponseType element
     /// </summary>
-    public interface IResponseType : XmlObjectInterface, LiquidTechnologies.Runtime.Silverlight50.ICloneable
+    public interface IResponseType : XmlObjectInterface, System.ICloneable
     {
         uint Delay_Seconds { get; set; }
 
@@ -67,7 +67,7 @@ namespace Zalrevel.ScenarioFileLib
     /// <summary>
     /// This interface defines the members of the SimpleConditionType element
     /// </summary>
-    public interface ISimpleConditionType : XmlObjectInterface, LiquidTechnologies.Runtime.Silverlight50.ICloneable, IConditionType
+    public interface ISimpleConditionType : XmlObjectInterface, System.ICloneable, IConditionType
     {
         string IdToTest { get; set; }
 
@@ -94,7 +94,7 @@ namespace Zalrevel.ScenarioFileLib
     /// <summary>
     /// This interface defines the members of the ValueEventType element
     /// </summary>
-    public interface IValueEventType : XmlObjectInterface, LiquidTechnologies.Runtime.Silverlight50.ICloneable, IEventType, IViewItemType
+    public interface IValueEventType : XmlObjectInterface, System.ICloneable, IEventType, IViewItemType
     {
         string FilterTag { get; set; }
 
@@ -119,7 +119,7 @@ namespace Zalrevel.ScenarioFileLib
     /// <summary>
     /// This interface defines the members of the ViewItemType element
     /// </summary>
-    public interface IViewItemType : XmlObjectInterface, LiquidTechnologies.Runtime.Silverlight50.ICloneable
+    public interface IViewItemType : XmlObjectInterface, System.ICloneable
     {
         string Id { get; set; }
 

@@ -1,14 +1,14 @@
 using System;
 using System.Linq;
 
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 
 namespace Zalrevel.ScenarioFile
 {
 	/// <summary>
 	/// This class holds an abstract collection of XML objects
 	/// </summary>
-	public class XmlAbstractObjectCollection<T> : XmlAbstractCollection<T> where T : LiquidTechnologies.Runtime.Silverlight50.XmlObjectInterface
+	public class XmlAbstractObjectCollection<T> : XmlAbstractCollection<T> where T : LiquidTechnologies.Runtime.Net40.XmlObjectInterface
 	{
 		/// <summary>
 		/// This constructor takes the name of the XML element that holds the abstract collection, plus the target namespace of that element, plus the min and max allowed occurances of the element, plus the 'Factory' class that will be used to create the collection.
@@ -50,7 +50,7 @@ namespace Zalrevel.ScenarioFile
 		/// <summary>
 		/// This constructor takes the name of the XML element that holds the abstract collection, plus the target namespace of that element, plus the min and max allowed occurances of the element, plus the data type (which is a enumerated type), plus the formatting overide, plus the white space rule, plus the primitive values.
 		/// </summary>
-		public XmlSimpleTypeCollection(string elementName, string targetNamespace, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType dataType, int minOccurs, int maxOccurs, string formatOverride, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule wsRule, LiquidTechnologies.Runtime.Silverlight50.PrimitiveRestrictions primValues)
+		public XmlSimpleTypeCollection(string elementName, string targetNamespace, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType dataType, int minOccurs, int maxOccurs, string formatOverride, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule wsRule, LiquidTechnologies.Runtime.Net40.PrimitiveRestrictions primValues)
 			: base(elementName, targetNamespace, dataType, minOccurs, maxOccurs, formatOverride, wsRule, primValues)
 		{
 			// no extra code needed here

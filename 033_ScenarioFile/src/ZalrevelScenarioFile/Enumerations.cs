@@ -19,12 +19,12 @@ namespace Zalrevel.ScenarioFileLib
 				case Zalrevel.ScenarioFileLib.Enumerations.DoseAdjustEnum.ADJUST_DIVISOR_PER_PATIENT_WEIGHT:
 					return "ADJUST_DIVISOR_PER_PATIENT_WEIGHT";
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.DoseAdjustEnum [" + enumValue.ToString() + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.DoseAdjustEnum [" + enumValue.ToString() + "]");
 			}
 		}
 		
 		public static Zalrevel.ScenarioFileLib.Enumerations.DoseAdjustEnum DoseAdjustEnumFromString(String enumValue) {
-			switch(LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Collapse(enumValue)) {
+			switch(LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Collapse(enumValue)) {
 		
 				case "ADJUST_DIVIDEND":
 					return Zalrevel.ScenarioFileLib.Enumerations.DoseAdjustEnum.ADJUST_DIVIDEND;
@@ -35,7 +35,7 @@ namespace Zalrevel.ScenarioFileLib
 				case "ADJUST_DIVISOR_PER_PATIENT_WEIGHT":
 					return Zalrevel.ScenarioFileLib.Enumerations.DoseAdjustEnum.ADJUST_DIVISOR_PER_PATIENT_WEIGHT;
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.DoseAdjustEnum [" + enumValue + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.DoseAdjustEnum [" + enumValue + "]");
 			}
 		}
 
@@ -60,12 +60,12 @@ namespace Zalrevel.ScenarioFileLib
 				case Zalrevel.ScenarioFileLib.Enumerations.ShowHideEnum.HIDE:
 					return "HIDE";
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.ShowHideEnum [" + enumValue.ToString() + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.ShowHideEnum [" + enumValue.ToString() + "]");
 			}
 		}
 		
 		public static Zalrevel.ScenarioFileLib.Enumerations.ShowHideEnum ShowHideEnumFromString(String enumValue) {
-			switch(LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Collapse(enumValue)) {
+			switch(LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Collapse(enumValue)) {
 		
 				case "NONE":
 					return Zalrevel.ScenarioFileLib.Enumerations.ShowHideEnum.NONE;
@@ -74,7 +74,7 @@ namespace Zalrevel.ScenarioFileLib
 				case "HIDE":
 					return Zalrevel.ScenarioFileLib.Enumerations.ShowHideEnum.HIDE;
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.ShowHideEnum [" + enumValue + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.ShowHideEnum [" + enumValue + "]");
 			}
 		}
 
@@ -97,19 +97,19 @@ namespace Zalrevel.ScenarioFileLib
 				case Zalrevel.ScenarioFileLib.Enumerations.BleedingTypeEnum.ARTERIAL:
 					return "ARTERIAL";
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.BleedingTypeEnum [" + enumValue.ToString() + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.BleedingTypeEnum [" + enumValue.ToString() + "]");
 			}
 		}
 		
 		public static Zalrevel.ScenarioFileLib.Enumerations.BleedingTypeEnum BleedingTypeEnumFromString(String enumValue) {
-			switch(LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Collapse(enumValue)) {
+			switch(LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Collapse(enumValue)) {
 		
 				case "VENOUS":
 					return Zalrevel.ScenarioFileLib.Enumerations.BleedingTypeEnum.VENOUS;
 				case "ARTERIAL":
 					return Zalrevel.ScenarioFileLib.Enumerations.BleedingTypeEnum.ARTERIAL;
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.BleedingTypeEnum [" + enumValue + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.BleedingTypeEnum [" + enumValue + "]");
 			}
 		}
 
@@ -134,12 +134,12 @@ namespace Zalrevel.ScenarioFileLib
 				case Zalrevel.ScenarioFileLib.Enumerations.MediaTypeEnum.OTHER:
 					return "OTHER";
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.MediaTypeEnum [" + enumValue.ToString() + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.MediaTypeEnum [" + enumValue.ToString() + "]");
 			}
 		}
 		
 		public static Zalrevel.ScenarioFileLib.Enumerations.MediaTypeEnum MediaTypeEnumFromString(String enumValue) {
-			switch(LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Collapse(enumValue)) {
+			switch(LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Collapse(enumValue)) {
 		
 				case "LAB":
 					return Zalrevel.ScenarioFileLib.Enumerations.MediaTypeEnum.LAB;
@@ -148,7 +148,7 @@ namespace Zalrevel.ScenarioFileLib
 				case "OTHER":
 					return Zalrevel.ScenarioFileLib.Enumerations.MediaTypeEnum.OTHER;
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.MediaTypeEnum [" + enumValue + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.MediaTypeEnum [" + enumValue + "]");
 			}
 		}
 
@@ -173,12 +173,12 @@ namespace Zalrevel.ScenarioFileLib
 				case Zalrevel.ScenarioFileLib.Enumerations.TimerStatusEnum.UNCHANGED:
 					return "UNCHANGED";
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.TimerStatusEnum [" + enumValue.ToString() + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.TimerStatusEnum [" + enumValue.ToString() + "]");
 			}
 		}
 		
 		public static Zalrevel.ScenarioFileLib.Enumerations.TimerStatusEnum TimerStatusEnumFromString(String enumValue) {
-			switch(LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Collapse(enumValue)) {
+			switch(LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Collapse(enumValue)) {
 		
 				case "START":
 					return Zalrevel.ScenarioFileLib.Enumerations.TimerStatusEnum.START;
@@ -187,7 +187,7 @@ namespace Zalrevel.ScenarioFileLib
 				case "UNCHANGED":
 					return Zalrevel.ScenarioFileLib.Enumerations.TimerStatusEnum.UNCHANGED;
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.TimerStatusEnum [" + enumValue + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.TimerStatusEnum [" + enumValue + "]");
 			}
 		}
 
@@ -218,12 +218,12 @@ namespace Zalrevel.ScenarioFileLib
 				case Zalrevel.ScenarioFileLib.Enumerations.TimeoutEnum.RELATIVE_TIMER:
 					return "RELATIVE_TIMER";
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.TimeoutEnum [" + enumValue.ToString() + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.TimeoutEnum [" + enumValue.ToString() + "]");
 			}
 		}
 		
 		public static Zalrevel.ScenarioFileLib.Enumerations.TimeoutEnum TimeoutEnumFromString(String enumValue) {
-			switch(LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Collapse(enumValue)) {
+			switch(LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Collapse(enumValue)) {
 		
 				case "NONE":
 					return Zalrevel.ScenarioFileLib.Enumerations.TimeoutEnum.NONE;
@@ -238,7 +238,7 @@ namespace Zalrevel.ScenarioFileLib
 				case "RELATIVE_TIMER":
 					return Zalrevel.ScenarioFileLib.Enumerations.TimeoutEnum.RELATIVE_TIMER;
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.TimeoutEnum [" + enumValue + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.TimeoutEnum [" + enumValue + "]");
 			}
 		}
 
@@ -265,12 +265,12 @@ namespace Zalrevel.ScenarioFileLib
 				case Zalrevel.ScenarioFileLib.Enumerations.PulseEnum.ABSENT:
 					return "ABSENT";
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.PulseEnum [" + enumValue.ToString() + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.PulseEnum [" + enumValue.ToString() + "]");
 			}
 		}
 		
 		public static Zalrevel.ScenarioFileLib.Enumerations.PulseEnum PulseEnumFromString(String enumValue) {
-			switch(LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Collapse(enumValue)) {
+			switch(LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Collapse(enumValue)) {
 		
 				case "STRONG":
 					return Zalrevel.ScenarioFileLib.Enumerations.PulseEnum.STRONG;
@@ -281,7 +281,7 @@ namespace Zalrevel.ScenarioFileLib
 				case "ABSENT":
 					return Zalrevel.ScenarioFileLib.Enumerations.PulseEnum.ABSENT;
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.PulseEnum [" + enumValue + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.PulseEnum [" + enumValue + "]");
 			}
 		}
 
@@ -308,12 +308,12 @@ namespace Zalrevel.ScenarioFileLib
 				case Zalrevel.ScenarioFileLib.Enumerations.ConvulsionTypeEnum.ON:
 					return "ON";
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.ConvulsionTypeEnum [" + enumValue.ToString() + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.ConvulsionTypeEnum [" + enumValue.ToString() + "]");
 			}
 		}
 		
 		public static Zalrevel.ScenarioFileLib.Enumerations.ConvulsionTypeEnum ConvulsionTypeEnumFromString(String enumValue) {
-			switch(LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Collapse(enumValue)) {
+			switch(LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Collapse(enumValue)) {
 		
 				case "OFF":
 					return Zalrevel.ScenarioFileLib.Enumerations.ConvulsionTypeEnum.OFF;
@@ -324,7 +324,7 @@ namespace Zalrevel.ScenarioFileLib
 				case "ON":
 					return Zalrevel.ScenarioFileLib.Enumerations.ConvulsionTypeEnum.ON;
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.ConvulsionTypeEnum [" + enumValue + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.ConvulsionTypeEnum [" + enumValue + "]");
 			}
 		}
 
@@ -351,12 +351,12 @@ namespace Zalrevel.ScenarioFileLib
 				case Zalrevel.ScenarioFileLib.Enumerations.ContractionPhaseEnum.RELAXING:
 					return "RELAXING";
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.ContractionPhaseEnum [" + enumValue.ToString() + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.ContractionPhaseEnum [" + enumValue.ToString() + "]");
 			}
 		}
 		
 		public static Zalrevel.ScenarioFileLib.Enumerations.ContractionPhaseEnum ContractionPhaseEnumFromString(String enumValue) {
-			switch(LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Collapse(enumValue)) {
+			switch(LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Collapse(enumValue)) {
 		
 				case "RELAXED":
 					return Zalrevel.ScenarioFileLib.Enumerations.ContractionPhaseEnum.RELAXED;
@@ -367,7 +367,7 @@ namespace Zalrevel.ScenarioFileLib
 				case "RELAXING":
 					return Zalrevel.ScenarioFileLib.Enumerations.ContractionPhaseEnum.RELAXING;
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.ContractionPhaseEnum [" + enumValue + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.ContractionPhaseEnum [" + enumValue + "]");
 			}
 		}
 
@@ -392,12 +392,12 @@ namespace Zalrevel.ScenarioFileLib
 				case Zalrevel.ScenarioFileLib.Enumerations.BoggyUterusEnum.TONIC:
 					return "TONIC";
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.BoggyUterusEnum [" + enumValue.ToString() + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.BoggyUterusEnum [" + enumValue.ToString() + "]");
 			}
 		}
 		
 		public static Zalrevel.ScenarioFileLib.Enumerations.BoggyUterusEnum BoggyUterusEnumFromString(String enumValue) {
-			switch(LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Collapse(enumValue)) {
+			switch(LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Collapse(enumValue)) {
 		
 				case "ATONIC":
 					return Zalrevel.ScenarioFileLib.Enumerations.BoggyUterusEnum.ATONIC;
@@ -406,7 +406,7 @@ namespace Zalrevel.ScenarioFileLib
 				case "TONIC":
 					return Zalrevel.ScenarioFileLib.Enumerations.BoggyUterusEnum.TONIC;
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.BoggyUterusEnum [" + enumValue + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.BoggyUterusEnum [" + enumValue + "]");
 			}
 		}
 
@@ -433,12 +433,12 @@ namespace Zalrevel.ScenarioFileLib
 				case Zalrevel.ScenarioFileLib.Enumerations.UrineFlowEnum.MICTURITION:
 					return "MICTURITION";
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.UrineFlowEnum [" + enumValue.ToString() + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.UrineFlowEnum [" + enumValue.ToString() + "]");
 			}
 		}
 		
 		public static Zalrevel.ScenarioFileLib.Enumerations.UrineFlowEnum UrineFlowEnumFromString(String enumValue) {
-			switch(LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Collapse(enumValue)) {
+			switch(LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Collapse(enumValue)) {
 		
 				case "OFF":
 					return Zalrevel.ScenarioFileLib.Enumerations.UrineFlowEnum.OFF;
@@ -449,7 +449,7 @@ namespace Zalrevel.ScenarioFileLib
 				case "MICTURITION":
 					return Zalrevel.ScenarioFileLib.Enumerations.UrineFlowEnum.MICTURITION;
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.UrineFlowEnum [" + enumValue + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.UrineFlowEnum [" + enumValue + "]");
 			}
 		}
 
@@ -478,12 +478,12 @@ namespace Zalrevel.ScenarioFileLib
 				case Zalrevel.ScenarioFileLib.Enumerations.ChestRiseEnum.IRREGULAR:
 					return "IRREGULAR";
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.ChestRiseEnum [" + enumValue.ToString() + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.ChestRiseEnum [" + enumValue.ToString() + "]");
 			}
 		}
 		
 		public static Zalrevel.ScenarioFileLib.Enumerations.ChestRiseEnum ChestRiseEnumFromString(String enumValue) {
-			switch(LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Collapse(enumValue)) {
+			switch(LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Collapse(enumValue)) {
 		
 				case "OFF":
 					return Zalrevel.ScenarioFileLib.Enumerations.ChestRiseEnum.OFF;
@@ -496,7 +496,7 @@ namespace Zalrevel.ScenarioFileLib
 				case "IRREGULAR":
 					return Zalrevel.ScenarioFileLib.Enumerations.ChestRiseEnum.IRREGULAR;
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.ChestRiseEnum [" + enumValue + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.ChestRiseEnum [" + enumValue + "]");
 			}
 		}
 
@@ -519,19 +519,19 @@ namespace Zalrevel.ScenarioFileLib
 				case Zalrevel.ScenarioFileLib.Enumerations.TimeoutOperatorEnum.GREATER_EQUAL:
 					return "GREATER_EQUAL";
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.TimeoutOperatorEnum [" + enumValue.ToString() + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.TimeoutOperatorEnum [" + enumValue.ToString() + "]");
 			}
 		}
 		
 		public static Zalrevel.ScenarioFileLib.Enumerations.TimeoutOperatorEnum TimeoutOperatorEnumFromString(String enumValue) {
-			switch(LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Collapse(enumValue)) {
+			switch(LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Collapse(enumValue)) {
 		
 				case "LESS_EQUAL":
 					return Zalrevel.ScenarioFileLib.Enumerations.TimeoutOperatorEnum.LESS_EQUAL;
 				case "GREATER_EQUAL":
 					return Zalrevel.ScenarioFileLib.Enumerations.TimeoutOperatorEnum.GREATER_EQUAL;
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.TimeoutOperatorEnum [" + enumValue + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.TimeoutOperatorEnum [" + enumValue + "]");
 			}
 		}
 
@@ -584,12 +584,12 @@ namespace Zalrevel.ScenarioFileLib
 				case Zalrevel.ScenarioFileLib.Enumerations.HeartSoundEnum.NO_SOUND:
 					return "NO_SOUND";
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.HeartSoundEnum [" + enumValue.ToString() + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.HeartSoundEnum [" + enumValue.ToString() + "]");
 			}
 		}
 		
 		public static Zalrevel.ScenarioFileLib.Enumerations.HeartSoundEnum HeartSoundEnumFromString(String enumValue) {
-			switch(LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Collapse(enumValue)) {
+			switch(LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Collapse(enumValue)) {
 		
 				case "NORMAL":
 					return Zalrevel.ScenarioFileLib.Enumerations.HeartSoundEnum.NORMAL;
@@ -626,7 +626,7 @@ namespace Zalrevel.ScenarioFileLib
 				case "NO_SOUND":
 					return Zalrevel.ScenarioFileLib.Enumerations.HeartSoundEnum.NO_SOUND;
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.HeartSoundEnum [" + enumValue + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.HeartSoundEnum [" + enumValue + "]");
 			}
 		}
 
@@ -651,12 +651,12 @@ namespace Zalrevel.ScenarioFileLib
 				case Zalrevel.ScenarioFileLib.Enumerations.PneumothoraxEnum.TENSION:
 					return "TENSION";
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.PneumothoraxEnum [" + enumValue.ToString() + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.PneumothoraxEnum [" + enumValue.ToString() + "]");
 			}
 		}
 		
 		public static Zalrevel.ScenarioFileLib.Enumerations.PneumothoraxEnum PneumothoraxEnumFromString(String enumValue) {
-			switch(LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Collapse(enumValue)) {
+			switch(LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Collapse(enumValue)) {
 		
 				case "OFF":
 					return Zalrevel.ScenarioFileLib.Enumerations.PneumothoraxEnum.OFF;
@@ -665,7 +665,7 @@ namespace Zalrevel.ScenarioFileLib
 				case "TENSION":
 					return Zalrevel.ScenarioFileLib.Enumerations.PneumothoraxEnum.TENSION;
 				default:
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.PneumothoraxEnum [" + enumValue + "]");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.PneumothoraxEnum [" + enumValue + "]");
 			}
 		}
 

@@ -1,5 +1,5 @@
 using System;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 using Zalrevel.ScenarioFile;
 
 namespace Zalrevel.ScenarioFileLib

@@ -1,5 +1,5 @@
 namespace Zalrevel.ScenarioFileLib {
-[global::LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfoAttribute(global::LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.Sequence, global::LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.ChildElement, "ElementLayoutType", "http://www.zalrevel.com/Scenario", true, false, global::LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.NoneType, null, false)]
+[global::LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.Sequence, global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.ChildElement, "ElementLayoutType", "http://www.zalrevel.com/Scenario", true, false, global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.NoneType, null, false)]
 public class ElementLayoutType : Zalrevel.ScenarioFile.XmlCommonBase {
     // Primitive Attribute
     protected uint m_StorageId;
@@ -38,12 +38,12 @@ public class ElementLayoutType : Zalrevel.ScenarioFile.XmlCommonBase {
     /// For initialisation - protected
     /// </summary>
     protected override void Init() {
-        Zalrevel.ScenarioFile.Registration.iRegistrationIndicator = global::LiquidTechnologies.Runtime.Silverlight50.Conversions.i4FromString("0", global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse);
-        this.m_StorageId = global::LiquidTechnologies.Runtime.Silverlight50.Conversions.ui4FromString("0", global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse);
+        Zalrevel.ScenarioFile.Registration.iRegistrationIndicator = global::LiquidTechnologies.Runtime.Net40.Conversions.i4FromString("0", global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse);
+        this.m_StorageId = global::LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("0", global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse);
         this.m_IsValidStorageId = true;
         this.m_Tag = "";
         this.m_IsValidTag = false;
-        this.m_IndexRelativeStorageId = global::LiquidTechnologies.Runtime.Silverlight50.Conversions.i4FromString("-1", global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse);
+        this.m_IndexRelativeStorageId = global::LiquidTechnologies.Runtime.Net40.Conversions.i4FromString("-1", global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse);
         this.m_IsValidIndexRelativeStorageId = true;
         this.m_SizeLocation = new SizeLocationType("SizeLocation");
         this.m_Extension = null;
@@ -75,11 +75,11 @@ public class ElementLayoutType : Zalrevel.ScenarioFile.XmlCommonBase {
     /// <summary>
     /// Attribute StorageId
     /// </summary>
-    [global::LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("StorageId", "http://www.zalrevel.com/Scenario", "IsValidStorageId", global::LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.NonNegativeIntegerType, null, global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse, "0", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+    [global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("StorageId", "http://www.zalrevel.com/Scenario", "IsValidStorageId", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.NonNegativeIntegerType, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "0", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
     public uint StorageId {
         get {
             if (!m_IsValidStorageId) {
-                throw new global::LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property StorageId is not valid. Set StorageIdValid = true");
+                throw new global::LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property StorageId is not valid. Set StorageIdValid = true");
             }
             return m_StorageId;
         } set {
@@ -95,7 +95,7 @@ public class ElementLayoutType : Zalrevel.ScenarioFile.XmlCommonBase {
             return m_IsValidStorageId;
         } set {
             if (value != m_IsValidStorageId) {
-                StorageId = global::LiquidTechnologies.Runtime.Silverlight50.Conversions.ui4FromString("0", global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse);
+                StorageId = global::LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("0", global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse);
                 m_IsValidStorageId = value;
             }
         }
@@ -104,16 +104,16 @@ public class ElementLayoutType : Zalrevel.ScenarioFile.XmlCommonBase {
     /// <summary>
     /// Attribute Tag
     /// </summary>
-    [global::LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("Tag", "", "IsValidTag", global::LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.CDataType, null, global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+    [global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Tag", "", "IsValidTag", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.CDataType, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
     public string Tag {
         get {
             if (!m_IsValidTag) {
-                throw new global::LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property Tag is not valid. Set TagValid = true");
+                throw new global::LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property Tag is not valid. Set TagValid = true");
             }
             return m_Tag;
         } set {
             CheckAttributeRestriction(1, value);
-            value = global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+            value = global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
             m_IsValidTag = true;
             m_Tag = value;
             NotifyPropertyChanged("Tag");
@@ -134,11 +134,11 @@ public class ElementLayoutType : Zalrevel.ScenarioFile.XmlCommonBase {
     /// <summary>
     /// Attribute IndexRelativeStorageId
     /// </summary>
-    [global::LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("IndexRelativeStorageId", "", "IsValidIndexRelativeStorageId", global::LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.Int32Type, null, global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse, "-1", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+    [global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("IndexRelativeStorageId", "", "IsValidIndexRelativeStorageId", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Int32Type, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "-1", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
     public int IndexRelativeStorageId {
         get {
             if (!m_IsValidIndexRelativeStorageId) {
-                throw new global::LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property IndexRelativeStorageId is not valid. Set IndexRelativeStorageIdValid = true");
+                throw new global::LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property IndexRelativeStorageId is not valid. Set IndexRelativeStorageIdValid = true");
             }
             return m_IndexRelativeStorageId;
         } set {
@@ -154,7 +154,7 @@ public class ElementLayoutType : Zalrevel.ScenarioFile.XmlCommonBase {
             return m_IsValidIndexRelativeStorageId;
         } set {
             if (value != m_IsValidIndexRelativeStorageId) {
-                IndexRelativeStorageId = global::LiquidTechnologies.Runtime.Silverlight50.Conversions.i4FromString("-1", global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse);
+                IndexRelativeStorageId = global::LiquidTechnologies.Runtime.Net40.Conversions.i4FromString("-1", global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse);
                 m_IsValidIndexRelativeStorageId = value;
             }
         }
@@ -164,7 +164,7 @@ public class ElementLayoutType : Zalrevel.ScenarioFile.XmlCommonBase {
     /// <summary>
     /// Element SizeLocation
     /// </summary>
-    [global::LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsMndAttribute("SizeLocation", "", global::LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.ChildElement, typeof(SizeLocationType), false)]
+    [global::LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsMndAttribute("SizeLocation", "", global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.ChildElement, typeof(SizeLocationType), false)]
     public SizeLocationType SizeLocation {
         get {
             return m_SizeLocation;
@@ -182,7 +182,7 @@ public class ElementLayoutType : Zalrevel.ScenarioFile.XmlCommonBase {
     /// <summary>
     /// Element Extension
     /// </summary>
-    [global::LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsOptAttribute("Extension", "", global::LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.ChildElement, typeof(ElementLayoutExtensionType))]
+    [global::LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("Extension", "", global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.ChildElement, typeof(ElementLayoutExtensionType))]
     public ElementLayoutExtensionType Extension {
         get {
             return m_Extension;
@@ -215,7 +215,7 @@ public class ElementLayoutType : Zalrevel.ScenarioFile.XmlCommonBase {
     /// <summary>
     /// Returns the base XmlObject
     /// </summary>
-    public override global::LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase() {
+    public override global::LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase() {
         return this;
     }
 }

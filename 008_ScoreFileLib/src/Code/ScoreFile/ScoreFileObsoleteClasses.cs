@@ -5,7 +5,7 @@ namespace Zalrevel.ScoreFileLib
     using System.Windows.Controls;
     using System.Windows.Ink;
     using System.Windows.Media.Animation;
-    using LiquidTechnologies.Runtime.Silverlight50;
+    using LiquidTechnologies.Runtime.Net40;
 
     [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.XsdObject, XmlObjectBase.XmlElementType.Object, "LogItemConditionType", "", true, true, Conversions.ConversionType.Unknown, null, false)]
     public class LogItemConditionType : XmlCommonBase, ILogItemConditionType

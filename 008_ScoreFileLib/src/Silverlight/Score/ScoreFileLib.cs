@@ -1,7 +1,7 @@
 using System;
 
-using LiquidTechnologies.Runtime.Silverlight50;
-using LiquidTechnologies.Runtime.Silverlight50.Conversions;
+using LiquidTechnologies.Runtime.Net40;
+using static LiquidTechnologies.Runtime.Net40.Conversions;
 
 namespace Zalrevel.ScoreFileLib
 {

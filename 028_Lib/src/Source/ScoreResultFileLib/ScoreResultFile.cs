@@ -5,8 +5,8 @@ namespace Zalrevel.ScoreResultFileLib
 	using System;
 	using System.ComponentModel;
 	using System.Diagnostics.CodeAnalysis;
-	using LiquidTechnologies.Runtime.Silverlight50;
-	using LiquidTechnologies.Runtime.Silverlight50.Conversions;
+	using LiquidTechnologies.Runtime.Net40;
+	using static LiquidTechnologies.Runtime.Net40.Conversions;
 	
 	#region Start Backing element and collection classes
 	#region Backing classes for MetricPerformanceType

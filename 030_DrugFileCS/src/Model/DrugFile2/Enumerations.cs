@@ -1,6 +1,6 @@
 namespace Zalrevel.DrugFileLib
 {
-    using global::LiquidTechnologies.Runtime.Silverlight50;
+    using global::LiquidTechnologies.Runtime.Net40;
     using System;
     using System.Collections.Generic;
     using System.Linq;

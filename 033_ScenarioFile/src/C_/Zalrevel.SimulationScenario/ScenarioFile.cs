@@ -1,6 +1,6 @@
 namespace Zalrevel.ScenarioFileLib
 {
-    public class Enumerations
+    public partial class Enumerations
     {
         public enum CompositeTypeEnum : int {
             CHECKBOX,
@@ -32,12 +32,6 @@ namespace Zalrevel.ScenarioFileLib
             NOT_APPLICABLE,
             CORRECT,
             WRONG
-        }
-        public enum CtgPatternEnum : int {
-            FHR,
-            BV,
-            UA,
-            COMBINED
         }
         public enum DoseAdjustEnum : int {
             ADJUST_DIVIDEND,
@@ -173,11 +167,6 @@ namespace Zalrevel.ScenarioFileLib
             SET_MUL,
             SET_DIV
         }
-        public enum SexEnum : int {
-            MALE,
-            FEMALE,
-            OTHER
-        }
         public enum ShowHideEnum : int {
             NONE,
             SHOW,
@@ -244,17 +233,13 @@ namespace Zalrevel.ScenarioFileLib
             TIMER_DOWN,
             DYNAMIC
         }
-        public enum WeightUnitEnum : int {
-            KG,
-            LBS
-        }
         public enum YesNoMaybeEnum : int {
             YES,
             NO,
             MAYBE
         }
     }
-    [LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfo( LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.Sequence, LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Element,"AlarmLimitType","http://www.zalrevel.com/Scenario",true,false,LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.None,null,false)]
+    [LiquidTechnologies.Runtime.Net40.XmlObjectInfo( LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.Sequence, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element,"AlarmLimitType","http://www.zalrevel.com/Scenario",true,false,LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.None,null,false)]
     public class AlarmLimitType : Zalrevel.ScenarioFile.XmlCommonBase
     {
         protected  double m_MaxValue;
@@ -286,7 +271,7 @@ namespace Zalrevel.ScenarioFileLib
             return clone;
         }
         protected override string TargetNamespace { get { return "http://www.zalrevel.com/Scenario"; } }
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqPrimMnd("MaxValue", "", null, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.Double, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse,"","-1","-1","","","","","-1","-1","-1")]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimMnd("MaxValue", "", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Double, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse,"","-1","-1","","","","","-1","-1","-1")]
         public double MaxValue 
         {
             get {  return m_MaxValue; }
@@ -297,7 +282,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqPrimMnd("MinValue", "", null, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.Double, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse,"","-1","-1","","","","","-1","-1","-1")]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimMnd("MinValue", "", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Double, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse,"","-1","-1","","","","","-1","-1","-1")]
         public double MinValue 
         {
             get {  return m_MinValue; }
@@ -308,7 +293,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqPrimMnd("StepSize", "", null, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.Double, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse,"","-1","-1","","","","","-1","-1","-1")]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimMnd("StepSize", "", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Double, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse,"","-1","-1","","","","","-1","-1","-1")]
         public double StepSize 
         {
             get {  return m_StepSize; }
@@ -319,7 +304,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqPrimMnd("DefaultAlarmLimit", "", null, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.Double, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse,"","-1","-1","","","","","-1","-1","-1")]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimMnd("DefaultAlarmLimit", "", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Double, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse,"","-1","-1","","","","","-1","-1","-1")]
         public double DefaultAlarmLimit 
         {
             get {  return m_DefaultAlarmLimit; }
@@ -331,9 +316,9 @@ namespace Zalrevel.ScenarioFileLib
         }
 
         public override string Namespace { get{ return "http://www.zalrevel.com/Scenario"; } }
-        public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()  { return this; }
+        public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase()  { return this; }
     }
-    [LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfo( LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.Sequence, LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Element,"AlarmType","http://www.zalrevel.com/Scenario",true,false,LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.None,null,false)]
+    [LiquidTechnologies.Runtime.Net40.XmlObjectInfo( LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.Sequence, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element,"AlarmType","http://www.zalrevel.com/Scenario",true,false,LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.None,null,false)]
     public class AlarmType : Zalrevel.ScenarioFile.XmlCommonBase
     {
         protected  AlarmLimitType m_HighAlarm;
@@ -369,7 +354,7 @@ namespace Zalrevel.ScenarioFileLib
             return clone;
         }
         protected override string TargetNamespace { get { return "http://www.zalrevel.com/Scenario"; } }
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsOpt("HighAlarm", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Element, typeof(AlarmLimitType))]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOpt("HighAlarm", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, typeof(AlarmLimitType))]
         public AlarmLimitType HighAlarm
         {
             get {  return m_HighAlarm; }
@@ -384,7 +369,7 @@ namespace Zalrevel.ScenarioFileLib
                 NotifyPropertyChanged("HighAlarm");
             }
         }
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsOpt("LowAlarm", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Element, typeof(AlarmLimitType))]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOpt("LowAlarm", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, typeof(AlarmLimitType))]
         public AlarmLimitType LowAlarm
         {
             get {  return m_LowAlarm; }
@@ -399,11 +384,11 @@ namespace Zalrevel.ScenarioFileLib
                 NotifyPropertyChanged("LowAlarm");
             }
         }
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqPrimOpt("AlarmsAreSevere", "", "IsValidAlarmsAreSevere", null, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.Boolean, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse,"","-1","-1","","","","","-1","-1","-1")]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimOpt("AlarmsAreSevere", "", "IsValidAlarmsAreSevere", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Boolean, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse,"","-1","-1","","","","","-1","-1","-1")]
         public bool AlarmsAreSevere 
         {
             get { 
-                if (!m_IsValidAlarmsAreSevere) throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property AlarmsAreSevere is not valid. Set AlarmsAreSevereValid = true"); 
+                if (!m_IsValidAlarmsAreSevere) throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property AlarmsAreSevere is not valid. Set AlarmsAreSevereValid = true"); 
                 return m_AlarmsAreSevere; 
             }
             set {
@@ -416,16 +401,16 @@ namespace Zalrevel.ScenarioFileLib
         public bool IsValidAlarmsAreSevere { get { return m_IsValidAlarmsAreSevere; } set { if (value != m_IsValidAlarmsAreSevere) { AlarmsAreSevere = false; m_IsValidAlarmsAreSevere = value; } } }
 
 
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqPrimOpt("AlarmText", "", "IsValidAlarmText", null, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.PreserveWhitespace,"","-1","-1","","","","","-1","-1","-1")]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimOpt("AlarmText", "", "IsValidAlarmText", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.PreserveWhitespace,"","-1","-1","","","","","-1","-1","-1")]
         public string AlarmText 
         {
             get { 
-                if (!m_IsValidAlarmText) throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property AlarmText is not valid. Set AlarmTextValid = true"); 
+                if (!m_IsValidAlarmText) throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property AlarmText is not valid. Set AlarmTextValid = true"); 
                 return m_AlarmText; 
             }
             set {
                 CheckElementRestriction(3, value);
-                value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+                value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
                 m_IsValidAlarmText = true;
                 m_AlarmText = value;
                 NotifyPropertyChanged("AlarmText");
@@ -435,9 +420,9 @@ namespace Zalrevel.ScenarioFileLib
 
 
         public override string Namespace { get{ return "http://www.zalrevel.com/Scenario"; } }
-        public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()  { return this; }
+        public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase()  { return this; }
     }
-    [LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfo( LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.Sequence, LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Element,"AllowedValuesType","http://www.zalrevel.com/Scenario",true,false,LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.None,null,false)]
+    [LiquidTechnologies.Runtime.Net40.XmlObjectInfo( LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.Sequence, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element,"AllowedValuesType","http://www.zalrevel.com/Scenario",true,false,LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.None,null,false)]
     public class AllowedValuesType : Zalrevel.ScenarioFile.XmlCommonBase
     {
         protected  Zalrevel.ScenarioFile.XmlSimpleTypeCollection<string> m_AllowedValueCol;
@@ -452,7 +437,7 @@ namespace Zalrevel.ScenarioFileLib
         }
         protected override void Init() {
             Zalrevel.ScenarioFile.Registration.iRegistrationIndicator = 0;
-            m_AllowedValueCol = new Zalrevel.ScenarioFile.XmlSimpleTypeCollection<string>("AllowedValue", "",LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.String, 1,-1,null,LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.PreserveWhitespace, new LiquidTechnologies.Runtime.Silverlight50.PrimitiveRestrictions("","-1","-1","","","","","-1","-1","-1"));
+            m_AllowedValueCol = new Zalrevel.ScenarioFile.XmlSimpleTypeCollection<string>("AllowedValue", "",LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, 1,-1,null,LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.PreserveWhitespace, new LiquidTechnologies.Runtime.Net40.PrimitiveRestrictions("","-1","-1","","","","","-1","-1","-1"));
 
         }
         public override System.Object Clone() {
@@ -461,15 +446,15 @@ namespace Zalrevel.ScenarioFileLib
             return clone;
         }
         protected override string TargetNamespace { get { return "http://www.zalrevel.com/Scenario"; } }
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqPrimCol("AllowedValue", "")]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimCol("AllowedValue", "")]
         public Zalrevel.ScenarioFile.XmlSimpleTypeCollection<string> AllowedValueCol { get { return m_AllowedValueCol; } }
 
 
         public override string Namespace { get{ return "http://www.zalrevel.com/Scenario"; } }
-        public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()  { return this; }
+        public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase()  { return this; }
     }
-    [LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfo( LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.Sequence, LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Element,"AndConditionType","http://www.zalrevel.com/Scenario",true,true,LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.None,null,false)]
-    public class AndConditionType : Zalrevel.ScenarioFile.XmlCommonBase, IConditionType, LiquidTechnologies.Runtime.Silverlight50.XmlObjectInterface, LiquidTechnologies.Runtime.Silverlight50.ICloneable
+    [LiquidTechnologies.Runtime.Net40.XmlObjectInfo( LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.Sequence, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element,"AndConditionType","http://www.zalrevel.com/Scenario",true,true,LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.None,null,false)]
+    public class AndConditionType : Zalrevel.ScenarioFile.XmlCommonBase, IConditionType, LiquidTechnologies.Runtime.Net40.XmlObjectInterface, System.ICloneable
     {
         protected  Enumerations.TransitionEnum m_Transition;
         protected  bool m_IsValidTransition;
@@ -491,7 +476,7 @@ namespace Zalrevel.ScenarioFileLib
         protected override void Init() {
             Zalrevel.ScenarioFile.Registration.iRegistrationIndicator = 0;
             m_Transition = Enumerations.TransitionEnum.NONE; m_IsValidTransition = true;
-            m_NextExecutionElementStorageId = LiquidTechnologies.Runtime.Silverlight50.Conversions.ui4FromString("0", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse); m_IsValidNextExecutionElementStorageId = true;
+            m_NextExecutionElementStorageId = LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("0", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse); m_IsValidNextExecutionElementStorageId = true;
             m_Description = null;
             m_Response = null;
             m_LeftTerm = new AnyConditionType("LeftTerm");
@@ -512,10 +497,10 @@ namespace Zalrevel.ScenarioFileLib
             return clone;
         }
         protected override string TargetNamespace { get { return "http://www.zalrevel.com/Scenario"; } }
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoEnum("Transition", "", "IsValidTransition", typeof(Enumerations), "TransitionEnumFromString", "TransitionEnumToString", "NONE")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoEnum("Transition", "", "IsValidTransition", typeof(Enumerations), "TransitionEnumFromString", "TransitionEnumToString", "NONE")]
         public Enumerations.TransitionEnum Transition { 
             get { 
-                if (!m_IsValidTransition) throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property Transition is not valid. Set TransitionValid = true"); 
+                if (!m_IsValidTransition) throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property Transition is not valid. Set TransitionValid = true"); 
                 return m_Transition; 
             } 
             set { 
@@ -527,10 +512,10 @@ namespace Zalrevel.ScenarioFileLib
         public bool IsValidTransition { get { return m_IsValidTransition; } set { if (value != m_IsValidTransition) { Transition = Enumerations.TransitionEnum.NONE; m_IsValidTransition = value; } } }
 
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitive("NextExecutionElementStorageId", "", "IsValidNextExecutionElementStorageId", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.UInt32, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse,"0","","-1","-1","","","","","-1","-1","-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("NextExecutionElementStorageId", "", "IsValidNextExecutionElementStorageId", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.UInt32, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse,"0","","-1","-1","","","","","-1","-1","-1")]
         public uint NextExecutionElementStorageId { 
             get { 
-                if (!m_IsValidNextExecutionElementStorageId) throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property NextExecutionElementStorageId is not valid. Set NextExecutionElementStorageIdValid = true"); 
+                if (!m_IsValidNextExecutionElementStorageId) throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property NextExecutionElementStorageId is not valid. Set NextExecutionElementStorageIdValid = true"); 
                 return m_NextExecutionElementStorageId; 
             } 
             set {
@@ -540,9 +525,9 @@ namespace Zalrevel.ScenarioFileLib
                 NotifyPropertyChanged("NextExecutionElementStorageId");
             }
         }
-        public bool IsValidNextExecutionElementStorageId { get { return m_IsValidNextExecutionElementStorageId; } set { if (value != m_IsValidNextExecutionElementStorageId) { NextExecutionElementStorageId = LiquidTechnologies.Runtime.Silverlight50.Conversions.ui4FromString("0", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse); m_IsValidNextExecutionElementStorageId = value; } } }
+        public bool IsValidNextExecutionElementStorageId { get { return m_IsValidNextExecutionElementStorageId; } set { if (value != m_IsValidNextExecutionElementStorageId) { NextExecutionElementStorageId = LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("0", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse); m_IsValidNextExecutionElementStorageId = value; } } }
 
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsOpt("Description", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Element, typeof(TranslatableStringType))]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOpt("Description", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, typeof(TranslatableStringType))]
         public TranslatableStringType Description
         {
             get {  return m_Description; }
@@ -557,7 +542,7 @@ namespace Zalrevel.ScenarioFileLib
                 NotifyPropertyChanged("Description");
             }
         }
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsOpt("Response", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Element, typeof(ResponseGroupType))]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOpt("Response", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, typeof(ResponseGroupType))]
         public ResponseGroupType Response
         {
             get {  return m_Response; }
@@ -572,7 +557,7 @@ namespace Zalrevel.ScenarioFileLib
                 NotifyPropertyChanged("Response");
             }
         }
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsMnd("LeftTerm", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Element, typeof(AnyConditionType), false)]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsMnd("LeftTerm", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, typeof(AnyConditionType), false)]
         public AnyConditionType LeftTerm
         {
             get {  return m_LeftTerm; }
@@ -583,7 +568,7 @@ namespace Zalrevel.ScenarioFileLib
                 NotifyPropertyChanged("LeftTerm");
             }
         }
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsMnd("RightTerm", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Element, typeof(AnyConditionType), false)]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsMnd("RightTerm", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, typeof(AnyConditionType), false)]
         public AnyConditionType RightTerm
         {
             get {  return m_RightTerm; }
@@ -596,6 +581,6 @@ namespace Zalrevel.ScenarioFileLib
         }
 
         public override string Namespace { get{ return "http://www.zalrevel.com/Scenario"; } }
-        public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()  { return this; }
+        public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase()  { return this; }
     }
 }

@@ -5,8 +5,8 @@ namespace Zalrevel.ScenarioFileLib
 	using System;
 	using System.Xml.Schema;
 	using Zalrevel.ScenarioFile;
-	using LiquidTechnologies.Runtime.Silverlight50;
-	using ConversionType = LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType;
+	using LiquidTechnologies.Runtime.Net40;
+	using ConversionType = LiquidTechnologies.Runtime.Net40.Conversions.ConversionType;
 	
 	/// <remarks/>
 	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "InstructorPropertiesType", "http://www.zalrevel.com/Scenario", true, false, ConversionType.None, null, false)]
@@ -70,25 +70,25 @@ namespace Zalrevel.ScenarioFileLib
         {
             Registration.iRegistrationIndicator = 0;
 			//initialise the scalar types if required
-			m_Critical = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace);
+			m_Critical = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace);
 			m_IsValidCritical = false;
-			m_Count = Conversions.ui4FromString("0", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace);
+			m_Count = Conversions.ui4FromString("0", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace);
 			m_IsValidCount = false;
-			m_Highlight = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace);
+			m_Highlight = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace);
 			m_IsValidHighlight = false;
-			m_Trigger = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace);
+			m_Trigger = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace);
 			m_IsValidTrigger = false;
-			m_PartialTrigger = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace);
+			m_PartialTrigger = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace);
 			m_IsValidPartialTrigger = false;
-			m_CanAutoTrigger = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace);
+			m_CanAutoTrigger = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace);
 			m_IsValidCanAutoTrigger = false;
-			m_Checked = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace);
+			m_Checked = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace);
 			m_IsValidChecked = false;
-			m_Checkable = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace);
+			m_Checkable = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace);
 			m_IsValidCheckable = false;
-			m_ShowOnceInView = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace);
+			m_ShowOnceInView = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace);
 			m_IsValidShowOnceInView = false;
-			m_HideWhenTimeInView_Seconds = Conversions.ui4FromString("0", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace);
+			m_HideWhenTimeInView_Seconds = Conversions.ui4FromString("0", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace);
 			m_IsValidHideWhenTimeInView_Seconds = false;
 			m_EventInfo = "";
 			m_IsValidEventInfo = false;
@@ -115,7 +115,7 @@ namespace Zalrevel.ScenarioFileLib
 		#region Public Properties
 		#region Critical
 		/// <remarks/>
-		[ElementInfoSeqPrimOpt("Critical", "", "IsValidCritical", null, ConversionType.Boolean, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[ElementInfoSeqPrimOpt("Critical", "", "IsValidCritical", null, ConversionType.Boolean, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public bool Critical
 		{
 			get { if (!m_IsValidCritical){throw new LtInvalidStateException("The Property Critical is not valid. Set CriticalValid = true");} return m_Critical;}
@@ -128,13 +128,13 @@ namespace Zalrevel.ScenarioFileLib
 		public bool IsValidCritical
 		{
 			get {return m_IsValidCritical;}
-            set { if (value != m_IsValidCritical) { Critical = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace); m_IsValidCritical = value; }}
+            set { if (value != m_IsValidCritical) { Critical = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace); m_IsValidCritical = value; }}
 		}
 		#endregion // End of Critical
 
 		#region Count
 		/// <remarks/>
-		[ElementInfoSeqPrimOpt("Count", "", "IsValidCount", null, ConversionType.UnsignedInt32, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[ElementInfoSeqPrimOpt("Count", "", "IsValidCount", null, ConversionType.UnsignedInt32, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public UInt32 Count
 		{
 			get { if (!m_IsValidCount){throw new LtInvalidStateException("The Property Count is not valid. Set CountValid = true");} return m_Count;}
@@ -147,13 +147,13 @@ namespace Zalrevel.ScenarioFileLib
 		public bool IsValidCount
 		{
 			get {return m_IsValidCount;}
-            set { if (value != m_IsValidCount) { Count = Conversions.ui4FromString("0", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace); m_IsValidCount = value; }}
+            set { if (value != m_IsValidCount) { Count = Conversions.ui4FromString("0", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace); m_IsValidCount = value; }}
 		}
 		#endregion // End of Count
 
 		#region Highlight
 		/// <remarks/>
-		[ElementInfoSeqPrimOpt("Highlight", "", "IsValidHighlight", null, ConversionType.Boolean, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[ElementInfoSeqPrimOpt("Highlight", "", "IsValidHighlight", null, ConversionType.Boolean, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public bool Highlight
 		{
 			get { if (!m_IsValidHighlight){throw new LtInvalidStateException("The Property Highlight is not valid. Set HighlightValid = true");} return m_Highlight;}
@@ -166,13 +166,13 @@ namespace Zalrevel.ScenarioFileLib
 		public bool IsValidHighlight
 		{
 			get {return m_IsValidHighlight;}
-            set { if (value != m_IsValidHighlight) { Highlight = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace); m_IsValidHighlight = value; }}
+            set { if (value != m_IsValidHighlight) { Highlight = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace); m_IsValidHighlight = value; }}
 		}
 		#endregion // End of Highlight
 
 		#region Trigger
 		/// <remarks/>
-		[ElementInfoSeqPrimOpt("Trigger", "", "IsValidTrigger", null, ConversionType.Boolean, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[ElementInfoSeqPrimOpt("Trigger", "", "IsValidTrigger", null, ConversionType.Boolean, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public bool Trigger
 		{
 			get { if (!m_IsValidTrigger){throw new LtInvalidStateException("The Property Trigger is not valid. Set TriggerValid = true");} return m_Trigger;}
@@ -185,13 +185,13 @@ namespace Zalrevel.ScenarioFileLib
 		public bool IsValidTrigger
 		{
 			get {return m_IsValidTrigger;}
-            set { if (value != m_IsValidTrigger) { Trigger = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace); m_IsValidTrigger = value; }}
+            set { if (value != m_IsValidTrigger) { Trigger = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace); m_IsValidTrigger = value; }}
 		}
 		#endregion // End of Trigger
 
 		#region PartialTrigger
 		/// <remarks/>
-		[ElementInfoSeqPrimOpt("PartialTrigger", "", "IsValidPartialTrigger", null, ConversionType.Boolean, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[ElementInfoSeqPrimOpt("PartialTrigger", "", "IsValidPartialTrigger", null, ConversionType.Boolean, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public bool PartialTrigger
 		{
 			get { if (!m_IsValidPartialTrigger){throw new LtInvalidStateException("The Property PartialTrigger is not valid. Set PartialTriggerValid = true");} return m_PartialTrigger;}
@@ -204,13 +204,13 @@ namespace Zalrevel.ScenarioFileLib
 		public bool IsValidPartialTrigger
 		{
 			get {return m_IsValidPartialTrigger;}
-            set { if (value != m_IsValidPartialTrigger) { PartialTrigger = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace); m_IsValidPartialTrigger = value; }}
+            set { if (value != m_IsValidPartialTrigger) { PartialTrigger = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace); m_IsValidPartialTrigger = value; }}
 		}
 		#endregion // End of PartialTrigger
 
 		#region CanAutoTrigger
 		/// <remarks/>
-		[ElementInfoSeqPrimOpt("CanAutoTrigger", "", "IsValidCanAutoTrigger", null, ConversionType.Boolean, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[ElementInfoSeqPrimOpt("CanAutoTrigger", "", "IsValidCanAutoTrigger", null, ConversionType.Boolean, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public bool CanAutoTrigger
 		{
 			get { if (!m_IsValidCanAutoTrigger){throw new LtInvalidStateException("The Property CanAutoTrigger is not valid. Set CanAutoTriggerValid = true");} return m_CanAutoTrigger;}
@@ -223,13 +223,13 @@ namespace Zalrevel.ScenarioFileLib
 		public bool IsValidCanAutoTrigger
 		{
 			get {return m_IsValidCanAutoTrigger;}
-            set { if (value != m_IsValidCanAutoTrigger) { CanAutoTrigger = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace); m_IsValidCanAutoTrigger = value; }}
+            set { if (value != m_IsValidCanAutoTrigger) { CanAutoTrigger = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace); m_IsValidCanAutoTrigger = value; }}
 		}
 		#endregion // End of CanAutoTrigger
 
 		#region Checked
 		/// <remarks/>
-		[ElementInfoSeqPrimOpt("Checked", "", "IsValidChecked", null, ConversionType.Boolean, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[ElementInfoSeqPrimOpt("Checked", "", "IsValidChecked", null, ConversionType.Boolean, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public bool checked_
 		{
 			get { if (!m_IsValidChecked){throw new LtInvalidStateException("The Property checked_ is not valid. Set checked_Valid = true");} return m_Checked;}
@@ -242,13 +242,13 @@ namespace Zalrevel.ScenarioFileLib
 		public bool IsValidChecked
 		{
 			get {return m_IsValidChecked;}
-            set { if (value != m_IsValidChecked) { checked_ = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace); m_IsValidChecked = value; }}
+            set { if (value != m_IsValidChecked) { checked_ = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace); m_IsValidChecked = value; }}
 		}
 		#endregion // End of Checked
 
 		#region Checkable
 		/// <remarks/>
-		[ElementInfoSeqPrimOpt("Checkable", "", "IsValidCheckable", null, ConversionType.Boolean, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[ElementInfoSeqPrimOpt("Checkable", "", "IsValidCheckable", null, ConversionType.Boolean, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public bool Checkable
 		{
 			get { if (!m_IsValidCheckable){throw new LtInvalidStateException("The Property Checkable is not valid. Set CheckableValid = true");} return m_Checkable;}
@@ -261,13 +261,13 @@ namespace Zalrevel.ScenarioFileLib
 		public bool IsValidCheckable
 		{
 			get {return m_IsValidCheckable;}
-            set { if (value != m_IsValidCheckable) { Checkable = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace); m_IsValidCheckable = value; }}
+            set { if (value != m_IsValidCheckable) { Checkable = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace); m_IsValidCheckable = value; }}
 		}
 		#endregion // End of Checkable
 
 		#region ShowOnceInView
 		/// <remarks/>
-		[ElementInfoSeqPrimOpt("ShowOnceInView", "", "IsValidShowOnceInView", null, ConversionType.Boolean, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[ElementInfoSeqPrimOpt("ShowOnceInView", "", "IsValidShowOnceInView", null, ConversionType.Boolean, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public bool ShowOnceInView
 		{
 			get { if (!m_IsValidShowOnceInView){throw new LtInvalidStateException("The Property ShowOnceInView is not valid. Set ShowOnceInViewValid = true");} return m_ShowOnceInView;}
@@ -280,13 +280,13 @@ namespace Zalrevel.ScenarioFileLib
 		public bool IsValidShowOnceInView
 		{
 			get {return m_IsValidShowOnceInView;}
-            set { if (value != m_IsValidShowOnceInView) { ShowOnceInView = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace); m_IsValidShowOnceInView = value; }}
+            set { if (value != m_IsValidShowOnceInView) { ShowOnceInView = Conversions.booleanFromString("false", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace); m_IsValidShowOnceInView = value; }}
 		}
 		#endregion // End of ShowOnceInView
 
 		#region HideWhenTimeInView_Seconds
 		/// <remarks/>
-		[ElementInfoSeqPrimOpt("HideWhenTimeInView_Seconds", "", "IsValidHideWhenTimeInView_Seconds", null, ConversionType.UnsignedInt32, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[ElementInfoSeqPrimOpt("HideWhenTimeInView_Seconds", "", "IsValidHideWhenTimeInView_Seconds", null, ConversionType.UnsignedInt32, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public UInt32 HideWhenTimeInView_Seconds
 		{
 			get { if (!m_IsValidHideWhenTimeInView_Seconds){throw new LtInvalidStateException("The Property HideWhenTimeInView_Seconds is not valid. Set HideWhenTimeInView_SecondsValid = true");} return m_HideWhenTimeInView_Seconds;}
@@ -299,17 +299,17 @@ namespace Zalrevel.ScenarioFileLib
 		public bool IsValidHideWhenTimeInView_Seconds
 		{
 			get {return m_IsValidHideWhenTimeInView_Seconds;}
-            set { if (value != m_IsValidHideWhenTimeInView_Seconds) { HideWhenTimeInView_Seconds = Conversions.ui4FromString("0", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace); m_IsValidHideWhenTimeInView_Seconds = value; }}
+            set { if (value != m_IsValidHideWhenTimeInView_Seconds) { HideWhenTimeInView_Seconds = Conversions.ui4FromString("0", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace); m_IsValidHideWhenTimeInView_Seconds = value; }}
 		}
 		#endregion // End of HideWhenTimeInView_Seconds
 
 		#region EventInfo
 		/// <remarks/>
-		[ElementInfoSeqPrimOpt("EventInfo", "", "IsValidEventInfo", null, ConversionType.String, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.PreserveWhitespace, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[ElementInfoSeqPrimOpt("EventInfo", "", "IsValidEventInfo", null, ConversionType.String, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.PreserveWhitespace, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public string EventInfo
 		{
 			get { if (!m_IsValidEventInfo){throw new LtInvalidStateException("The Property EventInfo is not valid. Set EventInfoValid = true");} return m_EventInfo;}
-			set { CheckElementRestriction(10, value); value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);  m_IsValidEventInfo = true;   m_EventInfo = value;  NotifyPropertyChanged("EventInfo"); }
+			set { CheckElementRestriction(10, value); value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);  m_IsValidEventInfo = true;   m_EventInfo = value;  NotifyPropertyChanged("EventInfo"); }
 		}
         /// <summary>
         ///  This flag indicates if the EventInfo is valid
@@ -324,7 +324,7 @@ namespace Zalrevel.ScenarioFileLib
 
 		#region ColorIndex
 		/// <remarks/>
-		[ElementInfoSeqPrimOpt("ColorIndex", "", "IsValidColorIndex", null, ConversionType.UnsignedInt32, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.CollapseWhitespace, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+		[ElementInfoSeqPrimOpt("ColorIndex", "", "IsValidColorIndex", null, ConversionType.UnsignedInt32, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.CollapseWhitespace, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public UInt32 ColorIndex
 		{
 			get { if (!m_IsValidColorIndex){throw new LtInvalidStateException("The Property ColorIndex is not valid. Set ColorIndexValid = true");} return m_ColorIndex;}

@@ -1,5 +1,5 @@
 using Zalrevel.ScenarioFile;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 using System;
 namespace Zalrevel.ScenarioFileLib
 {

@@ -1,10 +1,10 @@
 using System;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 
 
 namespace Zalrevel.ScenarioFileLib
 {
-	[XmlObjectInfo(LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.enumSEQUENCE, LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.enumMANDATORY, "DoubleEventType", "http://www.zalrevel.com/Scenario", true, true, 0, null, false)]
+	[XmlObjectInfo(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.enumSEQUENCE, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.enumMANDATORY, "DoubleEventType", "http://www.zalrevel.com/Scenario", true, true, 0, null, false)]
 	public class DoubleEventType : Zalrevel.ScenarioFile.XmlCommonBase, IValueEventType ,XmlObjectInterface, ICloneable, IEventType, IViewItemType
 	{
 		public DoubleEventType () 
@@ -137,7 +137,7 @@ namespace Zalrevel.ScenarioFileLib
 			get {return (String) m_Id;}
 			set 
 			{ 
-				value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+				value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
 				base.CheckAttributeRestriction(0, (object) value); 
 				m_Id = value;
 				NotifyPropertyChanged("Id");
@@ -159,7 +159,7 @@ namespace Zalrevel.ScenarioFileLib
 	        set 
 	        {  
 				base.CheckAttributeRestriction(1, (object) value);
-				value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+				value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
 	        	m_IsValidAlias = true;
 	        	 m_Alias = value;
 				NotifyPropertyChanged("Alias");
@@ -193,7 +193,7 @@ namespace Zalrevel.ScenarioFileLib
 	        set 
 	        {  
 				base.CheckAttributeRestriction(2, (object) value);
-				value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+				value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
 	        	m_IsValidLang = true;
 	        	 m_Lang = value;
 				NotifyPropertyChanged("Lang");
@@ -227,7 +227,7 @@ namespace Zalrevel.ScenarioFileLib
 	        set 
 	        {  
 				base.CheckAttributeRestriction(3, (object) value);
-				value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+				value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
 	        	m_IsValidDescription = true;
 	        	 m_Description = value;
 				NotifyPropertyChanged("Description");
@@ -294,7 +294,7 @@ namespace Zalrevel.ScenarioFileLib
 	        set 
 	        {  
 				base.CheckAttributeRestriction(5, (object) value);
-				value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+				value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
 	        	m_IsValidMediaFileName = true;
 	        	 m_MediaFileName = value;
 				NotifyPropertyChanged("MediaFileName");
@@ -479,7 +479,7 @@ namespace Zalrevel.ScenarioFileLib
 	        set 
 	        {  
 				base.CheckAttributeRestriction(8, (object) value);
-				value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+				value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
 	        	m_IsValidFilterTag = true;
 	        	 m_FilterTag = value;
 				NotifyPropertyChanged("FilterTag");
@@ -579,7 +579,7 @@ namespace Zalrevel.ScenarioFileLib
 	        set 
 	        {  
 				base.CheckAttributeRestriction(11, (object) value);
-				value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+				value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
 	        	m_IsValidUnit = true;
 	        	 m_Unit = value;
 				NotifyPropertyChanged("Unit");

@@ -1,12 +1,12 @@
-using LiquidTechnologies.Runtime.Silverlight50;
-using LiquidTechnologies.Runtime.Silverlight50.Xml;
-using LiquidTechnologies.Runtime.Silverlight50.Validation;
+using LiquidTechnologies.Runtime.Net40;
+using LiquidTechnologies.Runtime.Net40.Xml;
+using LiquidTechnologies.Runtime.Net40.Validation;
 using Zalrevel.ScenarioFile;
 
 
 namespace Zalrevel.ScenarioFileLib
 {
-	[LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.Complex, "AnyConditionType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.None, null, false )]
+	[LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.Complex, "AnyConditionType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.None, null, false )]
 	public class AnyConditionType:XmlCommonBase
 	{
 		protected TimeoutConditionType m_TimeoutCondition;

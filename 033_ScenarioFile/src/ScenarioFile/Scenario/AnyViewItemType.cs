@@ -1,13 +1,13 @@
 using System;
-using LiquidTechnologies.Runtime.Silverlight50;
-using LiquidTechnologies.Runtime.Silverlight50.Xml;
-using LiquidTechnologies.Runtime.Silverlight50.Validation;
+using LiquidTechnologies.Runtime.Net40;
+using LiquidTechnologies.Runtime.Net40.Xml;
+using LiquidTechnologies.Runtime.Net40.Validation;
 using Zalrevel.ScenarioFile;
 
 
 namespace Zalrevel.ScenarioFileLib
 {
-	[LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.Complex, "AnyViewItemType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.None, null, false )]
+	[LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.Complex, "AnyViewItemType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.None, null, false )]
 	public class AnyViewItemType:XmlCommonBase
 	{
 		protected bool m_IsValidIncludeInView;
@@ -131,7 +131,7 @@ namespace Zalrevel.ScenarioFileLib
 			{
 				if (!m_IsValidIncludeInView)
 				{
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property IncludeInView is not valid. Set IncludeInViewValid = true");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property IncludeInView is not valid. Set IncludeInViewValid = true");
 				}
 				return m_IncludeInView;
 			}
@@ -170,7 +170,7 @@ namespace Zalrevel.ScenarioFileLib
 			{
 				if (!m_IsValidPreselectInView)
 				{
-					throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property PreselectInView is not valid. Set PreselectInViewValid = true");
+					throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property PreselectInView is not valid. Set PreselectInViewValid = true");
 				}
 				return m_PreselectInView;
 			}

@@ -627,7 +627,7 @@ namespace Zalrevel.ScenarioFileLib
         case Enumerations.AllResponsesEnum.ZalrevelResponseSimulationCompressionHandPosOK_Percent:
           return "Zalrevel.Response.Simulation.Compression.HandPosOK_Percent";
         default:
-          throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.AllResponsesEnum [" + enumValue.ToString() + "]");
+          throw new LiquidTechnologies.Runtime.Net40.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.AllResponsesEnum [" + enumValue.ToString() + "]");
       }
     }
   }

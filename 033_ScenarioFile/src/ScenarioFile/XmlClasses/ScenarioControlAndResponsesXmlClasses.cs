@@ -1,11 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
-using LiquidTechnologies.Runtime.Silverlight50;
-using ConversionType = LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType;
-using WS_Rules = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule;
-using XmlElementGroupType = LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType;
-using XmlElementType = LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType;
+using LiquidTechnologies.Runtime.Net40;
+using ConversionType = LiquidTechnologies.Runtime.Net40.Conversions.ConversionType;
+using WS_Rules = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule;
+using XmlElementGroupType = LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType;
+using XmlElementType = LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType;
 
 
 namespace Zalrevel.ScenarioFileLib 

@@ -1,13 +1,13 @@
 using System;
 using System.Xml.Schema;
 using System.ComponentModel;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 using Zalrevel.ScenarioFile;
 namespace Zalrevel.ScenarioFileLib {
 /// <summary>
 /// <para>Generated from Complex Type TrendType</para>
 /// </summary>
-[XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.None, LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.None, "TrendType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.None,null,false)]
+[XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.None, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.None, "TrendType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.None,null,false)]
 public class TrendType : XmlCommonBase , IResponseType {
 
 	protected Boolean m_IsValidDelay_Seconds;
@@ -77,17 +77,17 @@ public class TrendType : XmlCommonBase , IResponseType {
 	/// <para>Property for m_Delay_Seconds which is an attribute</para>
 	/// <para>With default value: 0</para>
 	/// </summary>
-	/// <exception cref="LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException">
+	/// <exception cref="LiquidTechnologies.Runtime.Net40.LtInvalidStateException">
 	/// Thrown whenever the value is set to null and it is required to be set
 	/// </exception>
-	/// <exception cref="LiquidTechnologies.Runtime.Silverlight50.LtRestrictionException">
+	/// <exception cref="LiquidTechnologies.Runtime.Net40.LtRestrictionException">
 	/// Thrown whenever the value does not meet the requirements of the restriction
 	/// </exception>
 	[AttributeInfoPrimitiveAttribute("Delay_Seconds", "", "IsValidDelay_Seconds", Conversions.ConversionType.UInt32, null, WhitespaceUtils.WhitespaceRule.collapse, "0", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 	public UInt32 Delay_Seconds {
 		get {
 			if (!m_IsValidDelay_Seconds) {
-				throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property Delay_Seconds is not valid. Set Delay_SecondsValid = true");
+				throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property Delay_Seconds is not valid. Set Delay_SecondsValid = true");
 			}
 			return m_Delay_Seconds;
 		}
@@ -115,7 +115,7 @@ public class TrendType : XmlCommonBase , IResponseType {
 	/// <para>Property for m_FileName which is an attribute</para>
 	/// <para/>
 	/// </summary>
-	/// <exception cref="LiquidTechnologies.Runtime.Silverlight50.LtRestrictionException">
+	/// <exception cref="LiquidTechnologies.Runtime.Net40.LtRestrictionException">
 	/// Thrown whenever the value does not meet the requirements of the restriction
 	/// </exception>
 	[AttributeInfoPrimitiveAttribute("FileName", "", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
@@ -124,7 +124,7 @@ public class TrendType : XmlCommonBase , IResponseType {
 			return m_FileName;
 		}
 		set {
-			value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+			value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
 			CheckAttributeRestriction(1, value);
 			m_FileName = value;
 			NotifyPropertyChanged("FileName");
@@ -153,17 +153,17 @@ public class TrendType : XmlCommonBase , IResponseType {
 	/// <para>Property for m_Offset_Seconds which is an attribute</para>
 	/// <para>With default value: 0</para>
 	/// </summary>
-	/// <exception cref="LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException">
+	/// <exception cref="LiquidTechnologies.Runtime.Net40.LtInvalidStateException">
 	/// Thrown whenever the value is set to null and it is required to be set
 	/// </exception>
-	/// <exception cref="LiquidTechnologies.Runtime.Silverlight50.LtRestrictionException">
+	/// <exception cref="LiquidTechnologies.Runtime.Net40.LtRestrictionException">
 	/// Thrown whenever the value does not meet the requirements of the restriction
 	/// </exception>
 	[AttributeInfoPrimitiveAttribute("Offset_Seconds", "", "IsValidOffset_Seconds", Conversions.ConversionType.UInt32, null, WhitespaceUtils.WhitespaceRule.collapse, "0", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 	public UInt32 Offset_Seconds {
 		get {
 			if (!m_IsValidOffset_Seconds) {
-				throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property Offset_Seconds is not valid. Set Offset_SecondsValid = true");
+				throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property Offset_Seconds is not valid. Set Offset_SecondsValid = true");
 			}
 			return m_Offset_Seconds;
 		}
@@ -191,17 +191,17 @@ public class TrendType : XmlCommonBase , IResponseType {
 	/// <para>Property for m_Duration_Seconds which is an attribute</para>
 	/// <para>With default value: 0</para>
 	/// </summary>
-	/// <exception cref="LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException">
+	/// <exception cref="LiquidTechnologies.Runtime.Net40.LtInvalidStateException">
 	/// Thrown whenever the value is set to null and it is required to be set
 	/// </exception>
-	/// <exception cref="LiquidTechnologies.Runtime.Silverlight50.LtRestrictionException">
+	/// <exception cref="LiquidTechnologies.Runtime.Net40.LtRestrictionException">
 	/// Thrown whenever the value does not meet the requirements of the restriction
 	/// </exception>
 	[AttributeInfoPrimitiveAttribute("Duration_Seconds", "", "IsValidDuration_Seconds", Conversions.ConversionType.UInt32, null, WhitespaceUtils.WhitespaceRule.collapse, "0", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 	public UInt32 Duration_Seconds {
 		get {
 			if (!m_IsValidDuration_Seconds) {
-				throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property Duration_Seconds is not valid. Set Duration_SecondsValid = true");
+				throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property Duration_Seconds is not valid. Set Duration_SecondsValid = true");
 			}
 			return m_Duration_Seconds;
 		}
@@ -255,7 +255,7 @@ namespace Zalrevel.ScenarioFileLib {
 /// <para>Your class must inherit this type to be of type EventType. This type should not be constructed or inherited outside this file.</para>
 /// <para>Generated from Element Declaration UnsetEvent</para>
 /// </summary>
-[XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.None, LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.None, "UnsetEventType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.None,null,false)]
+[XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.None, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.None, "UnsetEventType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.None,null,false)]
 public class UnsetEventType : XmlCommonBase , IEventType, IViewItemType {
 
 	protected String m_Id;
@@ -395,7 +395,7 @@ public class UnsetEventType : XmlCommonBase , IEventType, IViewItemType {
 	/// <para>A unique identifier of this Event.</para>
 	/// </summary>
 	/// </summary>
-	/// <exception cref="LiquidTechnologies.Runtime.Silverlight50.LtRestrictionException">
+	/// <exception cref="LiquidTechnologies.Runtime.Net40.LtRestrictionException">
 	/// Thrown whenever the value does not meet the requirements of the restriction
 	/// </exception>
 	[AttributeInfoPrimitiveAttribute("Id", "http://www.zalrevel.com/Scenario", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
@@ -404,7 +404,7 @@ public class UnsetEventType : XmlCommonBase , IEventType, IViewItemType {
 			return m_Id;
 		}
 		set {
-			value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+			value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
 			CheckAttributeRestriction(0, value);
 			m_Id = value;
 			NotifyPropertyChanged("Id");
@@ -421,23 +421,23 @@ public class UnsetEventType : XmlCommonBase , IEventType, IViewItemType {
 	/// <para>See description in EventType.</para>
 	/// </summary>
 	/// </summary>
-	/// <exception cref="LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException">
+	/// <exception cref="LiquidTechnologies.Runtime.Net40.LtInvalidStateException">
 	/// Thrown whenever the value is set to null and it is required to be set
 	/// </exception>
-	/// <exception cref="LiquidTechnologies.Runtime.Silverlight50.LtRestrictionException">
+	/// <exception cref="LiquidTechnologies.Runtime.Net40.LtRestrictionException">
 	/// Thrown whenever the value does not meet the requirements of the restriction
 	/// </exception>
 	[AttributeInfoPrimitiveAttribute("Alias", "", "IsValidAlias", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 	public String Alias {
 		get {
 			if (!m_IsValidAlias) {
-				throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property Alias is not valid. Set AliasValid = true");
+				throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property Alias is not valid. Set AliasValid = true");
 			}
 			return m_Alias;
 		}
 		set {
 			CheckAttributeRestriction(1, value);
-			value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+			value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
 			m_IsValidAlias = true;
 			m_Alias = value;
 			NotifyPropertyChanged("Alias");
@@ -466,23 +466,23 @@ public class UnsetEventType : XmlCommonBase , IEventType, IViewItemType {
 	/// <para>See description in EventType.</para>
 	/// </summary>
 	/// </summary>
-	/// <exception cref="LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException">
+	/// <exception cref="LiquidTechnologies.Runtime.Net40.LtInvalidStateException">
 	/// Thrown whenever the value is set to null and it is required to be set
 	/// </exception>
-	/// <exception cref="LiquidTechnologies.Runtime.Silverlight50.LtRestrictionException">
+	/// <exception cref="LiquidTechnologies.Runtime.Net40.LtRestrictionException">
 	/// Thrown whenever the value does not meet the requirements of the restriction
 	/// </exception>
 	[AttributeInfoPrimitiveAttribute("Lang", "", "IsValidLang", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 	public String Lang {
 		get {
 			if (!m_IsValidLang) {
-				throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property Lang is not valid. Set LangValid = true");
+				throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property Lang is not valid. Set LangValid = true");
 			}
 			return m_Lang;
 		}
 		set {
 			CheckAttributeRestriction(2, value);
-			value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+			value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
 			m_IsValidLang = true;
 			m_Lang = value;
 			NotifyPropertyChanged("Lang");
@@ -511,23 +511,23 @@ public class UnsetEventType : XmlCommonBase , IEventType, IViewItemType {
 	/// <para>See description in EventType.</para>
 	/// </summary>
 	/// </summary>
-	/// <exception cref="LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException">
+	/// <exception cref="LiquidTechnologies.Runtime.Net40.LtInvalidStateException">
 	/// Thrown whenever the value is set to null and it is required to be set
 	/// </exception>
-	/// <exception cref="LiquidTechnologies.Runtime.Silverlight50.LtRestrictionException">
+	/// <exception cref="LiquidTechnologies.Runtime.Net40.LtRestrictionException">
 	/// Thrown whenever the value does not meet the requirements of the restriction
 	/// </exception>
 	[AttributeInfoPrimitiveAttribute("Description", "", "IsValidDescription", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 	public String Description {
 		get {
 			if (!m_IsValidDescription) {
-				throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property Description is not valid. Set DescriptionValid = true");
+				throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property Description is not valid. Set DescriptionValid = true");
 			}
 			return m_Description;
 		}
 		set {
 			CheckAttributeRestriction(3, value);
-			value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+			value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
 			m_IsValidDescription = true;
 			m_Description = value;
 			NotifyPropertyChanged("Description");
@@ -556,17 +556,17 @@ public class UnsetEventType : XmlCommonBase , IEventType, IViewItemType {
 	/// <para>See description in EventType.</para>
 	/// </summary>
 	/// </summary>
-	/// <exception cref="LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException">
+	/// <exception cref="LiquidTechnologies.Runtime.Net40.LtInvalidStateException">
 	/// Thrown whenever the value is set to null and it is required to be set
 	/// </exception>
-	/// <exception cref="LiquidTechnologies.Runtime.Silverlight50.LtRestrictionException">
+	/// <exception cref="LiquidTechnologies.Runtime.Net40.LtRestrictionException">
 	/// Thrown whenever the value does not meet the requirements of the restriction
 	/// </exception>
 	[AttributeInfoPrimitiveAttribute("Key", "", "IsValidKey", Conversions.ConversionType.UInt32, null, WhitespaceUtils.WhitespaceRule.collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 	public UInt32 Key {
 		get {
 			if (!m_IsValidKey) {
-				throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property Key is not valid. Set KeyValid = true");
+				throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property Key is not valid. Set KeyValid = true");
 			}
 			return m_Key;
 		}
@@ -600,23 +600,23 @@ public class UnsetEventType : XmlCommonBase , IEventType, IViewItemType {
 	/// <para>Specifies the media files used by the event (tablet view or client view).</para>
 	/// </summary>
 	/// </summary>
-	/// <exception cref="LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException">
+	/// <exception cref="LiquidTechnologies.Runtime.Net40.LtInvalidStateException">
 	/// Thrown whenever the value is set to null and it is required to be set
 	/// </exception>
-	/// <exception cref="LiquidTechnologies.Runtime.Silverlight50.LtRestrictionException">
+	/// <exception cref="LiquidTechnologies.Runtime.Net40.LtRestrictionException">
 	/// Thrown whenever the value does not meet the requirements of the restriction
 	/// </exception>
 	[AttributeInfoPrimitiveAttribute("MediaFileName", "", "IsValidMediaFileName", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 	public String MediaFileName {
 		get {
 			if (!m_IsValidMediaFileName) {
-				throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property MediaFileName is not valid. Set MediaFileNameValid = true");
+				throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property MediaFileName is not valid. Set MediaFileNameValid = true");
 			}
 			return m_MediaFileName;
 		}
 		set {
 			CheckAttributeRestriction(5, value);
-			value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+			value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
 			m_IsValidMediaFileName = true;
 			m_MediaFileName = value;
 			NotifyPropertyChanged("MediaFileName");
@@ -645,17 +645,17 @@ public class UnsetEventType : XmlCommonBase , IEventType, IViewItemType {
 	/// <para>The height of the media in the view.</para>
 	/// </summary>
 	/// </summary>
-	/// <exception cref="LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException">
+	/// <exception cref="LiquidTechnologies.Runtime.Net40.LtInvalidStateException">
 	/// Thrown whenever the value is set to null and it is required to be set
 	/// </exception>
-	/// <exception cref="LiquidTechnologies.Runtime.Silverlight50.LtRestrictionException">
+	/// <exception cref="LiquidTechnologies.Runtime.Net40.LtRestrictionException">
 	/// Thrown whenever the value does not meet the requirements of the restriction
 	/// </exception>
 	[AttributeInfoPrimitiveAttribute("MediaHeight", "", "IsValidMediaHeight", Conversions.ConversionType.UInt32, null, WhitespaceUtils.WhitespaceRule.collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 	public UInt32 MediaHeight {
 		get {
 			if (!m_IsValidMediaHeight) {
-				throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property MediaHeight is not valid. Set MediaHeightValid = true");
+				throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property MediaHeight is not valid. Set MediaHeightValid = true");
 			}
 			return m_MediaHeight;
 		}
@@ -689,17 +689,17 @@ public class UnsetEventType : XmlCommonBase , IEventType, IViewItemType {
 	/// <para>The width of the media in the view.</para>
 	/// </summary>
 	/// </summary>
-	/// <exception cref="LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException">
+	/// <exception cref="LiquidTechnologies.Runtime.Net40.LtInvalidStateException">
 	/// Thrown whenever the value is set to null and it is required to be set
 	/// </exception>
-	/// <exception cref="LiquidTechnologies.Runtime.Silverlight50.LtRestrictionException">
+	/// <exception cref="LiquidTechnologies.Runtime.Net40.LtRestrictionException">
 	/// Thrown whenever the value does not meet the requirements of the restriction
 	/// </exception>
 	[AttributeInfoPrimitiveAttribute("MediaWidth", "", "IsValidMediaWidth", Conversions.ConversionType.UInt32, null, WhitespaceUtils.WhitespaceRule.collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 	public UInt32 MediaWidth {
 		get {
 			if (!m_IsValidMediaWidth) {
-				throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property MediaWidth is not valid. Set MediaWidthValid = true");
+				throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property MediaWidth is not valid. Set MediaWidthValid = true");
 			}
 			return m_MediaWidth;
 		}
@@ -809,7 +809,7 @@ public class UnsetEventType : XmlCommonBase , IEventType, IViewItemType {
 	/// <para>See description in EventType.</para>
 	/// </summary>
 	/// </summary>
-	/// <exception cref="LiquidTechnologies.Runtime.Silverlight50.LtRestrictionException">
+	/// <exception cref="LiquidTechnologies.Runtime.Net40.LtRestrictionException">
 	/// Thrown whenever the value does not meet the requirements of the restriction
 	/// </exception>
 	[AttributeInfoPrimitiveAttribute("ShowMainEvent", "", Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
@@ -834,14 +834,14 @@ public class UnsetEventType : XmlCommonBase , IEventType, IViewItemType {
 	/// <para>This is a boolean value (true or false, not an OnOff state). If the value is true (Event = unset), the Event will set in Manuel mode and be executed in SelfTest mode, but not in scenario mode. If the value is false (Event = set), the Event will be set in Manuel mode and executed in SelfTest and Scenario Mode.</para>
 	/// </summary>
 	/// </summary>
-	/// <exception cref="LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException">
+	/// <exception cref="LiquidTechnologies.Runtime.Net40.LtInvalidStateException">
 	/// Thrown whenever the value is set to null and it is required to be set
 	/// </exception>
 	[AttributeInfoPrimitiveAttribute("Toggle", "", "IsValidToggle", Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.collapse, "false", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 	public Boolean Toggle {
 		get {
 			if (!m_IsValidToggle) {
-				throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property Toggle is not valid. Set ToggleValid = true");
+				throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property Toggle is not valid. Set ToggleValid = true");
 			}
 			return m_Toggle;
 		}
@@ -880,7 +880,7 @@ public class UnsetEventType : XmlCommonBase , IEventType, IViewItemType {
 /// <para/>
 /// <para>This type must inherit the ValidAntennasType type.</para>
 /// </summary>
-[XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.None, LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.None, "ValidAntennasType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.None,null,false)]
+[XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.None, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.None, "ValidAntennasType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.None,null,false)]
 public class ValidAntennasType : XmlCommonBase {
 
 	protected XmlEnumTypeCollection<Enumerations.AntennaEnum> m_ValidAntennaCol;

@@ -1,10 +1,10 @@
 using System;
 
-using LiquidTechnologies.Runtime.Silverlight50;
-using LiquidTechnologies.Runtime.Silverlight50.Utils;
-using XmlBase = LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase;
-using WhitespaceRule = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule;
-using ConversionType = LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType;
+using LiquidTechnologies.Runtime.Net40;
+using LiquidTechnologies.Runtime.Net40.Utils;
+using XmlBase = LiquidTechnologies.Runtime.Net40.XmlObjectBase;
+using WhitespaceRule = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule;
+using ConversionType = LiquidTechnologies.Runtime.Net40.Conversions.ConversionType;
 namespace Zalrevel.ScenarioFileLib
 {
     [XmlObjectInfoAttribute(XmlBase.XmlElementGroupType.Sequence, XmlBase.XmlElementType.Element, "ResponseType", "http://www.zalrevel.com/Scenario", true, true, ConversionType.type_none, null, false)]

@@ -2,8 +2,8 @@
 
 namespace Zalrevel.ScenarioFileLib
 {
-    using LiquidTechnologies.Runtime.Silverlight50;
-    using LiquidTechnologies.Runtime.Silverlight50.Conversions;
+    using LiquidTechnologies.Runtime.Net40;
+    using static LiquidTechnologies.Runtime.Net40.Conversions;
     
     [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "PresetType", "http://www.zalrevel.com/Scenario", true, false, ConversionType.type_none, null, false)]
     public class PresetType : Zalrevel.ScenarioFile.XmlCommonBase

@@ -1,5 +1,5 @@
 using System.ComponentModel;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 
 
 namespace Zalrevel.ScenarioFileLib
@@ -809,7 +809,7 @@ namespace Zalrevel.ScenarioFileLib
             }
             set
             {
-                _primitiveValue = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+                _primitiveValue = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
 
                 NotifyPropertyChanged("PrimitiveValue");
             }

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 
 namespace Zalrevel.ScenarioFileLib
 {

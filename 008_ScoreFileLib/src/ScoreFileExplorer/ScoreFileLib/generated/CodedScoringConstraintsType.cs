@@ -1,5 +1,5 @@
 namespace Zalrevel.ScoreFileLib {
-    using LiquidTechnologies.Runtime.Silverlight50;
+    using LiquidTechnologies.Runtime.Net40;
     using System;
     
     /// <summary>

@@ -1,9 +1,8 @@
 namespace Zalrevel.ScoreFileLib
 {
   using System;
-  using LiquidTechnologies.Runtime.Silverlight50;
-  using System.Windows.Browser;
-  using ConversionType = LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType;
+  using LiquidTechnologies.Runtime.Net40;
+  using ConversionType = LiquidTechnologies.Runtime.Net40.Conversions.ConversionType;
 
   /// <summary>
   /// CLASS GroupScoreRuleType_Choice : 

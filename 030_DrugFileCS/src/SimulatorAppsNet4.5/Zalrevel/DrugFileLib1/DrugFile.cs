@@ -1,7 +1,7 @@
 namespace Zalrevel.DrugFileLib
 {
     using Zalrevel.DrugFile;
-    using LiquidTechnologies.Runtime.Silverlight50;
+    using LiquidTechnologies.Runtime.Net40;
     using System;
     
     
@@ -52,7 +52,7 @@ namespace Zalrevel.DrugFileLib
             }
         }
         
-        [ElementInfoSeqPrimMndAttribute("Red", "", null, Conversions.ConversionType.UChar, null, global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [ElementInfoSeqPrimMndAttribute("Red", "", null, Conversions.ConversionType.UChar, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public byte Red
         {
             get
@@ -67,7 +67,7 @@ namespace Zalrevel.DrugFileLib
             }
         }
         
-        [ElementInfoSeqPrimMndAttribute("Green", "", null, Conversions.ConversionType.UChar, null, global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [ElementInfoSeqPrimMndAttribute("Green", "", null, Conversions.ConversionType.UChar, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public byte Green
         {
             get
@@ -82,7 +82,7 @@ namespace Zalrevel.DrugFileLib
             }
         }
         
-        [ElementInfoSeqPrimMndAttribute("Blue", "", null, Conversions.ConversionType.UChar, null, global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [ElementInfoSeqPrimMndAttribute("Blue", "", null, Conversions.ConversionType.UChar, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public byte Blue
         {
             get
@@ -105,7 +105,7 @@ namespace Zalrevel.DrugFileLib
             }
         }
         
-        public override global::LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()
+        public override global::LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase()
         {
             return this;
         }
@@ -170,7 +170,7 @@ namespace Zalrevel.DrugFileLib
             }
         }
         
-        public override global::LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()
+        public override global::LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase()
         {
             return this;
         }

@@ -1,8 +1,8 @@
 namespace Zalrevel.ScenarioFileLib
 {
-    using LiquidTechnologies.Runtime.Silverlight50;
+    using LiquidTechnologies.Runtime.Net40;
 
-    [XmlObjectInfo(XmlElementGroupType.XMLElementTypeElementOnly, XmlElementType.XMLElementTypeComplex, "IntEventType", "http://www.zalrevel.com/Scenario", true, true, global::LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.vtByteArray, null, false)]
+    [XmlObjectInfo(XmlElementGroupType.XMLElementTypeElementOnly, XmlElementType.XMLElementTypeComplex, "IntEventType", "http://www.zalrevel.com/Scenario", true, true, global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.vtByteArray, null, false)]
     public class IntEventType : global::Zalrevel.ScenarioFile.XmlCommonBase, IValueEventType
     {
         #region Variable Declarations
@@ -189,9 +189,9 @@ namespace Zalrevel.ScenarioFileLib
             /// Id
             /// </summary>
         [AttributeInfoPrimitive("Id", "http://www.zalrevel.com/Scenario",
-                                global::LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.vtString,
+                                global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.vtString,
                                 null,
-                                global::LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.preserveWhiteSpace, null,
+                                global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.preserveWhiteSpace, null,
                                  "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public string Id 
         { 
@@ -997,7 +997,7 @@ namespace Zalrevel.ScenarioFileLib
         /// Returns root object (this object)
         /// </summary>
         /// <returns></returns>
-        public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()
+        public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase()
         {
             return this;
         }

@@ -4,7 +4,7 @@ namespace Zalrevel.ScenarioFileLib {
     /// <summary>
     /// There are no comments for Zalrevel.ScenarioFileLib.MonitorParameters in the schema.
     /// </summary>
-    [LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.General, LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.General, "MonitorParameters", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.PrimNone, null, false)]
+    [LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.General, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.General, "MonitorParameters", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.PrimNone, null, false)]
     public class MonitorParameters : Zalrevel.ScenarioFile.XmlCommonBase {
         protected bool m_IsValidVersion;
         
@@ -34,7 +34,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// </summary>
         protected override void Init() {
             Zalrevel.ScenarioFile.Registration.iRegistrationIndicator = 0;
-            this.m_Version = LiquidTechnologies.Runtime.Silverlight50.Conversions.ui4FromString("1", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.WSR_REMOVEALL);
+            this.m_Version = LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("1", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WSR_REMOVEALL);
             this.m_IsValidVersion = true;
             this.m_MonitorParameterCol = new Zalrevel.ScenarioFile.XmlObjectCollection<MonitorParameterType>("MonitorParameter", "", 0, -1, false);
         }
@@ -65,11 +65,11 @@ namespace Zalrevel.ScenarioFileLib {
         /// Attribute Version in the schema.
         /// </summary>
         /// <returns>System.UInt32.</returns>
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("Version", "", "IsValidVersion", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.T_ui4, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.WSR_REMOVEALL, "1", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Version", "", "IsValidVersion", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.T_ui4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WSR_REMOVEALL, "1", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public uint Version {
             get {
                 if ((this.m_IsValidVersion == false)) {
-                    throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property Version is not valid. Set VersionValid = true");
+                    throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property Version is not valid. Set VersionValid = true");
                 }
                 return this.m_Version;
             }
@@ -93,7 +93,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
             set {
                 if ((value != this.m_IsValidVersion)) {
-                    this.Version = LiquidTechnologies.Runtime.Silverlight50.Conversions.ui4FromString("1", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.WSR_REMOVEALL);
+                    this.Version = LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("1", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WSR_REMOVEALL);
                     this.m_IsValidVersion = value;
                 }
             }
@@ -103,7 +103,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// Element MonitorParameter in the schema.
         /// </summary>
         /// <returns>Zalrevel.ScenarioFile.XmlObjectCollection of Zalrevel.ScenarioFileLib.MonitorParameterType.</returns>
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsColAttribute("MonitorParameter", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.General)]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsColAttribute("MonitorParameter", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.General)]
         public Zalrevel.ScenarioFile.XmlObjectCollection<MonitorParameterType> MonitorParameterCol {
             get {
                 return this.m_MonitorParameterCol;
@@ -123,7 +123,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// Gets the base of the root instance.
         /// </summary>
         /// <returns>Interface which can be queried to return the current state or a clone of the instance.</returns>
-        public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase() {
+        public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase() {
             return this;
         }
     }
@@ -131,7 +131,7 @@ namespace Zalrevel.ScenarioFileLib {
     /// <summary>
     /// Class MonitorParameterType in schema.
     /// </summary>
-    [LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.General, LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.General, "MonitorParameterType", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.PrimNone, null, false)]
+    [LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.General, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.General, "MonitorParameterType", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.PrimNone, null, false)]
     public class MonitorParameterType : Zalrevel.ScenarioFile.XmlCommonBase {
         
         protected string m_PrimaryVariableName;
@@ -258,13 +258,13 @@ namespace Zalrevel.ScenarioFileLib {
         /// Element PrimaryVariableName in the schema.
         /// </summary>
         /// <returns>System.String.</returns>
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqPrimMndAttribute("PrimaryVariableName", "", null, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.T_xs_central_string, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.WSR_PRESERVE, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimMndAttribute("PrimaryVariableName", "", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.T_xs_central_string, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WSR_PRESERVE, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public string PrimaryVariableName {
             get {
                 return this.m_PrimaryVariableName;
             }
             set {
-                value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+                value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
                 this.CheckElementRestriction(0, value);
                 this.m_PrimaryVariableName = value;
                 this.NotifyPropertyChanged("PrimaryVariableName");
@@ -275,17 +275,17 @@ namespace Zalrevel.ScenarioFileLib {
         /// Element Title in the schema.
         /// </summary>
         /// <returns>System.String.</returns>
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqPrimOptAttribute("Title", "", "IsValidTitle", null, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.T_xs_central_string, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.WSR_PRESERVE, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimOptAttribute("Title", "", "IsValidTitle", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.T_xs_central_string, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WSR_PRESERVE, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public string Title {
             get {
                 if ((this.m_IsValidTitle == false)) {
-                    throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property Title is not valid. Set TitleValid = true");
+                    throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property Title is not valid. Set TitleValid = true");
                 }
                 return this.m_Title;
             }
             set {
                 this.CheckElementRestriction(1, value);
-                value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+                value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
                 this.m_IsValidTitle = true;
                 this.m_Title = value;
                 this.NotifyPropertyChanged("Title");
@@ -314,18 +314,18 @@ namespace Zalrevel.ScenarioFileLib {
         /// Element SecondaryVariableName in the schema.
         /// </summary>
         /// <returns>System.String.</returns>
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqPrimOptAttribute("SecondaryVariableName", "", "IsValidSecondaryVariableName", null, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.T_xs_central_string, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.WSR_PRESERVE, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimOptAttribute("SecondaryVariableName", "", "IsValidSecondaryVariableName", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.T_xs_central_string, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WSR_PRESERVE, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public string SecondaryVariableName {
             get {
                 if ((this.m_IsValidSecondaryVariableName == false)) {
-                    throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property SecondaryVariableName is not valid. Set SecondaryVariableNameV" +
+                    throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property SecondaryVariableName is not valid. Set SecondaryVariableNameV" +
                             "alid = true");
                 }
                 return this.m_SecondaryVariableName;
             }
             set {
                 this.CheckElementRestriction(2, value);
-                value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+                value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
                 this.m_IsValidSecondaryVariableName = true;
                 this.m_SecondaryVariableName = value;
                 this.NotifyPropertyChanged("SecondaryVariableName");
@@ -354,17 +354,17 @@ namespace Zalrevel.ScenarioFileLib {
         /// Element Unit in the schema.
         /// </summary>
         /// <returns>System.String.</returns>
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqPrimOptAttribute("Unit", "", "IsValidUnit", null, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.T_xs_central_string, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.WSR_PRESERVE, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimOptAttribute("Unit", "", "IsValidUnit", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.T_xs_central_string, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WSR_PRESERVE, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public string Unit {
             get {
                 if ((this.m_IsValidUnit == false)) {
-                    throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property Unit is not valid. Set UnitValid = true");
+                    throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property Unit is not valid. Set UnitValid = true");
                 }
                 return this.m_Unit;
             }
             set {
                 this.CheckElementRestriction(3, value);
-                value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+                value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
                 this.m_IsValidUnit = true;
                 this.m_Unit = value;
                 this.NotifyPropertyChanged("Unit");
@@ -393,7 +393,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// Element Decimals in the schema.
         /// </summary>
         /// <returns>System.UInt32.</returns>
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqPrimMndAttribute("Decimals", "", null, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.T_ui4, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.WSR_REMOVEALL, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimMndAttribute("Decimals", "", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.T_ui4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WSR_REMOVEALL, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public uint Decimals {
             get {
                 return this.m_Decimals;
@@ -409,7 +409,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// Element UpperLimit in the schema.
         /// </summary>
         /// <returns>System.Double.</returns>
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqPrimMndAttribute("UpperLimit", "", null, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.T_f64, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.WSR_REMOVEALL, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimMndAttribute("UpperLimit", "", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.T_f64, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WSR_REMOVEALL, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public double UpperLimit {
             get {
                 return this.m_UpperLimit;
@@ -425,7 +425,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// Element LowerLimit in the schema.
         /// </summary>
         /// <returns>System.Double.</returns>
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqPrimMndAttribute("LowerLimit", "", null, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.T_f64, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.WSR_REMOVEALL, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimMndAttribute("LowerLimit", "", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.T_f64, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WSR_REMOVEALL, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public double LowerLimit {
             get {
                 return this.m_LowerLimit;
@@ -441,13 +441,13 @@ namespace Zalrevel.ScenarioFileLib {
         /// Element Color in the schema.
         /// </summary>
         /// <returns>System.String.</returns>
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqPrimMndAttribute("Color", "", null, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.T_xs_central_string, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.WSR_PRESERVE, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimMndAttribute("Color", "", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.T_xs_central_string, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WSR_PRESERVE, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public string Color {
             get {
                 return this.m_Color;
             }
             set {
-                value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+                value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
                 this.CheckElementRestriction(7, value);
                 this.m_Color = value;
                 this.NotifyPropertyChanged("Color");
@@ -458,17 +458,17 @@ namespace Zalrevel.ScenarioFileLib {
         /// Element OnEvent in the schema.
         /// </summary>
         /// <returns>System.String.</returns>
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqPrimOptAttribute("OnEvent", "", "IsValidOnEvent", null, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.T_xs_central_string, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.WSR_PRESERVE, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimOptAttribute("OnEvent", "", "IsValidOnEvent", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.T_xs_central_string, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WSR_PRESERVE, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public string OnEvent {
             get {
                 if ((this.m_IsValidOnEvent == false)) {
-                    throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property OnEvent is not valid. Set OnEventValid = true");
+                    throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property OnEvent is not valid. Set OnEventValid = true");
                 }
                 return this.m_OnEvent;
             }
             set {
                 this.CheckElementRestriction(8, value);
-                value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+                value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
                 this.m_IsValidOnEvent = true;
                 this.m_OnEvent = value;
                 this.NotifyPropertyChanged("OnEvent");
@@ -497,17 +497,17 @@ namespace Zalrevel.ScenarioFileLib {
         /// Element OffEvent in the schema.
         /// </summary>
         /// <returns>System.String.</returns>
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqPrimOptAttribute("OffEvent", "", "IsValidOffEvent", null, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.T_xs_central_string, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.WSR_PRESERVE, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimOptAttribute("OffEvent", "", "IsValidOffEvent", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.T_xs_central_string, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WSR_PRESERVE, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public string OffEvent {
             get {
                 if ((this.m_IsValidOffEvent == false)) {
-                    throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property OffEvent is not valid. Set OffEventValid = true");
+                    throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property OffEvent is not valid. Set OffEventValid = true");
                 }
                 return this.m_OffEvent;
             }
             set {
                 this.CheckElementRestriction(9, value);
-                value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+                value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
                 this.m_IsValidOffEvent = true;
                 this.m_OffEvent = value;
                 this.NotifyPropertyChanged("OffEvent");
@@ -536,7 +536,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// Element Alarms in the schema.
         /// </summary>
         /// <returns>AlarmType.</returns>
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsOptAttribute("Alarms", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.General, typeof(AlarmType))]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("Alarms", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.General, typeof(AlarmType))]
         public AlarmType Alarms {
             get {
                 return this.m_Alarms;
@@ -566,7 +566,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// Gets the base of the root instance.
         /// </summary>
         /// <returns>Interface which can be queried to return the current state or a clone of the instance.</returns>
-        public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase() {
+        public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase() {
             return this;
         }
     }
@@ -574,7 +574,7 @@ namespace Zalrevel.ScenarioFileLib {
     /// <summary>
     /// Class NameListType in schema.
     /// </summary>
-    [LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.General, LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.General, "NameListType", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.PrimNone, null, false)]
+    [LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.General, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.General, "NameListType", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.PrimNone, null, false)]
     public class NameListType : Zalrevel.ScenarioFile.XmlCommonBase {
         
         protected Zalrevel.ScenarioFile.XmlSimpleTypeCollection<string> m_NameCol;
@@ -601,7 +601,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// </summary>
         protected override void Init() {
             Zalrevel.ScenarioFile.Registration.iRegistrationIndicator = 0;
-            this.m_NameCol = new Zalrevel.ScenarioFile.XmlSimpleTypeCollection<string>("Name", "http://www.zalrevel.com/Scenario", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.T_xs_central_string, 0, -1, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.WSR_PRESERVE, new LiquidTechnologies.Runtime.Silverlight50.PrimitiveRestrictions("", "-1", "-1", "", "", "", "", "-1", "-1", "-1"));
+            this.m_NameCol = new Zalrevel.ScenarioFile.XmlSimpleTypeCollection<string>("Name", "http://www.zalrevel.com/Scenario", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.T_xs_central_string, 0, -1, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WSR_PRESERVE, new LiquidTechnologies.Runtime.Net40.PrimitiveRestrictions("", "-1", "-1", "", "", "", "", "-1", "-1", "-1"));
         }
 
         public override object Clone()
@@ -626,7 +626,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// Element Name in the schema.
         /// </summary>
         /// <returns>Zalrevel.ScenarioFile.XmlSimpleTypeCollection of System.String</returns>
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqPrimColAttribute("Name", "http://www.zalrevel.com/Scenario")]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimColAttribute("Name", "http://www.zalrevel.com/Scenario")]
         public Zalrevel.ScenarioFile.XmlSimpleTypeCollection<string> NameCol {
             get {
                 return this.m_NameCol;
@@ -646,7 +646,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// Gets the base of the root instance.
         /// </summary>
         /// <returns>Interface which can be queried to return the current state or a clone of the instance.</returns>
-        public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase() {
+        public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase() {
             return this;
         }
     }
@@ -654,7 +654,7 @@ namespace Zalrevel.ScenarioFileLib {
     /// <summary>
     /// Class OrConditionType in schema.
     /// </summary>
-    [LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.General, LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.General, "OrConditionType", "http://www.zalrevel.com/Scenario", true, true, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.PrimNone, null, false)]
+    [LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.General, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.General, "OrConditionType", "http://www.zalrevel.com/Scenario", true, true, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.PrimNone, null, false)]
     public class OrConditionType : Zalrevel.ScenarioFile.XmlCommonBase, IConditionType {
         
         protected Enumerations.TransitionEnum m_Transition;
@@ -697,7 +697,7 @@ namespace Zalrevel.ScenarioFileLib {
             Zalrevel.ScenarioFile.Registration.iRegistrationIndicator = 0;
             this.m_Transition = Enumerations.TransitionEnum.NONE;
             this.m_IsValidTransition = true;
-            this.m_NextExecutionElementStorageId = LiquidTechnologies.Runtime.Silverlight50.Conversions.ui4FromString("0", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.WSR_REMOVEALL);
+            this.m_NextExecutionElementStorageId = LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("0", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WSR_REMOVEALL);
             this.m_IsValidNextExecutionElementStorageId = true;
             this.m_Description = null;
             this.m_Response = null;
@@ -750,11 +750,11 @@ namespace Zalrevel.ScenarioFileLib {
         /// Attribute Transition in the schema.
         /// </summary>
         /// <returns>Enumerations.TransitionEnum.</returns>
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoEnumAttribute("Transition", "", "IsValidTransition", typeof(Enumerations), "TransitionEnumFromString", "TransitionEnumToString", "NONE")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoEnumAttribute("Transition", "", "IsValidTransition", typeof(Enumerations), "TransitionEnumFromString", "TransitionEnumToString", "NONE")]
         public Enumerations.TransitionEnum Transition {
             get {
                 if ((this.m_IsValidTransition == false)) {
-                    throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property Transition is not valid. Set TransitionValid = true");
+                    throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property Transition is not valid. Set TransitionValid = true");
                 }
                 return this.m_Transition;
             }
@@ -787,11 +787,11 @@ namespace Zalrevel.ScenarioFileLib {
         /// Attribute NextExecutionElementStorageId in the schema.
         /// </summary>
         /// <returns>System.UInt32.</returns>
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("NextExecutionElementStorageId", "", "IsValidNextExecutionElementStorageId", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.T_ui4, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.WSR_REMOVEALL, "0", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("NextExecutionElementStorageId", "", "IsValidNextExecutionElementStorageId", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.T_ui4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WSR_REMOVEALL, "0", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public uint NextExecutionElementStorageId {
             get {
                 if ((this.m_IsValidNextExecutionElementStorageId == false)) {
-                    throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property NextExecutionElementStorageId is not valid. Set NextExecutionEl" +
+                    throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property NextExecutionElementStorageId is not valid. Set NextExecutionEl" +
                             "ementStorageIdValid = true");
                 }
                 return this.m_NextExecutionElementStorageId;
@@ -816,7 +816,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
             set {
                 if ((value != this.m_IsValidNextExecutionElementStorageId)) {
-                    this.NextExecutionElementStorageId = LiquidTechnologies.Runtime.Silverlight50.Conversions.ui4FromString("0", LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.WSR_REMOVEALL);
+                    this.NextExecutionElementStorageId = LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("0", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WSR_REMOVEALL);
                     this.m_IsValidNextExecutionElementStorageId = value;
                 }
             }
@@ -826,7 +826,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// Element Description in the schema.
         /// </summary>
         /// <returns>TranslatableStringType.</returns>
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsOptAttribute("Description", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.General, typeof(TranslatableStringType))]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("Description", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.General, typeof(TranslatableStringType))]
         public TranslatableStringType Description {
             get {
                 return this.m_Description;
@@ -847,7 +847,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// Element Response in the schema.
         /// </summary>
         /// <returns>ResponseGroupType.</returns>
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsOptAttribute("Response", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.General, typeof(ResponseGroupType))]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("Response", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.General, typeof(ResponseGroupType))]
         public ResponseGroupType Response {
             get {
                 return this.m_Response;
@@ -868,7 +868,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// Element LeftTerm in the schema.
         /// </summary>
         /// <returns>Zalrevel.ScenarioFileLib.AnyConditionType.</returns>
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsMndAttribute("LeftTerm", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.General, typeof(AnyConditionType), false)]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsMndAttribute("LeftTerm", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.General, typeof(AnyConditionType), false)]
         public AnyConditionType LeftTerm {
             get {
                 return this.m_LeftTerm;
@@ -887,7 +887,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// Element RightTerm in the schema.
         /// </summary>
         /// <returns>Zalrevel.ScenarioFileLib.AnyConditionType.</returns>
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsMndAttribute("RightTerm", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.General, typeof(AnyConditionType), false)]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsMndAttribute("RightTerm", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.General, typeof(AnyConditionType), false)]
         public AnyConditionType RightTerm {
             get {
                 return this.m_RightTerm;
@@ -915,7 +915,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// Gets the base of the root instance.
         /// </summary>
         /// <returns>Interface which can be queried to return the current state or a clone of the instance.</returns>
-        public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase() {
+        public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase() {
             return this;
         }
     }

@@ -3,7 +3,7 @@ using System.Resources;
 using System.ComponentModel;
 using Zalrevel.ScenarioFile;
 using Zalrevel.ScenarioFileLib;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 
 namespace Zalrevel.ScenarioFileLib
 {

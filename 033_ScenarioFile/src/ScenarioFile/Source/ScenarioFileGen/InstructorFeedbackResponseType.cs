@@ -1,10 +1,10 @@
 namespace Zalrevel.ScenarioFileLib
 {
     using Zalrevel.ScenarioFile;
-    using LiquidTechnologies.Runtime.Silverlight50;
+    using LiquidTechnologies.Runtime.Net40;
 
     [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element_qualified, "InstructorFeedbackResponseType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.None, null, false)]
-    public class InstructorFeedbackResponseType : XmlCommonBase, IResponseType, XmlObjectInterface, ICloneable
+    public class InstructorFeedbackResponseType : XmlCommonBase, IResponseType, XmlObjectInterface, System.ICloneable
     {
         protected bool m_IsValidDelay_Seconds;
         protected uint m_Delay_Seconds;

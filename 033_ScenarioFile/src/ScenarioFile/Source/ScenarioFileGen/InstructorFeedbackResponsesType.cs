@@ -1,7 +1,7 @@
 namespace Zalrevel.ScenarioFileLib
 {
     using Zalrevel.ScenarioFile;
-    using LiquidTechnologies.Runtime.Silverlight50;
+    using LiquidTechnologies.Runtime.Net40;
 
     [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element_qualified, "InstructorFeedbackResponsesType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.None, null, false)]
     public class InstructorFeedbackResponsesType : XmlCommonBase

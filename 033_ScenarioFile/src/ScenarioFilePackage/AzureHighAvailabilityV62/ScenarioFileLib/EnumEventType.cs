@@ -1,12 +1,12 @@
 using System;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 using Zalrevel.ScenarioFile;
 using System.Diagnostics.CodeAnalysis;
 #pragma warning disable 1591
 
 namespace Zalrevel.ScenarioFileLib
 {
-    [LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.SeqCls, LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Local, "EnumEventType", "http://www.scenario-vendor.example/Scenario", true, true, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.None, null, false)]
+    [LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.SeqCls, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Local, "EnumEventType", "http://www.zalrevel.com/Scenario", true, true, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.None, null, false)]
     [SuppressMessage("Microsoft.StyleCop.CSharp.OrderingRules", "SA1201:ElementsMustAppearInTheCorrectOrder", Justification = "Reviewed. Suppression is OK.")]
     public class EnumEventType : XmlCommonBase, IViewItemType, IEventType, IValueEventType
     {
@@ -192,11 +192,11 @@ namespace Zalrevel.ScenarioFileLib
 
         protected override string TargetNamespace
         {
-            get { return "http://www.scenario-vendor.example/Scenario"; }
+            get { return "http://www.zalrevel.com/Scenario"; }
         }
         #endregion
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("Id", "http://www.scenario-vendor.example/Scenario", Conversions.ConversionType.M_String, null, WhitespaceUtils.WhitespaceRule.M_Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Id", "http://www.zalrevel.com/Scenario", Conversions.ConversionType.M_String, null, WhitespaceUtils.WhitespaceRule.M_Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public string Id
         {
             get { return m_Id; }
@@ -209,7 +209,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("Alias", "", "IsValidAlias", Conversions.ConversionType.M_String, null, WhitespaceUtils.WhitespaceRule.M_Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Alias", "", "IsValidAlias", Conversions.ConversionType.M_String, null, WhitespaceUtils.WhitespaceRule.M_Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public string Alias
         {
             get
@@ -242,7 +242,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("Lang", "", "IsValidLang", Conversions.ConversionType.M_String, null, WhitespaceUtils.WhitespaceRule.M_Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Lang", "", "IsValidLang", Conversions.ConversionType.M_String, null, WhitespaceUtils.WhitespaceRule.M_Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public string Lang
         {
             get
@@ -275,7 +275,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("Description", "", "IsValidDescription", Conversions.ConversionType.M_String, null, WhitespaceUtils.WhitespaceRule.M_Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Description", "", "IsValidDescription", Conversions.ConversionType.M_String, null, WhitespaceUtils.WhitespaceRule.M_Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public string Description
         {
             get
@@ -308,7 +308,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("Key", "", "IsValidKey", Conversions.ConversionType.M_UnsignedInt, null, WhitespaceUtils.WhitespaceRule.M_Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Key", "", "IsValidKey", Conversions.ConversionType.M_UnsignedInt, null, WhitespaceUtils.WhitespaceRule.M_Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public uint Key
         {
             get
@@ -340,7 +340,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("MediaFileName", "", "IsValidMediaFileName", Conversions.ConversionType.M_String, null, WhitespaceUtils.WhitespaceRule.M_Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("MediaFileName", "", "IsValidMediaFileName", Conversions.ConversionType.M_String, null, WhitespaceUtils.WhitespaceRule.M_Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public string MediaFileName
         {
             get
@@ -373,7 +373,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("MediaHeight", "", "IsValidMediaHeight", Conversions.ConversionType.M_UnsignedInt, null, WhitespaceUtils.WhitespaceRule.M_Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("MediaHeight", "", "IsValidMediaHeight", Conversions.ConversionType.M_UnsignedInt, null, WhitespaceUtils.WhitespaceRule.M_Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public uint MediaHeight
         {
             get
@@ -405,7 +405,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("MediaWidth", "", "IsValidMediaWidth", Conversions.ConversionType.M_UnsignedInt, null, WhitespaceUtils.WhitespaceRule.M_Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("MediaWidth", "", "IsValidMediaWidth", Conversions.ConversionType.M_UnsignedInt, null, WhitespaceUtils.WhitespaceRule.M_Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public uint MediaWidth
         {
             get
@@ -437,7 +437,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsOptAttribute("Keywords", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Local, typeof(KeywordsType))]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("Keywords", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Local, typeof(KeywordsType))]
         public KeywordsType Keywords
         {
             get { return m_Keywords; }
@@ -456,7 +456,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsOptAttribute("Roles", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Local, typeof(RolesType))]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("Roles", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Local, typeof(RolesType))]
         public RolesType Roles
         {
             get { return m_Roles; }
@@ -475,7 +475,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsOptAttribute("InstructorProperties", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Local, typeof(InstructorPropertiesType))]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("InstructorProperties", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Local, typeof(InstructorPropertiesType))]
         public InstructorPropertiesType InstructorProperties
         {
             get { return m_InstructorProperties; }
@@ -494,7 +494,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsOptAttribute("LogMessage", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Local, typeof(TranslatableStringType))]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("LogMessage", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Local, typeof(TranslatableStringType))]
         public TranslatableStringType LogMessage
         {
             get { return m_LogMessage; }
@@ -513,7 +513,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("FilterTag", "", "IsValidFilterTag", Conversions.ConversionType.M_String, null, WhitespaceUtils.WhitespaceRule.M_Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("FilterTag", "", "IsValidFilterTag", Conversions.ConversionType.M_String, null, WhitespaceUtils.WhitespaceRule.M_Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public string FilterTag
         {
             get
@@ -546,7 +546,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("AllowReportWithoutValue", "", "IsValidAllowReportWithoutValue", Conversions.ConversionType.M_Boolean, null, WhitespaceUtils.WhitespaceRule.M_Collapse, "false", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("AllowReportWithoutValue", "", "IsValidAllowReportWithoutValue", Conversions.ConversionType.M_Boolean, null, WhitespaceUtils.WhitespaceRule.M_Collapse, "false", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public bool AllowReportWithoutValue
         {
             get
@@ -578,7 +578,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("ShowAsSimple", "", "IsValidShowAsSimple", Conversions.ConversionType.M_Boolean, null, WhitespaceUtils.WhitespaceRule.M_Collapse, "false", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("ShowAsSimple", "", "IsValidShowAsSimple", Conversions.ConversionType.M_Boolean, null, WhitespaceUtils.WhitespaceRule.M_Collapse, "false", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public bool ShowAsSimple
         {
             get
@@ -610,7 +610,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("Unit", "", "IsValidUnit", Conversions.ConversionType.M_String, null, WhitespaceUtils.WhitespaceRule.M_Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Unit", "", "IsValidUnit", Conversions.ConversionType.M_String, null, WhitespaceUtils.WhitespaceRule.M_Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public string Unit
         {
             get
@@ -643,7 +643,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsOptAttribute("UnsetEvent", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Local, typeof(UnsetEventType))]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("UnsetEvent", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Local, typeof(UnsetEventType))]
         public UnsetEventType UnsetEvent
         {
             get { return m_UnsetEvent; }
@@ -662,7 +662,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("AllowMultiple", "", "IsValidAllowMultiple", Conversions.ConversionType.M_Boolean, null, WhitespaceUtils.WhitespaceRule.M_Collapse, "false", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("AllowMultiple", "", "IsValidAllowMultiple", Conversions.ConversionType.M_Boolean, null, WhitespaceUtils.WhitespaceRule.M_Collapse, "false", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public bool AllowMultiple
         {
             get
@@ -694,13 +694,13 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsColAttribute("EnumValue", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Local)]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsColAttribute("EnumValue", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Local)]
         public XmlObjectCollection<EnumValueType> EnumValueCol
         {
             get { return m_EnumValueCol; }
         }
 
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsOptAttribute("Explanation", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Local, typeof(TranslatableStringType))]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("Explanation", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Local, typeof(TranslatableStringType))]
         public TranslatableStringType Explanation
         {
             get { return m_Explanation; }
@@ -720,10 +720,10 @@ namespace Zalrevel.ScenarioFileLib
         }
         public override string Namespace
         {
-            get { return "http://www.scenario-vendor.example/Scenario"; }
+            get { return "http://www.zalrevel.com/Scenario"; }
         }
 
-        public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase()
+        public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase()
         {
             return this;
         }

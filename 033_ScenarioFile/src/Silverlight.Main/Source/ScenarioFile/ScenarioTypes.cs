@@ -2,14 +2,13 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Browser;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media.Animation;
 using System.ComponentModel;
 using System.Windows.Resources;
 
-using LiquidTechnologies.Runtime.Silverlight50;
-using ConversionType = LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType;
+using LiquidTechnologies.Runtime.Net40;
+using ConversionType = LiquidTechnologies.Runtime.Net40.Conversions.ConversionType;
 
 namespace Zalrevel.ScenarioFileLib
 {
@@ -187,7 +186,7 @@ public class BoolEventType : Zalrevel.ScenarioFile.XmlCommonBase, IEventType, IV
     [AttributeInfoPrimitive("Alias","","IsValidAlias",ConversionType.String,null,WhitespaceUtils.WhitespaceRule.preserve,null,"","-1","-1","","","","","-1","-1","-1")]
     public string Alias
     {
-        get{ if (m_IsValidAlias == false) { throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property Alias is not valid. Set AliasValid = true"); } return m_Alias; }
+        get{ if (m_IsValidAlias == false) { throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property Alias is not valid. Set AliasValid = true"); } return m_Alias; }
         set { CheckAttributeRestriction(1, value);
         value = WhitespaceUtils.Preserve(value);
         m_IsValidAlias = true; m_Alias =value; 
@@ -200,7 +199,7 @@ public class BoolEventType : Zalrevel.ScenarioFile.XmlCommonBase, IEventType, IV
     [AttributeInfoPrimitive("Lang","","IsValidLang",ConversionType.String,null,WhitespaceUtils.WhitespaceRule.preserve,null,"","-1","-1","","","","","-1","-1","-1")]
     public string Lang
     {
-        get{ if (m_IsValidLang == false) { throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property Lang is not valid. Set LangValid = true"); } return m_Lang; }
+        get{ if (m_IsValidLang == false) { throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property Lang is not valid. Set LangValid = true"); } return m_Lang; }
         set { CheckAttributeRestriction(2, value);
         value = WhitespaceUtils.Preserve(value);
         m_IsValidLang = true; m_Lang =value; 
@@ -213,7 +212,7 @@ public class BoolEventType : Zalrevel.ScenarioFile.XmlCommonBase, IEventType, IV
     [AttributeInfoPrimitive("Description","","IsValidDescription",ConversionType.String,null,WhitespaceUtils.WhitespaceRule.preserve,null,"","-1","-1","","","","","-1","-1","-1")]
     public string Description
     {
-        get{ if (m_IsValidDescription == false) { throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property Description is not valid. Set DescriptionValid = true"); } return m_Description; }
+        get{ if (m_IsValidDescription == false) { throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property Description is not valid. Set DescriptionValid = true"); } return m_Description; }
         set { CheckAttributeRestriction(3, value);
         value = WhitespaceUtils.Preserve(value);
         m_IsValidDescription = true; m_Description =value; 
@@ -226,7 +225,7 @@ public class BoolEventType : Zalrevel.ScenarioFile.XmlCommonBase, IEventType, IV
     [AttributeInfoPrimitive("Key","","IsValidKey",ConversionType.UnsignedInt,null,WhitespaceUtils.WhitespaceRule.collapse,null,"","-1","-1","","","","","-1","-1","-1")]
     public uint Key
     {
-        get{ if (m_IsValidKey == false) { throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property Key is not valid. Set KeyValid = true"); } return m_Key; }
+        get{ if (m_IsValidKey == false) { throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property Key is not valid. Set KeyValid = true"); } return m_Key; }
         set { CheckAttributeRestriction(4, value);m_IsValidKey = true; m_Key =value; 
         NotifyPropertyChanged("Key"); }
     }
@@ -237,7 +236,7 @@ public class BoolEventType : Zalrevel.ScenarioFile.XmlCommonBase, IEventType, IV
     [AttributeInfoPrimitive("MediaFileName","","IsValidMediaFileName",ConversionType.String,null,WhitespaceUtils.WhitespaceRule.preserve,null,"","-1","-1","","","","","-1","-1","-1")]
     public string MediaFileName
     {
-        get{ if (m_IsValidMediaFileName == false) { throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property MediaFileName is not valid. Set MediaFileNameValid = true"); } return m_MediaFileName; }
+        get{ if (m_IsValidMediaFileName == false) { throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property MediaFileName is not valid. Set MediaFileNameValid = true"); } return m_MediaFileName; }
         set { CheckAttributeRestriction(5, value);
         value = WhitespaceUtils.Preserve(value);
         m_IsValidMediaFileName = true; m_MediaFileName =value; 
@@ -250,7 +249,7 @@ public class BoolEventType : Zalrevel.ScenarioFile.XmlCommonBase, IEventType, IV
     [AttributeInfoPrimitive("MediaHeight","","IsValidMediaHeight",ConversionType.UnsignedInt,null,WhitespaceUtils.WhitespaceRule.collapse,null,"","-1","-1","","","","","-1","-1","-1")]
     public uint MediaHeight
     {
-        get{ if (m_IsValidMediaHeight == false) { throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property MediaHeight is not valid. Set MediaHeightValid = true"); } return m_MediaHeight; }
+        get{ if (m_IsValidMediaHeight == false) { throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property MediaHeight is not valid. Set MediaHeightValid = true"); } return m_MediaHeight; }
         set { CheckAttributeRestriction(6, value);m_IsValidMediaHeight = true; m_MediaHeight =value; 
         NotifyPropertyChanged("MediaHeight"); }
     }
@@ -261,7 +260,7 @@ public class BoolEventType : Zalrevel.ScenarioFile.XmlCommonBase, IEventType, IV
     [AttributeInfoPrimitive("MediaWidth","","IsValidMediaWidth",ConversionType.UnsignedInt,null,WhitespaceUtils.WhitespaceRule.collapse,null,"","-1","-1","","","","","-1","-1","-1")]
     public uint MediaWidth
     {
-        get{ if (m_IsValidMediaWidth == false) { throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property MediaWidth is not valid. Set MediaWidthValid = true"); } return m_MediaWidth; }
+        get{ if (m_IsValidMediaWidth == false) { throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property MediaWidth is not valid. Set MediaWidthValid = true"); } return m_MediaWidth; }
         set { CheckAttributeRestriction(7, value);m_IsValidMediaWidth = true; m_MediaWidth =value; 
         NotifyPropertyChanged("MediaWidth"); }
     }
@@ -344,7 +343,7 @@ public class BoolEventType : Zalrevel.ScenarioFile.XmlCommonBase, IEventType, IV
     [AttributeInfoPrimitive("FilterTag","","IsValidFilterTag",ConversionType.String,null,WhitespaceUtils.WhitespaceRule.preserve,null,"","-1","-1","","","","","-1","-1","-1")]
     public string FilterTag
     {
-        get{ if (m_IsValidFilterTag == false) { throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property FilterTag is not valid. Set FilterTagValid = true"); } return m_FilterTag; }
+        get{ if (m_IsValidFilterTag == false) { throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property FilterTag is not valid. Set FilterTagValid = true"); } return m_FilterTag; }
         set { CheckAttributeRestriction(8, value);
         value = WhitespaceUtils.Preserve(value);
         m_IsValidFilterTag = true; m_FilterTag =value; 
@@ -357,7 +356,7 @@ public class BoolEventType : Zalrevel.ScenarioFile.XmlCommonBase, IEventType, IV
     [AttributeInfoPrimitive("AllowReportWithoutValue","","IsValidAllowReportWithoutValue",ConversionType.Boolean,null,WhitespaceUtils.WhitespaceRule.collapse,"false","","-1","-1","","","","","-1","-1","-1")]
     public bool AllowReportWithoutValue
     {
-        get{ if (m_IsValidAllowReportWithoutValue == false) { throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property AllowReportWithoutValue is not valid. Set AllowReportWithoutValueValid = true"); } return m_AllowReportWithoutValue; }
+        get{ if (m_IsValidAllowReportWithoutValue == false) { throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property AllowReportWithoutValue is not valid. Set AllowReportWithoutValueValid = true"); } return m_AllowReportWithoutValue; }
         set { CheckAttributeRestriction(9, value);m_IsValidAllowReportWithoutValue = true; m_AllowReportWithoutValue =value; 
         NotifyPropertyChanged("AllowReportWithoutValue"); }
     }
@@ -368,7 +367,7 @@ public class BoolEventType : Zalrevel.ScenarioFile.XmlCommonBase, IEventType, IV
     [AttributeInfoPrimitive("ShowAsSimple","","IsValidShowAsSimple",ConversionType.Boolean,null,WhitespaceUtils.WhitespaceRule.collapse,"false","","-1","-1","","","","","-1","-1","-1")]
     public bool ShowAsSimple
     {
-        get{ if (m_IsValidShowAsSimple == false) { throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property ShowAsSimple is not valid. Set ShowAsSimpleValid = true"); } return m_ShowAsSimple; }
+        get{ if (m_IsValidShowAsSimple == false) { throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property ShowAsSimple is not valid. Set ShowAsSimpleValid = true"); } return m_ShowAsSimple; }
         set { CheckAttributeRestriction(10, value);m_IsValidShowAsSimple = true; m_ShowAsSimple =value; 
         NotifyPropertyChanged("ShowAsSimple"); }
     }
@@ -379,7 +378,7 @@ public class BoolEventType : Zalrevel.ScenarioFile.XmlCommonBase, IEventType, IV
     [AttributeInfoPrimitive("Unit","","IsValidUnit",ConversionType.String,null,WhitespaceUtils.WhitespaceRule.preserve,null,"","-1","-1","","","","","-1","-1","-1")]
     public string Unit
     {
-        get{ if (m_IsValidUnit == false) { throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property Unit is not valid. Set UnitValid = true"); } return m_Unit; }
+        get{ if (m_IsValidUnit == false) { throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property Unit is not valid. Set UnitValid = true"); } return m_Unit; }
         set { CheckAttributeRestriction(11, value);
         value = WhitespaceUtils.Preserve(value);
         m_IsValidUnit = true; m_Unit =value; 
@@ -410,7 +409,7 @@ public class BoolEventType : Zalrevel.ScenarioFile.XmlCommonBase, IEventType, IV
     [AttributeInfoPrimitive("PreselectedValue","","IsValidPreselectedValue",ConversionType.Boolean,null,WhitespaceUtils.WhitespaceRule.collapse,null,"","-1","-1","","","","","-1","-1","-1")]
     public bool PreselectedValue
     {
-        get{ if (m_IsValidPreselectedValue == false) { throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property PreselectedValue is not valid. Set PreselectedValueValid = true"); } return m_PreselectedValue; }
+        get{ if (m_IsValidPreselectedValue == false) { throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property PreselectedValue is not valid. Set PreselectedValueValid = true"); } return m_PreselectedValue; }
         set { CheckAttributeRestriction(12, value);m_IsValidPreselectedValue = true; m_PreselectedValue =value; 
         NotifyPropertyChanged("PreselectedValue"); }
     }
@@ -421,7 +420,7 @@ public class BoolEventType : Zalrevel.ScenarioFile.XmlCommonBase, IEventType, IV
     [AttributeInfoPrimitive("AutoSetTo","","IsValidAutoSetTo",ConversionType.Boolean,null,WhitespaceUtils.WhitespaceRule.collapse,null,"","-1","-1","","","","","-1","-1","-1")]
     public bool AutoSetTo
     {
-        get{ if (m_IsValidAutoSetTo == false) { throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property AutoSetTo is not valid. Set AutoSetToValid = true"); } return m_AutoSetTo; }
+        get{ if (m_IsValidAutoSetTo == false) { throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property AutoSetTo is not valid. Set AutoSetToValid = true"); } return m_AutoSetTo; }
         set { CheckAttributeRestriction(13, value);m_IsValidAutoSetTo = true; m_AutoSetTo =value; 
         NotifyPropertyChanged("AutoSetTo"); }
     }

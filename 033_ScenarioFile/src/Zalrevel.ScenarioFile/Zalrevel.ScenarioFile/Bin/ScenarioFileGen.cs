@@ -4,11 +4,11 @@ using System.Xml.Linq;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 		
 namespace Zalrevel.ScenarioFileLib {
 	#region VocalSoundResponseType Class
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None,XmlObjectBase.XmlElementType.Tag,"VocalSoundResponseType","http://www.scenario-format.example/Scenario",
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None,XmlObjectBase.XmlElementType.Tag,"VocalSoundResponseType","http://www.zalrevel.com/Scenario",
 		true,true,Conversions.ConversionType.None,null,false)]
 	public class VocalSoundResponseType : Zalrevel.ScenarioFile.XmlCommonBase , IResponseType, XmlObjectInterface, ICloneable {
 		protected bool m_IsValidDelay_Seconds;
@@ -42,7 +42,7 @@ namespace Zalrevel.ScenarioFileLib {
 				clonedObject.m_IsValidInterval_Seconds = m_IsValidInterval_Seconds;  clonedObject.m_Volume_Percent = m_Volume_Percent;  clonedObject.m_IsValidVolume_Percent = m_IsValidVolume_Percent;  clonedObject.m_Queue = m_Queue;
 				clonedObject.m_IsValidQueue = m_IsValidQueue;  clonedObject.m_ClearQueue = m_ClearQueue;  clonedObject.m_IsValidClearQueue = m_IsValidClearQueue; return clonedObject;
 		}
-		    protected override string TargetNamespace { get { return @"http://www.scenario-format.example/Scenario"; }  }
+		    protected override string TargetNamespace { get { return @"http://www.zalrevel.com/Scenario"; }  }
 
 		[AttributeInfoPrimitive("Delay_Seconds", "", "IsValidDelay_Seconds", Conversions. ConversionType.Uint , null, WhitespaceUtils.WhitespaceRule.Trim, "0", "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
 		public uint Delay_Seconds
@@ -226,7 +226,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 
-		public override string Namespace { get { return @"http://www.scenario-format.example/Scenario"; } }
+		public override string Namespace { get { return @"http://www.zalrevel.com/Scenario"; } }
 		public override XmlObjectBase GetBase() {return this;}
 	} // VocalSoundResponseType
 	#endregion // VocalSoundResponseType
@@ -299,7 +299,7 @@ namespace Zalrevel.ScenarioFile { //i.e. root Namespace
 			XmlSerializationContext.Default.SchemaType = SchemaType.XSD;
 			if (!XmlSerializationContext.Default.NamespaceAliases.ContainsKey("xs"))
 				XmlSerializationContext.Default.NamespaceAliases.Add("xs", "http://www.w3.org/2001/XMLSchema-instance");
-			XmlSerializationContext.Default.NamespaceAliases.Add("ScenarioFileLib", "http://www.scenario-format.example/Scenario");
+			XmlSerializationContext.Default.NamespaceAliases.Add("ScenarioFileLib", "http://www.zalrevel.com/Scenario");
 			return 1;
 		}
 
@@ -426,7 +426,7 @@ namespace Zalrevel.ScenarioFile { //i.e. root Namespace
 		typeMap.Add("ViewItemType", typeof(ScenarioFileLib.ViewItemType));
 		typeMap.Add("VocalSoundResponsesType", typeof(ScenarioFileLib.VocalSoundResponsesType));
 		typeMap.Add("VocalSoundResponseType", typeof(ScenarioFileLib.VocalSoundResponseType));
-		_nsMap.Add(@"http://www.scenario-format.example/Scenario", typeMap);
+		_nsMap.Add(@"http://www.zalrevel.com/Scenario", typeMap);
 		}
 		#region publics
 		public static XmlObjectBase FromXml (string xmlIn) 

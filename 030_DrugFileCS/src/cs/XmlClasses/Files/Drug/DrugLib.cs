@@ -1,5 +1,5 @@
 using System;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 
 namespace Zalrevel.DrugFileLib
 {
@@ -7,6 +7,7 @@ namespace Zalrevel.DrugFileLib
   /// This is the base class for elements and collections of type "DrugLib" defined in "DrugFile.xsd"
   /// Look into that file for the documentation of "DrugLib"
   /// </summary>
+  [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "DrugLib", "http://www.zalrevel.com/DrugFile", true, false, Conversions.ConversionType.None, null, false)]
   public class DrugLib : Zalrevel.DrugFile.XmlCommonBase
   {
     #region Local Members

@@ -1,11 +1,11 @@
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 using Zalrevel.ScenarioFile;
 using Zalrevel.ScenarioFileLib;
 
 namespace Zalrevel.ScenarioFileLib
 {
   [XmlObjectInfo((XmlObjectBase.XmlElementGroupType) 0, (XmlObjectBase.XmlElementType) 0, "StringEventType", "http://www.zalrevel.com/Scenario", true, true, (Conversions.ConversionType) 0, (string) null, false)]
-  public class StringEventType : XmlCommonBase, IValueEventType, XmlObjectInterface, ICloneable, IEventType, IViewItemType
+  public class StringEventType : XmlCommonBase, IValueEventType, XmlObjectInterface, System.ICloneable, IEventType, IViewItemType
   {
     protected string m_Id;
     protected bool m_IsValidAlias;

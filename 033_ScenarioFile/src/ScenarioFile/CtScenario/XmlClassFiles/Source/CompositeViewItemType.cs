@@ -1,19 +1,18 @@
 #pragma warning disable 108
 using System; 
 using System.Windows; 
-using System.Windows.Browser;
 using System.Windows.Controls; 
 using Zalrevel.ScenarioFile;
-using LiquidTechnologies.Runtime.Silverlight50; 
-using LiquidTechnologies.Runtime.Silverlight50.Conversions;
-using LiquidTechnologies.Runtime.Silverlight50.ValidationRules;
-using LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils; 
+using LiquidTechnologies.Runtime.Net40; 
+using static LiquidTechnologies.Runtime.Net40.Conversions;
+using LiquidTechnologies.Runtime.Net40.ValidationRules;
+using static LiquidTechnologies.Runtime.Net40.WhitespaceUtils; 
 
 
 namespace Zalrevel.ScenarioFileLib
 {
 	[XmlObjectInfoAttribute(XmlElementGroupType.None, XmlElementType.ElementOnly, "CompositeViewItemType", "http://www.zalrevel.com/Scenario", true,true, ConversionType.None, null, false)]
-	public  class CompositeViewItemType: XmlCommonBase, IViewItemType , LiquidTechnologies.Runtime.Silverlight50.XmlObjectInterface,LiquidTechnologies.Runtime.Silverlight50.ICloneable
+	public  class CompositeViewItemType: XmlCommonBase, IViewItemType , LiquidTechnologies.Runtime.Net40.XmlObjectInterface,System.ICloneable
 	{
 		protected  string 	m_Id;
 		protected  bool	m_IsValidAlias;

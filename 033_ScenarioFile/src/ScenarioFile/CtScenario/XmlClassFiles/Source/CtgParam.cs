@@ -1,12 +1,11 @@
 #pragma warning disable 108
 using System.Windows; 
-using System.Windows.Browser;
 using System.Windows.Controls; 
 using Zalrevel.ScenarioFile;
-using LiquidTechnologies.Runtime.Silverlight50; 
-using LiquidTechnologies.Runtime.Silverlight50.Conversions;
-using LiquidTechnologies.Runtime.Silverlight50.ValidationRules;
-using LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils; 
+using LiquidTechnologies.Runtime.Net40; 
+using static LiquidTechnologies.Runtime.Net40.Conversions;
+using LiquidTechnologies.Runtime.Net40.ValidationRules;
+using static LiquidTechnologies.Runtime.Net40.WhitespaceUtils; 
 
 
 namespace Zalrevel.ScenarioFileLib

@@ -1,7 +1,7 @@
 using System;
 
 namespace Zalrevel.ScenarioFileLib {
-    [LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.Single, LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Element, "CtgPatterns", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.None, null, false)]
+    [LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.Single, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, "CtgPatterns", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.None, null, false)]
     public class CtgPatterns : Zalrevel.ScenarioFile.XmlCommonBase {
         protected Zalrevel.ScenarioFile.XmlObjectCollection<CtgPatternType> m_PatternCol;
 
@@ -33,7 +33,7 @@ namespace Zalrevel.ScenarioFileLib {
             return "http://www.zalrevel.com/Scenario";
         } }
 
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsColAttribute("Pattern", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Element)]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsColAttribute("Pattern", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element)]
         public Zalrevel.ScenarioFile.XmlObjectCollection<CtgPatternType> PatternCol { get {
             return this.m_PatternCol;
         } }
@@ -42,7 +42,7 @@ namespace Zalrevel.ScenarioFileLib {
             return "http://www.zalrevel.com/Scenario";
         } }
 
-        public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase() {
+        public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase() {
             return this;
         }
     }

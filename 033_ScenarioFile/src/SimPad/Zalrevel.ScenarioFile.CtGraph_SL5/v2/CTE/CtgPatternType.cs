@@ -1,7 +1,7 @@
 using System;
 
 namespace Zalrevel.ScenarioFileLib {
-    [LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.Single, LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Element, "CtgPatternType", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.None, null, false)]
+    [LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.Single, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, "CtgPatternType", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.None, null, false)]
     public class CtgPatternType : Zalrevel.ScenarioFile.XmlCommonBase {
         protected string m_Id;
         protected Enumerations.CtgPatternEnum m_Type;
@@ -50,18 +50,18 @@ namespace Zalrevel.ScenarioFileLib {
             return "http://www.zalrevel.com/Scenario";
         } }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("Id", "", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Id", "", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public string Id { get {
             return this.m_Id;
         } set {
-            value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+            value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
             this.CheckAttributeRestriction(0, value);
             this.m_Id = value;
             this.NotifyPropertyChanged("Id");
             return;
         } }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoEnumAttribute("Type", "", typeof(Enumerations), "CtgPatternEnumFromString", "CtgPatternEnumToString", null)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoEnumAttribute("Type", "", typeof(Enumerations), "CtgPatternEnumFromString", "CtgPatternEnumToString", null)]
         public Enumerations.CtgPatternEnum Type { get {
             return this.m_Type;
         } set {
@@ -70,15 +70,15 @@ namespace Zalrevel.ScenarioFileLib {
             return;
         } }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("Description", "", "IsValidDescription", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Description", "", "IsValidDescription", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public string Description { get {
             if (!this.m_IsValidDescription) {
-                throw new LiquidTechnologies.Runtime.Silverlight50.LtInvalidStateException("The Property Description is not valid. Set DescriptionValid = true");
+                throw new LiquidTechnologies.Runtime.Net40.LtInvalidStateException("The Property Description is not valid. Set DescriptionValid = true");
             }
             return this.m_Description;
         } set {
             this.CheckAttributeRestriction(2, value);
-            value = LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.Preserve(value);
+            value = LiquidTechnologies.Runtime.Net40.WhitespaceUtils.Preserve(value);
             this.m_IsValidDescription = true;
             this.m_Description = value;
             this.NotifyPropertyChanged("Description");
@@ -94,12 +94,12 @@ namespace Zalrevel.ScenarioFileLib {
             }
         } }
 
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsColAttribute("Phase", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Element)]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsColAttribute("Phase", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element)]
         public Zalrevel.ScenarioFile.XmlObjectCollection<CtgPhase> PhaseCol { get {
             return this.m_PhaseCol;
         } }
 
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsColAttribute("Param", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Element)]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsColAttribute("Param", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element)]
         public Zalrevel.ScenarioFile.XmlObjectCollection<CtgParam> ParamCol { get {
             return this.m_ParamCol;
         } }
@@ -108,7 +108,7 @@ namespace Zalrevel.ScenarioFileLib {
             return "http://www.zalrevel.com/Scenario";
         } }
 
-        public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase() {
+        public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase() {
             return this;
         }
     }

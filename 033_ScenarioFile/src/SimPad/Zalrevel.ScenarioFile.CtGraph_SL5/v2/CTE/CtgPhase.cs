@@ -1,7 +1,7 @@
 using System;
 
 namespace Zalrevel.ScenarioFileLib {
-    [LiquidTechnologies.Runtime.Silverlight50.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementGroupType.Single, LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Element, "CtgPhase", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.None, null, false)]
+    [LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.Single, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, "CtgPhase", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.None, null, false)]
     public class CtgPhase : Zalrevel.ScenarioFile.XmlCommonBase {
         protected int m_MinDuration;
         protected int m_MaxDuration;
@@ -39,7 +39,7 @@ namespace Zalrevel.ScenarioFileLib {
             return "http://www.zalrevel.com/Scenario";
         } }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("MinDuration", "", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.Int32, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("MinDuration", "", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Int32, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public int MinDuration { get {
             return this.m_MinDuration;
         } set {
@@ -49,7 +49,7 @@ namespace Zalrevel.ScenarioFileLib {
             return;
         } }
 
-        [LiquidTechnologies.Runtime.Silverlight50.AttributeInfoPrimitiveAttribute("MaxDuration", "", LiquidTechnologies.Runtime.Silverlight50.Conversions.ConversionType.Int32, null, LiquidTechnologies.Runtime.Silverlight50.WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("MaxDuration", "", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Int32, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", "-1", "-1", "", "", "", "", "-1", "-1", "-1")]
         public int MaxDuration { get {
             return this.m_MaxDuration;
         } set {
@@ -59,7 +59,7 @@ namespace Zalrevel.ScenarioFileLib {
             return;
         } }
 
-        [LiquidTechnologies.Runtime.Silverlight50.ElementInfoSeqClsColAttribute("Param", "", LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase.XmlElementType.Element)]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsColAttribute("Param", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element)]
         public Zalrevel.ScenarioFile.XmlObjectCollection<CtgParam> ParamCol { get {
             return this.m_ParamCol;
         } }
@@ -68,7 +68,7 @@ namespace Zalrevel.ScenarioFileLib {
             return "http://www.zalrevel.com/Scenario";
         } }
 
-        public override LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase GetBase() {
+        public override LiquidTechnologies.Runtime.Net40.XmlObjectBase GetBase() {
             return this;
         }
     }

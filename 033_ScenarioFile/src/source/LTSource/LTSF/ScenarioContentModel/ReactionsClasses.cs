@@ -1,11 +1,11 @@
 using System;
 using Zalrevel.ScenarioFile;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 
 namespace Zalrevel.ScenarioFileLib
 {
 	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "HandlerType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.type_none, null, false)]
-	public class HandlerType : XmlCommonBase, IResponseType, XmlObjectInterface, LiquidTechnologies.Runtime.Silverlight50.ICloneable
+	public class HandlerType : XmlCommonBase, IResponseType, XmlObjectInterface, System.ICloneable
 	{
 		#region Constructors
 
@@ -341,7 +341,7 @@ namespace Zalrevel.ScenarioFileLib
 	}
 
 	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "InputDialogResponseType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.type_none, null, false)]
-	public class InputDialogResponseType : XmlCommonBase, IResponseType, XmlObjectInterface, LiquidTechnologies.Runtime.Silverlight50.ICloneable
+	public class InputDialogResponseType : XmlCommonBase, IResponseType, XmlObjectInterface, System.ICloneable
 	{
 		#region Constructors
 

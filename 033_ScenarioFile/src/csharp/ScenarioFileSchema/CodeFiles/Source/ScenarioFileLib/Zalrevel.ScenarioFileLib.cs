@@ -2,7 +2,7 @@ namespace Zalrevel.ScenarioFileLib {
     using System.Collections.Generic;
     using System.Xml.Schema;
     
-    using LiquidTechnologies.Runtime.Silverlight50;
+    using LiquidTechnologies.Runtime.Net40;
 
     public partial class Enumerations {
         public static string BirthingPositionEnumToString(Enumerations.BirthingPositionEnum enumValue) {
