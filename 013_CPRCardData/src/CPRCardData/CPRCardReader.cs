@@ -28,7 +28,7 @@ namespace Dramevan.CPRCardData
 					String binPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bin");
 					String driversPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CPRCardReaderDlls");
 					String oldPath = Environment.GetEnvironmentVariable("PATH");
-					Environment.SetEnvironmentVariable("PATH", driversPath+";"+oldPath, EnvironmentVariableTarget.Process);
+					Environment.SetEnvironmentVariable("PATH", driversPath+Path.PathSeparator+oldPath, EnvironmentVariableTarget.Process);
 					assambly = Assembly.LoadFile(Path.Combine(binPath, "CPRCardReader.dll"));
 				}
 				return (ICPRCardReader) assambly.CreateInstance("CPRCardReader.CPRCardReader");

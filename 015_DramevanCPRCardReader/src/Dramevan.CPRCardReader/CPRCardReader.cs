@@ -98,6 +98,10 @@ namespace CPRCardReader
                             Console.WriteLine("Read success");
                         }
                     }
+                    else
+                    {
+                        _error = ErrorCode.CARD_NOT_FOUND;
+                    }
                 }
                 data.ErrorCode = _error;
                 return data;

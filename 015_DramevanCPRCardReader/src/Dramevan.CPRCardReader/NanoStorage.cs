@@ -146,7 +146,7 @@ namespace CPRCardReader
                 eps.Add(curEp);
 
                 byte[] data = epSec.getRawData();
-                Array.Copy(ed, epSec.rfAddr() - ESec.rfAddr(), data, 0, epSec.numOfRfWords() * 4);
+                Array.Copy(ed, (epSec.rfAddr() - ESec.rfAddr()) * 4, data, 0, epSec.numOfRfWords() * 4);
                 epSec.setRawData(data);
                 IDictionary<string, string> properties = epSec.getProperties();
 
@@ -236,7 +236,7 @@ namespace CPRCardReader
                     {
                         curEp.RateBins[4] = Convert.ToInt32(p.Value);
                     }
-                    else if (p.Key.Contains(String.Format("PercentRateGreaterEqual40")))
+                    else if (p.Key.Contains(String.Format("PercentRateGreaterEqual140")))
                     {
                         curEp.RateBins[5] = Convert.ToInt32(p.Value);
                     }

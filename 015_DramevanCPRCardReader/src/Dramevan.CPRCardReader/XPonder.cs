@@ -117,7 +117,7 @@ namespace CPRCardReader
             {
                 Console.WriteLine(e.ToString());
             }
-            xPondConnected = true;
+            xPondConnected = success;
             return success;
         }
 

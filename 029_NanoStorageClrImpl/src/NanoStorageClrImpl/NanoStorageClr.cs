@@ -120,7 +120,7 @@ namespace nanostorage
             }
             else if (sec == "EpisodesSection") // Multi Section: Recorded data episodes section
             {
-                epi = new DTSEpisodesSection(0x00, 0x00); // some initial, meaningless data
+                epi = new DTSEpisodesSection(0x40, 0xA0); // 16 episodes of 0x0A words
                 _res = epi;
             }
             else if (sec == "FwUpdateSection") // Firmware update section
