@@ -152,6 +152,14 @@ namespace FileLibs.Tests
         }
 
         [Fact]
+        public void DocumentInAnotherNamespaceIsRefused()
+        {
+            var ex = Assert.Throws<LtException>(() => RootFactory.FromXml(
+                "<ScenarioFile xmlns=\"http://www.scenario-vendor.example/Scenario\"><StartExecutionElementStorageId>1</StartExecutionElementStorageId></ScenarioFile>"));
+            Assert.Contains("No appropriate class", ex.Message);
+        }
+
+        [Fact]
         public void EnumTextConversions()
         {
             Assert.Equal("INT", Enumerations.VariableTypeEnumToString(Enumerations.VariableTypeEnum.int_));
