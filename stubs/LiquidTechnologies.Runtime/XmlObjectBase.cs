@@ -15,6 +15,8 @@ namespace LiquidTechnologies.Runtime.Net40
         XmlObjectBase GetBase();
     }
 
+    // No runtime ICloneable: on .NET the generated classes use System.ICloneable (a runtime one would make `ICloneable`
+    // ambiguous in the files that also import System).
     public abstract partial class XmlObjectBase : XmlObjectInterface, INotifyPropertyChanged, System.ICloneable
     {
         protected string _elementName;
