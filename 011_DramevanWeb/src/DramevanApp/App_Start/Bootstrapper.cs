@@ -3,9 +3,11 @@ using System.Configuration;
 using System.Web.Mvc;
 using Dramevan.Web.Helpers;
 using Dramevan.Web.Helpers.Comments;
-using Dramevan.Web.Service;
+using Dramevan.Web.Realtime;
 using Microsoft.AspNet.SignalR;
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Injection;
+using Unity.Lifetime;
 using Microsoft.Practices.Unity.Configuration;
 using System.Web;
 using Microsoft.Web.Optimization;
@@ -31,7 +33,9 @@ namespace Dramevan.Web {
             var section = (UnityConfigurationSection)ConfigurationManager.GetSection("unity");
             section.Configure(container);
 
+#if COMMENTS_HUB // CommentsHub (ISimulationManager) joins with the recording issue: it needs 002's graphs
             container.RegisterType<CommentsHub>(new PerResolveLifetimeManager(), new InjectionFactory(CommentsHub.CreateCommentsHub));
+#endif
             container.RegisterType<DirectoryHub>(new PerResolveLifetimeManager(), new InjectionFactory(DirectoryHub.CreateDirectoryHub));
             container.RegisterType<ServerStatusHub>(new PerResolveLifetimeManager(), new InjectionFactory(ServerStatusHub.CreateServerStatusHub));
 

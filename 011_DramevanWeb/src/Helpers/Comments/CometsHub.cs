@@ -1,6 +1,6 @@
 using Microsoft.AspNet.SignalR;
 using Microsoft.AspNet.SignalR.Hubs;
-using Microsoft.Practices.Unity;
+using Unity;
 using Dramevan.Poco;
 using System;
 using System.Threading.Tasks;
@@ -32,7 +32,7 @@ namespace Dramevan.Web.Helpers.Comments
         /// </summary>
         /// <param name="p"></param>
         /// <returns></returns>
-        public static object CreateCommentsHub( Microsoft.Practices.Unity.IUnityContainer p)
+        public static object CreateCommentsHub( Unity.IUnityContainer p)
         {
             return new CommentsHub(p.Resolve<ISimulationManager>());
         }

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Web;
-using Microsoft.Practices.Unity;
+using Unity.Lifetime;
 
 namespace Dramevan.Web.Helpers.LifetimeManagers
 {
-    public class UnityPerWebRequestLifetimeManager : LifetimeManager
+    public class UnityPerWebRequestLifetimeManager : LifetimeManager, ITypeLifetimeManager
     {
         private HttpContextBase httpContext;
 
@@ -59,20 +59,25 @@ namespace Dramevan.Web.Helpers.LifetimeManagers
             }
         }
 
-        public override Object GetValue()
+        public override Object GetValue(ILifetimeContainer container = null)
         {
             return Value;
         }
 
-        public override void SetValue(Object newValue)
+        public override void SetValue(Object newValue, ILifetimeContainer container = null)
         {
             Value = newValue;
         }
 
-        public override void RemoveValue()
+        public override void RemoveValue(ILifetimeContainer container = null)
         {
             Value = null;
 
+        }
+
+        protected override LifetimeManager OnCreateLifetimeManager()
+        {
+            return new UnityPerWebRequestLifetimeManager();
         }
     }
 }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using Microsoft.AspNet.SignalR;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Dramevan.Web.Helpers.Comments
 {

@@ -1,0 +1,60 @@
+using System;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Routing;
+using Dramevan.Web.Controllers;
+using Dramevan.Web.Helpers;
+
+namespace Dramevan.Web
+{
+    public class MvcApplication : HttpApplication
+    {
+        public static void RegisterGlobalFilters(GlobalFilterCollection filters)
+        {
+        }
+
+        public static void RegisterRoutes(RouteCollection routes)
+        {
+            routes.IgnoreRoute("{resource}.axd/{*pathInfo}");
+
+            // SignalR hubs at ~/signalr
+            routes.MapHubs();
+
+            // The controllers of Areas/Dramevan are plain controllers (no area is registered).
+            routes.MapRoute(
+                "Default",
+                "{controller}/{action}/{id}",
+                new { controller = SiteConfiguration.IsSimViewer ? "SimViewer" : "Simulation", action = "Index", id = UrlParameter.Optional });
+        }
+
+        protected void Application_Start()
+        {
+            Bootstrapper.Initialize();
+
+            RegisterGlobalFilters(GlobalFilters.Filters);
+            RegisterRoutes(RouteTable.Routes);
+        }
+
+        protected void Application_Error(object sender, EventArgs e)
+        {
+            var exception = Server.GetLastError();
+            var httpException = exception as HttpException;
+            var statusCode = httpException != null ? httpException.GetHttpCode() : 500;
+
+            var routeData = new RouteData();
+            routeData.Values["controller"] = "Exception";
+            routeData.Values["action"] = statusCode == 404 ? "Http404" : statusCode == 403 ? "Http403" : "General";
+            routeData.Values["exception"] = exception;
+
+            var controller = new ExceptionController();
+            if (statusCode != 404)
+                controller.LogServerSideError(exception);
+
+            Response.Clear();
+            Server.ClearError();
+            Response.StatusCode = statusCode;
+            Response.TrySkipIisCustomErrors = true;
+            ((IController)controller).Execute(new RequestContext(new HttpContextWrapper(Context), routeData));
+        }
+    }
+}
