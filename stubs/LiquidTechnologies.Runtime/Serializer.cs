@@ -31,7 +31,7 @@ namespace LiquidTechnologies.Runtime.Net40
     {
         public Type Type;
         public string ElementName, Namespace;
-        public bool IsPseudo, IsPolymorphic;
+        public bool IsPseudo, IsPolymorphic, IsChoice;
         public PropertyInfo PrimitiveValue;
         public List<MemberInfo> Members = new List<MemberInfo>();
         public MemberInfo Any;
@@ -60,9 +60,9 @@ namespace LiquidTechnologies.Runtime.Net40
                 ci.Namespace = oi.pElementNamespace ?? (strings.Length > 1 ? strings[1] : null);
                 bool ownTag = bools.Length < 1 || bools[0];
                 ci.IsPolymorphic = bools.Length > 1 && bools[1];
-                bool pseudoKind = oi.Args.OfType<XmlObjectBase.XmlElementType>().Any(t => t == XmlObjectBase.XmlElementType.PseudoElement)
+                ci.IsChoice = oi.pXmlElementGroup == XmlObjectBase.XmlElementGroupType.Choice
                     || oi.Args.OfType<XmlObjectBase.XmlElementGroupType>().Any(g => g == XmlObjectBase.XmlElementGroupType.Choice);
-                ci.IsPseudo = !ownTag && pseudoKind;
+                ci.IsPseudo = !ownTag && (ci.IsChoice || oi.Args.OfType<XmlObjectBase.XmlElementType>().Any(t => t == XmlObjectBase.XmlElementType.PseudoElement));
             }
             List<Type> chain = new List<Type>();
             for (Type t = type; t != null && t != typeof(XmlObjectBase); t = t.BaseType) chain.Insert(0, t);
@@ -319,6 +319,7 @@ namespace LiquidTechnologies.Runtime.Net40
                     gs = GroupState(state, group);
                     TryGroup(group, gi, gs, child, context, false);
                 }
+                state.Filled.Add(m);
                 return true;
             }
             if (ci.Any != null)
@@ -338,8 +339,19 @@ namespace LiquidTechnologies.Runtime.Net40
 
         private static bool TryGroup(XmlObjectBase group, ClassInfo gi, ReadState gs, XElement child, XmlSerializationContext context, bool onlyIfFree)
         {
-            if (onlyIfFree && gi.Members.Any(m => m.XName == child.Name && m.Kind != MemberKind.Collection && gs.Filled.Contains(m))) return false;
+            if (onlyIfFree)
+            {
+                if (gi.Members.Any(m => m.XName == child.Name && m.Kind != MemberKind.Collection && gs.Filled.Contains(m))) return false;
+                // an item of a choice group holds one choice: a child for another member starts the next item
+                if (gi.IsChoice && gs.Filled.Count > 0 && !gi.Members.Any(m => gs.Filled.Contains(m) && Continues(m, child.Name))) return false;
+            }
             return ReadChild(group, gi, gs, child, context);
+        }
+
+        private static bool Continues(MemberInfo m, XName name)
+        {
+            Type pt = ClassInfo.PseudoType(m);
+            return pt != null ? ClassInfo.Get(pt).Accepts(name) : m.Kind == MemberKind.Collection && m.XName == name;
         }
 
         private static XmlObjectBase Create(Type type, string elementName)
