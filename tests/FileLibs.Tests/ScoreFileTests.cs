@@ -9,7 +9,7 @@ namespace FileLibs.Tests
 {
     public class ScoreFileTests
     {
-        [Fact(Skip = "Liquid runtime stand-in (issue 4) reads only one choice per pseudo-element group item (AndCondition, ScoreCategory metrics)")]
+        [Fact]
         public void AssessmentFileIsReadThroughTheClassFactoryAndWrittenBack()
         {
             XmlObjectBase read;
