@@ -19,6 +19,8 @@ namespace Dramevan.Repositories
         public IDbSet<Participant> Participants { get; set; }
         public IDbSet<File> Files { get; set; }
         public IDbSet<ServerConfig> ServerConfig { get; set; }
+        public IDbSet<License> License { get; set; }
+        public IDbSet<Comment> Comments { get; set; }
         
     
 
@@ -29,6 +31,13 @@ namespace Dramevan.Repositories
 
         }
         
+
+        protected override void OnModelCreating(DbModelBuilder modelBuilder)
+        {
+            modelBuilder.Entity<ServerConfig>().ToTable("ServerConfig");
+            // the migrations' model snapshots are of EF 4.3/5, which had no foreign-key index convention
+            modelBuilder.Conventions.Remove<System.Data.Entity.ModelConfiguration.Conventions.ForeignKeyIndexConvention>();
+        }
 
         public new void SaveChanges()
         {

@@ -58,7 +58,7 @@ namespace Dramevan.Repositories
 
         public virtual IQueryable<TEntity> Get(Expression<Func<TEntity, bool>> filter = null,
             Func<IQueryable<TEntity>, IOrderedQueryable<TEntity>> orderBy = null,
-            params string[] includes)
+            params string[] includeProperties)
         {
             IQueryable<TEntity> query = this.Context.Set<TEntity>();
 
@@ -67,9 +67,9 @@ namespace Dramevan.Repositories
                 query = query.Where(filter);
             }
 
-            if(includes != null)
+            if(includeProperties != null)
             {
-                foreach (var include in includes)
+                foreach (var include in includeProperties)
                 {
                     query = query.Include(include);
                 }
@@ -83,11 +83,11 @@ namespace Dramevan.Repositories
             return query;
         }
 
-        public virtual List<TEntity> GetAll(params string[] includes)
+        public virtual List<TEntity> GetAll(params string[] includeProperties)
         {
             IQueryable<TEntity> query = this.Context.Set<TEntity>();
 
-            foreach (var include in includes)
+            foreach (var include in includeProperties)
             {
                 query = query.Include(include);
             }
@@ -96,11 +96,11 @@ namespace Dramevan.Repositories
             return query.ToList();
         }
 
-        public virtual List<TEntity> GetAllNoTracking(params string[] includes)
+        public virtual List<TEntity> GetAllNoTracking(params string[] includeProperties)
         {
             IQueryable<TEntity> query = this.Context.Set<TEntity>().AsNoTracking();
 
-            foreach (var include in includes)
+            foreach (var include in includeProperties)
             {
                 query = query.Include(include);
             }
@@ -109,11 +109,11 @@ namespace Dramevan.Repositories
             return query.ToList();
         }
 
-        public virtual List<TEntity> Find(Func<TEntity, bool> predicate, params string[] includes)
+        public virtual List<TEntity> Find(Func<TEntity, bool> predicate, params string[] includeProperties)
         {
             IQueryable<TEntity> query = this.Context.Set<TEntity>();
 
-            foreach (var include in includes)
+            foreach (var include in includeProperties)
             {
                 query = query.Include(include);
             }

@@ -17,12 +17,12 @@ namespace Dramevan.Repositories.Interfaces
 
         IQueryable<TEntity> Get(Expression<Func<TEntity, bool>> filter = null,
             Func<IQueryable<TEntity>, IOrderedQueryable<TEntity>> orderBy = null,
-            params string[] includes);
+            params string[] includeProperties);
 
-        List<TEntity> GetAll(params string[] includes);
-        List<TEntity> GetAllNoTracking(params string[] includes);
+        List<TEntity> GetAll(params string[] includeProperties);
+        List<TEntity> GetAllNoTracking(params string[] includeProperties);
 
-        List<TEntity> Find(Func<TEntity, bool> predicate, params string[] includes);
+        List<TEntity> Find(Func<TEntity, bool> predicate, params string[] includeProperties);
         TEntity Single(Func<TEntity, bool> predicate);
         TEntity SingleOrDefault(Func<TEntity, bool> predicate);
 
