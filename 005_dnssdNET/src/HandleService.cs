@@ -41,6 +41,8 @@ namespace MDNSServices
 		{
 			get
 			{
+				if (Environment.OSVersion.Platform == PlatformID.Unix)
+					return ServiceStatus_t.Running; // no Windows service here: the mDNS daemon stand-in runs in-process
 				ServiceController sc = new ServiceController();
 				
 				sc.ServiceName = "Bonjour Service";
