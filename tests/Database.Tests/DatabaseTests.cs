@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Data.Entity.Migrations;
 using System.IO;
 using System.Linq;
+using System.Web.Security;
+using Roles = Dramevan.Poco.Roles;
 using Dramevan.Poco;
 using Dramevan.Repositories;
 using Dramevan.Repositories.Migrations;
@@ -40,6 +42,12 @@ namespace Database.Tests
             }
             // ChangeRoleFromAdminToAdministrator ran against the membership store
             Assert.Equal(new[] { "Administrator", "Instructor", "User" }, System.Web.Security.Roles.GetAllRoles());
+            // the first user (AccountController.CreateUser) lives in the same file
+            Membership.CreateUser("admin", "secret1", "admin@127.0.0.1");
+            System.Web.Security.Roles.AddUserToRole("admin", Roles.Admin);
+            Assert.True(Membership.ValidateUser("admin", "secret1"));
+            Assert.False(Membership.ValidateUser("admin", "secret2"));
+            Assert.True(System.Web.Security.Roles.IsUserInRole("admin", Roles.Admin));
             Assert.True(System.IO.File.Exists(Path.Combine(dataDirectory, "dramevan.sdf")));
             Assert.Empty(new DbMigrator(new Configuration()).GetPendingMigrations());
 
