@@ -30,8 +30,10 @@ nohup fastcgi-mono-server4 /appconfigfile="$RUN/dramevan.webapp" /socket=tcp:127
 echo $! > "$RUN/fastcgi.pid"
 nginx -c "$RUN/nginx.conf" -p "$RUN"
 
-for i in $(seq 1 60); do
-  curl -s -o /dev/null "http://127.0.0.1:$PORT/" && break
+# wait until the site answers (the first request starts it)
+for i in $(seq 1 120); do
+  code=$(curl -s -o /dev/null -w '%{http_code}' "http://127.0.0.1:$PORT/" || true)
+  [ "$code" != "000" ] && [ "$code" != "502" ] && break
   sleep 1
 done
 echo "Dramevan server on http://127.0.0.1:$PORT/ (logs in $RUN)"

@@ -120,7 +120,7 @@ namespace Microsoft.AspNet.SignalR.Hubs
                 case "abort":
                     Connection.All.TryRemove(token, out connection);
                     foreach (var hub in connection.Hubs) Wait(CreateHub(hub, context, connection).OnDisconnected());
-                    connection.Send(null);
+                    connection.Wake();
                     result = new { };
                     break;
                 default:
@@ -211,6 +211,14 @@ namespace System.Web.Routing
 {
     public static class SignalRRouteExtensions
     {
+        private class IncomingOnly : IRouteConstraint
+        {
+            public bool Match(HttpContextBase httpContext, Route route, string parameterName, RouteValueDictionary values, RouteDirection routeDirection)
+            {
+                return routeDirection == RouteDirection.IncomingRequest;
+            }
+        }
+
         /// <summary>Maps the hubs at "~/signalr".</summary>
         public static RouteBase MapHubs(this RouteCollection routes)
         {
@@ -219,7 +227,8 @@ namespace System.Web.Routing
 
         public static RouteBase MapHubs(this RouteCollection routes, string url)
         {
-            var route = new Route(url + "/{*operation}", new HubDispatcher(url));
+            // incoming only: the hubs' route must not build the site's other links
+            var route = new Route(url + "/{*operation}", null, new RouteValueDictionary { { "incoming", new IncomingOnly() } }, new HubDispatcher(url));
             routes.Insert(0, route);
             return route;
         }

@@ -154,6 +154,12 @@ namespace Microsoft.AspNet.SignalR.Hubs
             }
         }
 
+        /// <summary>Ends a waiting poll without messages (the connection was aborted).</summary>
+        public void Wake()
+        {
+            lock (_pending) Monitor.PulseAll(_pending);
+        }
+
         /// <summary>Waits up to timeout for messages, then takes all waiting ones.</summary>
         public List<object> Receive(TimeSpan timeout, out long cursor)
         {

@@ -5,7 +5,7 @@ using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
 using System.Web.Security;
-using Microsoft.Practices.Unity;
+using Unity;
 using Dramevan.Web.Helpers;
 using Dramevan.Repositories.Interfaces;
 using Dramevan.Repositories.Migrations;

@@ -9,7 +9,7 @@ using System.Text.RegularExpressions;
 using System.Runtime.InteropServices;
 using Dramevan.Poco;
 using Dramevan.Repositories.Interfaces;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Web;
 using System.Runtime.ExceptionServices;
 using Lannoro.Client;

@@ -6,7 +6,7 @@ using System.Web.Security;
 using System.Web.Routing;
 using System;
 using System.Linq;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Data.Entity.Migrations;
 using System.Data.Entity.Migrations.Infrastructure;
 using Dramevan.Repositories.Migrations;

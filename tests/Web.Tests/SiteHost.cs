@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Web;
+using System.Web.Hosting;
+
+namespace Web.Tests
+{
+    /// <summary>
+    /// The server's site (011_DramevanWeb, with its Web.config, Global.asax and views) in an ASP.NET application domain
+    /// of this process, as fastcgi-mono-server4 runs it: requests go through MvcApplication, its routes and MVC.
+    /// </summary>
+    public class SiteHost : MarshalByRefObject
+    {
+        private static SiteHost _site;
+
+        public static string SiteRoot
+        {
+            get { return Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../011_DramevanWeb/")); }
+        }
+
+        /// <summary>The site, started once for all tests.</summary>
+        public static SiteHost Site
+        {
+            get
+            {
+                if (_site == null)
+                {
+                    // the host class must load from the site's bin, like the site's own assemblies
+                    File.Copy(typeof(SiteHost).Assembly.Location, Path.Combine(SiteRoot, "bin", "Web.Tests.dll"), true);
+                    _site = (SiteHost)ApplicationHost.CreateApplicationHost(typeof(SiteHost), "/", SiteRoot);
+                }
+                return _site;
+            }
+        }
+
+        public override object InitializeLifetimeService() { return null; }
+
+        public SiteResponse Get(string page, string query = "")
+        {
+            var body = new StringWriter();
+            var request = new Request(page, query, body);
+            HttpRuntime.ProcessRequest(request);
+            return new SiteResponse { Status = request.Status, Headers = request.Headers, Body = body.ToString() };
+        }
+
+        private class Request : SimpleWorkerRequest
+        {
+            public int Status;
+            public readonly Dictionary<string, string> Headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+
+            public Request(string page, string query, TextWriter output) : base(page, query, output) { }
+
+            public override void SendStatus(int statusCode, string statusDescription) { Status = statusCode; }
+            public override void SendKnownResponseHeader(int index, string value) { Headers[GetKnownResponseHeaderName(index)] = value; }
+            public override void SendUnknownResponseHeader(string name, string value) { Headers[name] = value; }
+        }
+    }
+
+    [Serializable]
+    public class SiteResponse
+    {
+        public int Status;
+        public Dictionary<string, string> Headers;
+        public string Body;
+    }
+}
