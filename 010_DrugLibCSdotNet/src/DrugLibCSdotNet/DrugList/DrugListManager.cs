@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UtilLib;
 using Zalrevel.DrugFileLib;
 using System.Reflection;
-using Zalrevel.DrugFileLib.Enumerations;
+using static Zalrevel.DrugFileLib.Enumerations;
 
 namespace DrugLib
 {
@@ -295,6 +295,7 @@ namespace DrugLib
                 if (String.IsNullOrEmpty(DrugListManager.getDrugName(dai.drugEnum)))
                 {
                     LogStream.Log(String.Format(Util._("The drug {0} is used, but not initialized."), dai.drugEnum));
+                    return;
                 }
 
 
@@ -305,13 +306,13 @@ namespace DrugLib
                 // Interpret double administration of INF and BOL as the same administration
                 if (existingDrugAdminInfo == null)
                 {
-                    if (dai.adminType == AdminTypeEnum.INF)
+                    if (dai.adminType == AdminTypeEnum.MEDICINE_INFUSION)
                     {
-                        existingDrugAdminInfo = DrugListManager.findDrugAdminInfo(list, dai.drugEnum, AdminTypeEnum.BOL);
+                        existingDrugAdminInfo = DrugListManager.findDrugAdminInfo(list, dai.drugEnum, AdminTypeEnum.BOLUS);
                     }
-                    else if (dai.adminType == AdminTypeEnum.BOL)
+                    else if (dai.adminType == AdminTypeEnum.BOLUS)
                     {
-                        existingDrugAdminInfo = DrugListManager.findDrugAdminInfo(list, dai.drugEnum, AdminTypeEnum.INF);
+                        existingDrugAdminInfo = DrugListManager.findDrugAdminInfo(list, dai.drugEnum, AdminTypeEnum.MEDICINE_INFUSION);
                     }
                 }
 
@@ -332,13 +333,13 @@ namespace DrugLib
             switch (number)
             {
                 case 1:
-                    return Zalrevel.DrugFileLib.Enumerations.DrugEnum.I_CustomDrug1;
+                    return Zalrevel.DrugFileLib.Enumerations.DrugEnum.CUSTOMDRUG1;
                 case 2:
-                    return Zalrevel.DrugFileLib.Enumerations.DrugEnum.I_CustomDrug2;
+                    return Zalrevel.DrugFileLib.Enumerations.DrugEnum.CUSTOMDRUG2;
                 case 3:
-                    return Zalrevel.DrugFileLib.Enumerations.DrugEnum.I_CustomDrug3;
+                    return Zalrevel.DrugFileLib.Enumerations.DrugEnum.CUSTOMDRUG3;
                 case 4:
-                    return Zalrevel.DrugFileLib.Enumerations.DrugEnum.I_CustomDrug4;
+                    return Zalrevel.DrugFileLib.Enumerations.DrugEnum.CUSTOMDRUG4;
             }
             throw new Exception();
         }

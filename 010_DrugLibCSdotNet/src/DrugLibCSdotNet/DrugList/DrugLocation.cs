@@ -1,5 +1,5 @@
 using System;
-using Zalrevel.DrugFileLib.Enumerations;
+using static Zalrevel.DrugFileLib.Enumerations;
 
 namespace DrugLib
 {

@@ -1,4 +1,4 @@
-using Zalrevel.DrugFileLib.Enumerations;
+using static Zalrevel.DrugFileLib.Enumerations;
 using UtilLib;
 
 

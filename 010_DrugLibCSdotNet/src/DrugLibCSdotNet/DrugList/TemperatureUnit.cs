@@ -1,5 +1,5 @@
 using System;
-using Zalrevel.DrugFileLib.Enumerations;
+using static Zalrevel.DrugFileLib.Enumerations;
 using UtilLib;
 using Zalrevel.DrugFileLib;
 
@@ -30,7 +30,7 @@ namespace DrugLib
         {
             xmlTemperatureUnit = new TemperatureUnitType();
             value = 0.0;
-            type = TemperatureTypeEnum.degC;
+            type = TemperatureTypeEnum.Temp_C;
         }
 
         public TemperatureUnit(TemperatureUnit temp)
@@ -57,11 +57,11 @@ namespace DrugLib
         {
             switch (asType)
             {
-                case TemperatureTypeEnum.degC:
+                case TemperatureTypeEnum.Temp_C:
                     return getCelsius();
-                case TemperatureTypeEnum.degK:
+                case TemperatureTypeEnum.Temp_K:
                     return getKelvin();
-                case TemperatureTypeEnum.degF:
+                case TemperatureTypeEnum.Temp_F:
                     return getFahrenheit();
                 default:
                     Custom_Assert.ASSERT(false);
@@ -90,11 +90,11 @@ namespace DrugLib
         {
             switch (type)
             {
-                case TemperatureTypeEnum.degK:
+                case TemperatureTypeEnum.Temp_K:
                     return Util._("r|°K");
-                case TemperatureTypeEnum.degC:
+                case TemperatureTypeEnum.Temp_C:
                     return Util._("r|°C");
-                case TemperatureTypeEnum.degF:
+                case TemperatureTypeEnum.Temp_F:
                     return Util._("r|°F");
                 default:
                     Custom_Assert.ASSERT(false);
@@ -107,11 +107,11 @@ namespace DrugLib
         {
             switch (type)
             {
-                case TemperatureTypeEnum.degC:
+                case TemperatureTypeEnum.Temp_C:
                     return value;
-                case TemperatureTypeEnum.degK:
+                case TemperatureTypeEnum.Temp_K:
                     return value - 273.15;
-                case TemperatureTypeEnum.degF:
+                case TemperatureTypeEnum.Temp_F:
                     return (value - 32.0) / 1.8;
                 default:
                     Custom_Assert.ASSERT(false);
@@ -123,11 +123,11 @@ namespace DrugLib
         {
             switch (type)
             {
-                case TemperatureTypeEnum.degC:
+                case TemperatureTypeEnum.Temp_C:
                     return value + 273.15;
-                case TemperatureTypeEnum.degK:
+                case TemperatureTypeEnum.Temp_K:
                     return value;
-                case TemperatureTypeEnum.degF:
+                case TemperatureTypeEnum.Temp_F:
                     return (value + 459.67) / 1.8;
                 default:
                     Custom_Assert.ASSERT(false);
@@ -139,11 +139,11 @@ namespace DrugLib
         {
             switch (type)
             {
-                case TemperatureTypeEnum.degC:
+                case TemperatureTypeEnum.Temp_C:
                     return 1.8 * value + 32.0;
-                case TemperatureTypeEnum.degK:
+                case TemperatureTypeEnum.Temp_K:
                     return 1.8 * value - 459.67;
-                case TemperatureTypeEnum.degF:
+                case TemperatureTypeEnum.Temp_F:
                     return value;
                 default:
                     Custom_Assert.ASSERT(false);

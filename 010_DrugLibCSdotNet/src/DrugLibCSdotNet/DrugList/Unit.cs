@@ -2,7 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UtilLib;
-using Zalrevel.DrugFileLib.Enumerations;
+using Dramevan.Storage;
+using static Zalrevel.DrugFileLib.Enumerations;
 using Zalrevel.DrugFileLib;
 using LiquidTechnologies.Runtime.Net40;
 
@@ -71,8 +72,8 @@ namespace DrugLib
 
             xmlElement = new UnitElementType();
             xmlElement.Exponent = (BigInteger)0;
-            xmlElement.Prefix = UnitPrefixEnum.none;
-            xmlElement.UnitType = UnitEnum.grams;
+            xmlElement.Prefix = UnitPrefixEnum.NONE;
+            xmlElement.UnitType = UnitEnum.UNIT_G;
 
         }
         public UnitElement(UnitEnum unitType_, UnitPrefixEnum unitPrefix_, int exponent_ = 1)
@@ -102,27 +103,27 @@ namespace DrugLib
             if (unitType == ue.unitType)
                 return true;
             
-            if (unitType == UnitEnum.minutes ||
-                unitType == UnitEnum.hours ||
-                unitType == UnitEnum.seconds)
+            if (unitType == UnitEnum.UNIT_MIN ||
+                unitType == UnitEnum.UNIT_HR ||
+                unitType == UnitEnum.UNIT_S)
             {
-                if (ue.unitType == UnitEnum.minutes || 
-                    ue.unitType == UnitEnum.hours || 
-                    ue.unitType == UnitEnum.seconds)
+                if (ue.unitType == UnitEnum.UNIT_MIN || 
+                    ue.unitType == UnitEnum.UNIT_HR || 
+                    ue.unitType == UnitEnum.UNIT_S)
                 {
                     return true;
                 }
             }
 
-            if (unitType == UnitEnum.US_miles
-                || unitType == UnitEnum.centimeters
-                || unitType == UnitEnum.meters
-                || unitType == UnitEnum.inches)
+            if (unitType == UnitEnum.UNIT_MIUS
+                || unitType == UnitEnum.UNIT_CM
+                || unitType == UnitEnum.UNIT_M
+                || unitType == UnitEnum.UNIT_INCH)
             {
-                if (ue.unitType == UnitEnum.US_miles 
-                    || ue.unitType == UnitEnum.centimeters 
-                    || ue.unitType == UnitEnum.meters 
-                    || ue.unitType == UnitEnum.inches)
+                if (ue.unitType == UnitEnum.UNIT_MIUS 
+                    || ue.unitType == UnitEnum.UNIT_CM 
+                    || ue.unitType == UnitEnum.UNIT_M 
+                    || ue.unitType == UnitEnum.UNIT_INCH)
                 {
                     return true;
                 }
@@ -135,25 +136,25 @@ namespace DrugLib
             double f = 0.0;
             switch (prefix)
             {
-                case UnitPrefixEnum.nano:
+                case UnitPrefixEnum.NANO:
                     f = 0.000000001; 
                     break;
-                case UnitPrefixEnum.micro:
+                case UnitPrefixEnum.MICRO:
                     f = 0.000001; 
                     break;
-                case UnitPrefixEnum.milli:
+                case UnitPrefixEnum.MILLI:
                     f = 0.001; 
                     break;
-                case UnitPrefixEnum.none:
+                case UnitPrefixEnum.NONE:
                     f = 1.0; 
                     break;
-                case UnitPrefixEnum.kilo:
+                case UnitPrefixEnum.KILO:
                     f = 1000.0; 
                     break;
-                case UnitPrefixEnum.mega:
+                case UnitPrefixEnum.MEGA:
                     f = 1000000.0; 
                     break;
-                case UnitPrefixEnum.giga:
+                case UnitPrefixEnum.GIGA:
                     f = 1000000000.0; 
                     break;
                 default:
@@ -165,72 +166,72 @@ namespace DrugLib
             UnitEnum u;
             switch (unitType)
             {
-                case UnitEnum.grams:
-                    u = UnitEnum.grams;
+                case UnitEnum.UNIT_G:
+                    u = UnitEnum.UNIT_G;
                     break;
-                case UnitEnum.liters:
-                    u = UnitEnum.liters;
+                case UnitEnum.UNIT_L:
+                    u = UnitEnum.UNIT_L;
                     break;
-                case UnitEnum.seconds:
-                    u = UnitEnum.seconds;
+                case UnitEnum.UNIT_S:
+                    u = UnitEnum.UNIT_S;
                     break;
-                case UnitEnum.minutes:
+                case UnitEnum.UNIT_MIN:
                     f *= 60.0;
-                    u = UnitEnum.seconds;
+                    u = UnitEnum.UNIT_S;
                     break;
-                case UnitEnum.hours:
+                case UnitEnum.UNIT_HR:
                     f *= 3600.0;
-                    u = UnitEnum.seconds;
+                    u = UnitEnum.UNIT_S;
                     break;
-                case UnitEnum.meters:
-                    u = UnitEnum.meters;
+                case UnitEnum.UNIT_M:
+                    u = UnitEnum.UNIT_M;
                     break;
-                case UnitEnum.US_miles:
+                case UnitEnum.UNIT_MIUS:
                     f *= 1609.34721869;
-                    u = UnitEnum.meters;
+                    u = UnitEnum.UNIT_M;
                     break;
-                case UnitEnum.inches:
+                case UnitEnum.UNIT_INCH:
                     f *= 0.0254;
-                    u = UnitEnum.meters;
+                    u = UnitEnum.UNIT_M;
                     break;
-                case UnitEnum.centimeters:
+                case UnitEnum.UNIT_CM:
                     f *= 0.01;
-                    u = UnitEnum.meters;
+                    u = UnitEnum.UNIT_M;
                     break;
-                case UnitEnum.moles:
-                    u = UnitEnum.moles;
+                case UnitEnum.UNIT_MOL:
+                    u = UnitEnum.UNIT_MOL;
                     break;
-                case UnitEnum.IUnits:
-                    u = UnitEnum.IUnits;
+                case UnitEnum.UNIT_IU:
+                    u = UnitEnum.UNIT_IU;
                     break;
-                case UnitEnum.Units:
-                    u = UnitEnum.Units;
+                case UnitEnum.UNIT_U:
+                    u = UnitEnum.UNIT_U;
                     break;
-                case UnitEnum.Percent:
-                    u = UnitEnum.Percent;
+                case UnitEnum.UNIT_PROCENT:
+                    u = UnitEnum.UNIT_PROCENT;
                     break;
-                case UnitEnum.moles_per_gram:
-                    u = UnitEnum.moles_per_gram;
+                case UnitEnum.UNIT_G_PT:
+                    u = UnitEnum.UNIT_G_PT;
                     break;
                 default:
                     Custom_Assert.ASSERT(false);
                     return new Pair<double,UnitElement>(0.0, new UnitElement());
             }
-            return new Pair<double, UnitElement>(Math.Pow(f, exponent), new UnitElement(u, UnitPrefixEnum.none, exponent));
+            return new Pair<double, UnitElement>(Math.Pow(f, exponent), new UnitElement(u, UnitPrefixEnum.NONE, exponent));
         }
 
         public Pair<Double, UnitElement> refactor(int change)
         {
             switch (unitType)
             {
-                case UnitEnum.seconds:
-                case UnitEnum.minutes:
-                case UnitEnum.hours:
-                case UnitEnum.inches:
-                case UnitEnum.centimeters:
-                case UnitEnum.IUnits:
-                case UnitEnum.Units:
-                case UnitEnum.Percent:
+                case UnitEnum.UNIT_S:
+                case UnitEnum.UNIT_MIN:
+                case UnitEnum.UNIT_HR:
+                case UnitEnum.UNIT_INCH:
+                case UnitEnum.UNIT_CM:
+                case UnitEnum.UNIT_IU:
+                case UnitEnum.UNIT_U:
+                case UnitEnum.UNIT_PROCENT:
                     return new Pair<Double,UnitElement>(1,new UnitElement(unitType, prefix, exponent)); 
             }
             UnitPrefixEnum ep;
@@ -256,25 +257,25 @@ namespace DrugLib
             {
                 switch (prefix)
                 {
-                    case UnitPrefixEnum.nano:
+                    case UnitPrefixEnum.NANO:
                         ret += Util._("n");
                         break;
-                    case UnitPrefixEnum.micro:
+                    case UnitPrefixEnum.MICRO:
                         ret += Util._("mc");
                         break;
-                    case UnitPrefixEnum.milli:
+                    case UnitPrefixEnum.MILLI:
                         ret += Util._("m");
                         break;
-                    case UnitPrefixEnum.kilo:
+                    case UnitPrefixEnum.KILO:
                         ret += Util._("k");
                         break;
-                    case UnitPrefixEnum.mega:
+                    case UnitPrefixEnum.MEGA:
                         ret += Util._("M");
                         break;
-                    case UnitPrefixEnum.giga:
+                    case UnitPrefixEnum.GIGA:
                         ret += Util._("G");
                         break;
-                    case UnitPrefixEnum.none:
+                    case UnitPrefixEnum.NONE:
                         break;
                     default:
                         Custom_Assert.ASSERT(false);
@@ -282,46 +283,46 @@ namespace DrugLib
                 }
                 switch (unitType)
                 {
-                    case UnitEnum.grams:
+                    case UnitEnum.UNIT_G:
                         ret += Util._("g"); 
                         break;
-                    case UnitEnum.liters:
+                    case UnitEnum.UNIT_L:
                         ret += Util._("L");
                         break;
-                    case UnitEnum.seconds:
+                    case UnitEnum.UNIT_S:
                         ret += Util._("s");
                         break;
-                    case UnitEnum.minutes:
+                    case UnitEnum.UNIT_MIN:
                         ret += Util._("min"); 
                         break;
-                    case UnitEnum.hours:
+                    case UnitEnum.UNIT_HR:
                         ret += Util._("hr");
                         break;
-                    case UnitEnum.meters:
+                    case UnitEnum.UNIT_M:
                         ret += Util._("m"); 
                         break;
-                    case UnitEnum.US_miles:
+                    case UnitEnum.UNIT_MIUS:
                         ret += Util._("mi U.S.");
                         break;
-                    case UnitEnum.inches:
+                    case UnitEnum.UNIT_INCH:
                         ret += Util._("inch");
                         break;
-                    case UnitEnum.centimeters:
+                    case UnitEnum.UNIT_CM:
                         ret += Util._("cm");
                         break;
-                    case UnitEnum.moles:
+                    case UnitEnum.UNIT_MOL:
                         ret += Util._("mol");
                         break;
-                    case UnitEnum.IUnits:
+                    case UnitEnum.UNIT_IU:
                         ret += Util._("IU");
                         break;
-                    case UnitEnum.Units:
+                    case UnitEnum.UNIT_U:
                         ret += Util._("units");
                         break;
-                    case UnitEnum.Percent:
+                    case UnitEnum.UNIT_PROCENT:
                         ret += Util._("%");
                         break;
-                    case UnitEnum.moles_per_gram:
+                    case UnitEnum.UNIT_G_PT:
                         ret += Util._("g");
                         break;
                     default:

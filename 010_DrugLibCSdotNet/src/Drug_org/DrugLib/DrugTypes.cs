@@ -1,6 +1,4 @@
 using UtilLib;
-using UTS=IntegrationLib.UnifiedTranslationService;
-using DrugFL;
 
 namespace DrugLib
     {

@@ -1,6 +1,6 @@
 using UtilLib;
 using Zalrevel.DrugFileLib;
-using Zalrevel.DrugFileLib.Enumerations;
+using static Zalrevel.DrugFileLib.Enumerations;
 
 namespace DrugLib
 {

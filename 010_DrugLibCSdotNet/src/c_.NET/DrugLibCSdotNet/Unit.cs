@@ -5,8 +5,9 @@ using System.Xml.Serialization;
 using System.Globalization;
 
 using UtilLib;
+using Dramevan.Storage;
 using Zalrevel.DrugFileLib;
-using Zalrevel.DrugFileLib.Enumerations;
+using static Zalrevel.DrugFileLib.Enumerations;
 
 namespace DrugLib
 {    
@@ -72,7 +73,7 @@ namespace DrugLib
             {
                 Pair<double, UnitElement> ret = ue.getAsIsoElement();
                 Custom_Assert.ASSERT(ret.Second.isValid());
-                Custom_Assert.ASSERT(ret.Second.prefix == UnitPrefixEnum.unit);
+                Custom_Assert.ASSERT(ret.Second.prefix == UnitPrefixEnum.NONE);
                 x *= ret.First;
                 new_unit_elements.Add(ret.Second);
             }
@@ -136,7 +137,7 @@ namespace DrugLib
 
                                 Pair<double, UnitElement> ret = in_unit_elements[j].getAsIsoElement();
                                 Custom_Assert.ASSERT(ret.Second.isValid());
-                                Custom_Assert.ASSERT(ret.Second.prefix == UnitPrefixEnum.unit);
+                                Custom_Assert.ASSERT(ret.Second.prefix == UnitPrefixEnum.NONE);
                                 value *= ret.First;
                                 exponent_sum += ret.Second.exponent;
 
@@ -151,7 +152,7 @@ namespace DrugLib
                             value *= ret.First;
                             if (exponent_sum != 0)
                             {
-                                reduced_unit.unit.Add(new UnitElement(ret.Second.unitType, UnitPrefixEnum.unit, exponent_sum));
+                                reduced_unit.unit.Add(new UnitElement(ret.Second.unitType, UnitPrefixEnum.NONE, exponent_sum));
                             }
                         }
                         else
@@ -344,50 +345,50 @@ namespace DrugLib
 
         public bool unitIsRate()
         {
-            return getAsIsoUnit().Second.hasUnitType(UnitEnum.time, -1);
+            return getAsIsoUnit().Second.hasUnitType(UnitEnum.UNIT_S, -1);
         }
 
         public bool unitIsVolume()
         {
-            return getAsIsoUnit().Second.hasUnitType(UnitEnum.volume, 1);
+            return getAsIsoUnit().Second.hasUnitType(UnitEnum.UNIT_L, 1);
         }
 
         public bool unitIsMol()
         {
-            return getAsIsoUnit().Second.hasUnitType(UnitEnum.amount_of_substance, 1);
+            return getAsIsoUnit().Second.hasUnitType(UnitEnum.UNIT_MOL, 1);
         }
 
         public bool unitIsPrPt()
         {
-            return getAsIsoUnit().Second.hasUnitType(UnitEnum.bodyweight, -1); //kgPt
+            return getAsIsoUnit().Second.hasUnitType(UnitEnum.UNIT_G_PT, -1); //kgPt
         }
 
         public bool unitIsWeight()
         {
-            return getAsIsoUnit().Second.hasUnitType(UnitEnum.mass, 1);
+            return getAsIsoUnit().Second.hasUnitType(UnitEnum.UNIT_G, 1);
         }
 
         public bool unitIsUnit()
         {
-            return getAsIsoUnit().Second.hasUnitType(UnitEnum.das_unit, 1);
+            return getAsIsoUnit().Second.hasUnitType(UnitEnum.UNIT_U, 1);
         }
 
         public bool unitIsIU()
         {
-            return getAsIsoUnit().Second.hasUnitType(UnitEnum.international_unit, 1);
+            return getAsIsoUnit().Second.hasUnitType(UnitEnum.UNIT_IU, 1);
         }
 
         public int getRateSecondsFactor()
         {
-            if (hasUnitType(UnitEnum.time, -1)) // -1 is 1/seconds
+            if (hasUnitType(UnitEnum.UNIT_S, -1)) // -1 is 1/seconds
             {
                 return 1;
             }
-            else if (hasUnitType(UnitEnum.minutes, -1))
+            else if (hasUnitType(UnitEnum.UNIT_MIN, -1))
             {
                 return 60;
             }
-            else if (hasUnitType(UnitEnum.hours, -1))
+            else if (hasUnitType(UnitEnum.UNIT_HR, -1))
             {
                 return 3600;
             }
@@ -445,29 +446,29 @@ namespace DrugLib
             return ret;
         }
 
-        public static Unit ug = new Unit(new UnitElement(UnitEnum.mass, UnitPrefixEnum.micro, 1));
-        public static Unit mg = new Unit(new UnitElement(UnitEnum.mass, UnitPrefixEnum.milli, 1));
-        public static Unit g = new Unit(new UnitElement(UnitEnum.mass, UnitPrefixEnum.unit, 1));
-        public static Unit kg = new Unit(new UnitElement(UnitEnum.mass, UnitPrefixEnum.kilo, 1));
-        public static Unit kgPt = new Unit(new UnitElement(UnitEnum.bodyweight, UnitPrefixEnum.kilo, 1));
-        public static Unit l = new Unit(new UnitElement(UnitEnum.volume, UnitPrefixEnum.unit, 1));
-        public static Unit ml = new Unit(new UnitElement(UnitEnum.volume, UnitPrefixEnum.milli, 1));
-        public static Unit ul = new Unit(new UnitElement(UnitEnum.volume, UnitPrefixEnum.micro, 1));        
-        public static Unit iu = new Unit(new UnitElement(UnitEnum.international_unit, UnitPrefixEnum.unit, 1));
-        public static Unit u = new Unit(new UnitElement(UnitEnum.das_unit, UnitPrefixEnum.unit, 1));
-        public static Unit procent = new Unit(new UnitElement(UnitEnum.percent, UnitPrefixEnum.unit, 1));
-        public static Unit mol = new Unit(new UnitElement(UnitEnum.amount_of_substance, UnitPrefixEnum.unit, 1));
-        public static Unit mmol = new Unit(new UnitElement(UnitEnum.amount_of_substance, UnitPrefixEnum.milli, 1));
+        public static Unit ug = new Unit(new UnitElement(UnitEnum.UNIT_G, UnitPrefixEnum.MICRO, 1));
+        public static Unit mg = new Unit(new UnitElement(UnitEnum.UNIT_G, UnitPrefixEnum.MILLI, 1));
+        public static Unit g = new Unit(new UnitElement(UnitEnum.UNIT_G, UnitPrefixEnum.NONE, 1));
+        public static Unit kg = new Unit(new UnitElement(UnitEnum.UNIT_G, UnitPrefixEnum.KILO, 1));
+        public static Unit kgPt = new Unit(new UnitElement(UnitEnum.UNIT_G_PT, UnitPrefixEnum.KILO, 1));
+        public static Unit l = new Unit(new UnitElement(UnitEnum.UNIT_L, UnitPrefixEnum.NONE, 1));
+        public static Unit ml = new Unit(new UnitElement(UnitEnum.UNIT_L, UnitPrefixEnum.MILLI, 1));
+        public static Unit ul = new Unit(new UnitElement(UnitEnum.UNIT_L, UnitPrefixEnum.MICRO, 1));        
+        public static Unit iu = new Unit(new UnitElement(UnitEnum.UNIT_IU, UnitPrefixEnum.NONE, 1));
+        public static Unit u = new Unit(new UnitElement(UnitEnum.UNIT_U, UnitPrefixEnum.NONE, 1));
+        public static Unit procent = new Unit(new UnitElement(UnitEnum.UNIT_PROCENT, UnitPrefixEnum.NONE, 1));
+        public static Unit mol = new Unit(new UnitElement(UnitEnum.UNIT_MOL, UnitPrefixEnum.NONE, 1));
+        public static Unit mmol = new Unit(new UnitElement(UnitEnum.UNIT_MOL, UnitPrefixEnum.MILLI, 1));
         
-        public static Unit s = new Unit(new UnitElement(UnitEnum.time, UnitPrefixEnum.unit, 1));
-        public static Unit hr = new Unit(new UnitElement(UnitEnum.hours, UnitPrefixEnum.unit, 1));
-        public static Unit minute = new Unit(new UnitElement(UnitEnum.minutes, UnitPrefixEnum.unit, 1));
+        public static Unit s = new Unit(new UnitElement(UnitEnum.UNIT_S, UnitPrefixEnum.NONE, 1));
+        public static Unit hr = new Unit(new UnitElement(UnitEnum.UNIT_HR, UnitPrefixEnum.NONE, 1));
+        public static Unit minute = new Unit(new UnitElement(UnitEnum.UNIT_MIN, UnitPrefixEnum.NONE, 1));
 
-        public static Unit m = new Unit(new UnitElement(UnitEnum.length, UnitPrefixEnum.unit, 1));
-        public static Unit inch = new Unit(new UnitElement(UnitEnum.inch, UnitPrefixEnum.unit, 1));
-        public static Unit cm = new Unit(new UnitElement(UnitEnum.centimeter, UnitPrefixEnum.unit, 1));
-        public static Unit km = new Unit(new UnitElement(UnitEnum.length, UnitPrefixEnum.kilo, 1));
-        public static Unit mius = new Unit(new UnitElement(UnitEnum.miles, UnitPrefixEnum.unit, 1));      
+        public static Unit m = new Unit(new UnitElement(UnitEnum.UNIT_M, UnitPrefixEnum.NONE, 1));
+        public static Unit inch = new Unit(new UnitElement(UnitEnum.UNIT_INCH, UnitPrefixEnum.NONE, 1));
+        public static Unit cm = new Unit(new UnitElement(UnitEnum.UNIT_CM, UnitPrefixEnum.NONE, 1));
+        public static Unit km = new Unit(new UnitElement(UnitEnum.UNIT_M, UnitPrefixEnum.KILO, 1));
+        public static Unit mius = new Unit(new UnitElement(UnitEnum.UNIT_MIUS, UnitPrefixEnum.NONE, 1));      
     }
 
     public class UnitValue

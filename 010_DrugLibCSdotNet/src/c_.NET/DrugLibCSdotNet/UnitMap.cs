@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 
-using Zalrevel.DrugFileLib.Enumerations;
+using static Zalrevel.DrugFileLib.Enumerations;
 
 namespace DrugLib
 {
@@ -117,9 +117,9 @@ namespace DrugLib
 
             Unit.iu.div(Unit.kgPt),
             
-            new Unit(new UnitElement(UnitEnum.centimeter, UnitPrefixEnum.unit, 2)),
+            new Unit(new UnitElement(UnitEnum.UNIT_CM, UnitPrefixEnum.NONE, 2)),
             Unit.ug.div(Unit.hr),
-            Unit.ug.div(Unit.hr).div(new Unit(new UnitElement(UnitEnum.centimeter, UnitPrefixEnum.unit, 2))),
+            Unit.ug.div(Unit.hr).div(new Unit(new UnitElement(UnitEnum.UNIT_CM, UnitPrefixEnum.NONE, 2))),
 
             Unit.inch,
             Unit.mg.div(Unit.inch)
@@ -129,6 +129,7 @@ namespace DrugLib
         public UnitMap()
         {
             enumerations = new string[17][];
+            enumerations[0] = new string[] { unitList[(int)UnitIndexEnum.empty].toString() };
             enumerations[1] = new string[] { 
                 unitList[(int)UnitIndexEnum.g].toString(), 
                 unitList[(int)UnitIndexEnum.mg].toString(), 
@@ -286,23 +287,23 @@ namespace DrugLib
         {
             switch (unitType)
             {
-                case AdminUnitTypeEnum.Dosage:
+                case AdminUnitTypeEnum.UNITS_BOLUS:
                     return enumerations[1];
-                case AdminUnitTypeEnum.Percent:
+                case AdminUnitTypeEnum.UNITS_PROCENT:
                     return enumerations[3];
-                case AdminUnitTypeEnum.IU:
+                case AdminUnitTypeEnum.UNITS_IU:
                     return enumerations[4];
-                case AdminUnitTypeEnum.Da_Unit:
+                case AdminUnitTypeEnum.UNITS_U:
                     return enumerations[6];
-                case AdminUnitTypeEnum.InfusionDosage:
+                case AdminUnitTypeEnum.UNITS_RATES:
                     return enumerations[16];
-                case AdminUnitTypeEnum.InfusionIU:
+                case AdminUnitTypeEnum.UNITS_RATES_IU:
                     return enumerations[14];
-                case AdminUnitTypeEnum.InfusionWeight:
+                case AdminUnitTypeEnum.UNITS_RATES_GRAM:
                     return enumerations[15];
-                case AdminUnitTypeEnum.Weight:
+                case AdminUnitTypeEnum.UNITS_GRAM:
                     return enumerations[11];
-                case AdminUnitTypeEnum.InfusionSpeed:
+                case AdminUnitTypeEnum.UNITS_MASS_AND_L_TIME:
                     return enumerations[13];
                 default:
                     return enumerations[0];
@@ -313,23 +314,23 @@ namespace DrugLib
         {
             switch (unitType)
             {
-                case AdminUnitTypeEnum.Dosage:
+                case AdminUnitTypeEnum.UNITS_BOLUS:
                     return enumerations[2];
-                case AdminUnitTypeEnum.Percent:
+                case AdminUnitTypeEnum.UNITS_PROCENT:
                     return enumerations[0];
-                case AdminUnitTypeEnum.IU:
+                case AdminUnitTypeEnum.UNITS_IU:
                     return enumerations[5];
-                case AdminUnitTypeEnum.Da_Unit:
+                case AdminUnitTypeEnum.UNITS_U:
                     return enumerations[7];
-                case AdminUnitTypeEnum.InfusionDosage:
+                case AdminUnitTypeEnum.UNITS_RATES:
                     return enumerations[2];
-                case AdminUnitTypeEnum.InfusionIU:
+                case AdminUnitTypeEnum.UNITS_RATES_IU:
                     return enumerations[9];
-                case AdminUnitTypeEnum.InfusionWeight:
+                case AdminUnitTypeEnum.UNITS_RATES_GRAM:
                     return enumerations[10];
-                case AdminUnitTypeEnum.Weight:
+                case AdminUnitTypeEnum.UNITS_GRAM:
                     return enumerations[12];
-                case AdminUnitTypeEnum.InfusionSpeed:
+                case AdminUnitTypeEnum.UNITS_MASS_AND_L_TIME:
                     return enumerations[13];
                 default:
                     return enumerations[0];

@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Linq;
 
-using Zalrevel.UtilityLib;
-using Zalrevel.UnitConversion;
 using UnifiedTranslation;
 
 using Zalrevel.DrugFileLib;
-using Zalrevel.DrugFileLib.Enumerations;
+using static Zalrevel.DrugFileLib.Enumerations;
 
 
 namespace DrugLib
@@ -41,7 +39,7 @@ namespace DrugLib
 			    return;
 			foreach (DrugAdminInfo info in infoList) 
             {
-                if (info.adminType == AdminTypeEnum.CVP)
+                if (info.adminType == AdminTypeEnum.BOLUS_ALTERNATE_CONCENTRATION)
                 {
                     continue;
                 }
@@ -65,9 +63,9 @@ namespace DrugLib
                 {
 					drug.addConcentration(new Concentration(info));					
 				}
-                if ((info.adminType == AdminTypeEnum.IO || info.adminType == AdminTypeEnum.IV) && info.displayDecimals == 0) 
+                if ((info.adminType == AdminTypeEnum.BOLUS_LARGE || info.adminType == AdminTypeEnum.FLUID) && info.displayDecimals == 0) 
                 {
-                    if ((info.concentration == null || info.concentration.value == 0) && info.maxValue.value != info.defaultValue.value && info.focusPicture != FocusPictureTypeEnum.BagSyringePump) 
+                    if ((info.concentration == null || info.concentration.value == 0) && info.maxValue.value != info.defaultValue.value && info.focusPicture != FocusPictureTypeEnum.PICT_INFUSION) 
                     {
                         DrugAdminInfo newInfo = info.DeepCopy();
                         newInfo.defaultValue = newInfo.maxValue;
@@ -206,7 +204,7 @@ namespace DrugLib
 		public FocusPictureTypeEnum getDefaultRoutePicture() {
 			if (concentrations.Count > 0)
 				return concentrations[0].getRoutePicture();
-			return FocusPictureTypeEnum.Unknown;
+			return FocusPictureTypeEnum.PICT_NONE;
 		}
 		public Concentration getDefaultConcentration() {
 			return defaultConcentration;
@@ -346,7 +344,7 @@ namespace DrugLib
 
             defaultAdjustDividend = true;
             defaultValueIsRelativeWeight = defaultValue.unit.unitIsPrPt();
-            hasFixedDose = (dInfo.concentration == null || dInfo.concentration.value == 0 || route == AdminTypeEnum.IO || route == AdminTypeEnum.Inhalation || route == AdminTypeEnum.IV || route == AdminTypeEnum.Injection ||  routePicture == FocusPictureTypeEnum.PopupMessageBox_F);
+            hasFixedDose = (dInfo.concentration == null || dInfo.concentration.value == 0 || route == AdminTypeEnum.BOLUS_LARGE || route == AdminTypeEnum.GAS || route == AdminTypeEnum.FLUID || route == AdminTypeEnum.AUTO_INJECTION ||  routePicture == FocusPictureTypeEnum.PICT_EPIPEN);
             if (hasFixedDose)
             {
                 defaultAmount = new UnitValue(1, new Unit());
@@ -504,7 +502,7 @@ namespace DrugLib
 		public double getDoseFromAmount(double amount) 
         {
             init();
-            if (routePicture == FocusPictureTypeEnum.ContinuousOn)
+            if (routePicture == FocusPictureTypeEnum.PICT_DERMAL_PATCH)
                 return 1.0;
 			if (hasFixedDose) {
 				return concentrationValue.value * amount;
@@ -694,16 +692,16 @@ namespace DrugLib
             // "treat then as the same picture" is the workaround solution. (hence we don't need to modify each case below)
             switch (picture)
             {
-                case FocusPictureTypeEnum.Bolus_1: return FocusPictureTypeEnum.BagSyringePump; // Fixed Bolus treat this as BagSyringePump
+                case FocusPictureTypeEnum.PICT_BOLUSIM: return FocusPictureTypeEnum.PICT_INFUSION; // Fixed Bolus treat this as BagSyringePump
 
                 // following are not support on standalone, but the picture is used by perfusor, therefore we must map this to a picture supported by standalone
-                case FocusPictureTypeEnum.TitrateablePerfusor: return FocusPictureTypeEnum.AdenosineDrip;
+                case FocusPictureTypeEnum.PICT_INHALER: return FocusPictureTypeEnum.PICT_NEBULIZER;
 
                 //Overdose risk:		
-                case FocusPictureTypeEnum.btnExtremeRisk:
-                case FocusPictureTypeEnum.btnHighRisk:
-                case FocusPictureTypeEnum.btnModerateRisk:
-                case FocusPictureTypeEnum.OverdoseIntubate: return FocusPictureTypeEnum.btnLowRisk;
+                case FocusPictureTypeEnum.PICT_AUTOINJECTOR_ATROPINE:
+                case FocusPictureTypeEnum.PICT_AUTOINJECTOR_DIAZEPAM:
+                case FocusPictureTypeEnum.PICT_AUTOINJECTOR_OBIDOXIM:
+                case FocusPictureTypeEnum.PICT_AUTOINJECTOR_ATNAA: return FocusPictureTypeEnum.PICT_AUTOINJECTOR;
 
                 default: return picture;
             }
@@ -712,9 +710,9 @@ namespace DrugLib
 		private void fixAdminInfo(DrugAdminInfo dInfo) 
         {
             dInfo.focusPicture = mapPicture(dInfo.focusPicture);
-            if (dInfo.focusPicture == FocusPictureTypeEnum.Unknown)
+            if (dInfo.focusPicture == FocusPictureTypeEnum.PICT_NONE)
             {
-                dInfo.focusPicture = FocusPictureTypeEnum.Bolus_2;
+                dInfo.focusPicture = FocusPictureTypeEnum.PICT_BOLUS;
                 Console.WriteLine("Picture missing for drug {0}", dInfo.drugEnum);
             }
         }

@@ -44,7 +44,7 @@ namespace UtilLib
                 }
                 else//Round up/down
                 {
-                    digitsAfterPoint = significantDigits - nSignificantDigits;
+                    digitsAfterPoint = Math.Max(0, significantDigits - nSignificantDigits);
                 }
                 s3 = value.ToString("F" + digitsAfterPoint, CultureInfo.InvariantCulture);
             }
