@@ -7,6 +7,7 @@ using Interop.Core;
 using AudioCapture;
 using AudioCapture.Core;
 using AudioCapture.Media;
+using Base = AudioCapture.Core.Base;
 
 namespace dramevan
 {
@@ -179,7 +180,7 @@ namespace dramevan
             startInfo.UseShellExecute = false;
             startInfo.RedirectStandardError = true;
             startInfo.WorkingDirectory = System.AppDomain.CurrentDomain.BaseDirectory + @"bin";
-            startInfo.FileName = startInfo.WorkingDirectory + "\\ffmpeg.exe";
+            startInfo.FileName = System.IO.Path.DirectorySeparatorChar == '\\' ? startInfo.WorkingDirectory + "\\ffmpeg.exe" : "ffmpeg";
 
             var culture = new System.Globalization.CultureInfo("en-US");
             foreach (string recordingPath in m_recordingPaths)
@@ -515,6 +516,7 @@ namespace dramevan
                 {
                     TraceException(e);
                 }
+                if (cbComplete != null) { cbComplete(null, success); }
 
                 if (success)
                 {
@@ -562,6 +564,7 @@ namespace dramevan
                 {
                     TraceException(e);
                 }
+                if (cbComplete != null) { cbComplete(null, success); }
 
                 if (success)
                 {

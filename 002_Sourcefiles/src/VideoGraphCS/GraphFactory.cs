@@ -1,6 +1,5 @@
 namespace dramevan
 {
-    using AudioCaptureManager;
     using DirectoryLib;
 
     public delegate void FnComplete();

@@ -1,7 +1,11 @@
 using System;
 using System.Runtime.InteropServices;
 
+#if IXROTOR
+namespace ixroTor.Core
+#else
 namespace AudioCapture.Core
+#endif
 {
     public delegate void FnOnResult(Base pResult);
 

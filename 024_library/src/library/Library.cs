@@ -40,9 +40,9 @@ namespace AudioCapture.Core
         internal unsafe delegate int tFn_MediaSource_SetProperties(IntPtr pMediaSource, Byte* buffer, UInt32 size);
         internal delegate int tFn_MediaSource_GetPrivateData(IntPtr pBuffer, ref Int32 nSize);
         internal delegate int tFn_MediaSource_GetPrimaryAndSecondaryType(IntPtr pMediaSource, ref Guid Primary, ref Guid Secondary);
-        internal unsafe delegate int tFn_MediaSource_StartRecordingBegin(FnOnCompleteCallback fnOnCompleteCallback, Byte* pFilename, Int32 cbFilename);
+        internal unsafe delegate int tFn_MediaSource_StartRecordingBegin(FnOnCompleteCallback fnOnCompleteCallback, tFnOnResult fnOnResult, Byte* pFilename, Int32 cbFilename);
         internal delegate int tFn_MediaSource_StartRecordingEnd(IntPtr pMediaSource, IntPtr pResult);
-        internal delegate int tFn_MediaSource_StopRecordingBegin(FnOnCompleteCallback fnOnCompleteCallback);
+        internal delegate int tFn_MediaSource_StopRecordingBegin(FnOnCompleteCallback fnOnCompleteCallback, tFnOnResult fnOnResult);
         internal delegate int tFn_MediaSource_StopRecordingEnd(FnOnCompleteCallback fnOnCompleteCallback);
 
         [LibraryImport("Base_Addref")]

@@ -33,6 +33,7 @@ namespace jalderia.utilities.process
         protected static extern IntPtr GetProcAddress(IntPtr handle, String name);
 
         protected IntPtr _handle;
+        protected Assembly _managed; // the engine stand-ins are managed assemblies: no Kernel32 off Windows
 
         protected void _LoadLibrary(String lib)
         {
@@ -40,6 +41,7 @@ namespace jalderia.utilities.process
             {
                 throw new InvalidOperationException();
             }
+            if (Environment.OSVersion.Platform == PlatformID.Unix) { _managed = Assembly.LoadFrom(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, lib)); return; }
             _handle = LoadLibrary(lib);
             if (IntPtr.Zero == _handle)
             {
@@ -62,6 +64,7 @@ namespace jalderia.utilities.process
 
         protected void _AssignFunction(Object o, FieldInfo fi, String name)
         {
+            if (_managed != null) { fi.SetValue(o, Delegate.CreateDelegate(fi.FieldType, _managed.GetType("Exports", true).GetMethod(name))); return; }
             IntPtr iFunction = GetProcAddress(_handle, name);
             if (IntPtr.Zero == iFunction)
             {

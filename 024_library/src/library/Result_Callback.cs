@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
-using AudioCapture.Core;
 using System.Diagnostics;
 
+#if IXROTOR
+namespace ixroTor.Core
+#else
 namespace AudioCapture.Core
+#endif
 {
     class ResultCallback
     {

@@ -181,7 +181,7 @@ namespace ixroTor.MediaConfiguration
                 int wBitsPerSample = System.Convert.ToInt32(buffer.Substring(0, buffer.IndexOf("|")));
                 buffer = buffer.Substring(buffer.IndexOf("|") + 1);
 
-                if (useAudioType(media_type, nChannels, nSamplesPerSec, wBitsPerSample))
+                if (useAudioType(format_type, nChannels, nSamplesPerSec, wBitsPerSample))
                 {
                     bool foundAudio = false;
 

@@ -81,7 +81,7 @@ namespace ixroTor.Media
         {
             lock (Core.Library.Lock)
             {
-                Core.Library library = Core.Library.Create(_libraryPath + "\\ixroTor.dll");
+                Core.Library library = Core.Library.Create(Path.Combine(_libraryPath, "ixroTor.dll"));
                 Base.ThrowFailed(library.ModuleInitialize());
                 return library;
             }

@@ -108,7 +108,7 @@ namespace DirectoryLib
         public virtual int Notify(IAsyncObserver observer, tAction action, IDirectoryResource item, IntPtr pCookie)
         {
             string objectId = item.GetIdentity();
-            int objectState = item.GetState();
+            int objectState = (int)item.GetState();
 
             if (DeviceEvent != null)
             {

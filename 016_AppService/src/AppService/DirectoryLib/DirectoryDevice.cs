@@ -19,7 +19,11 @@ namespace DirectoryLib
     {
         Video,
         Audio,
-        Unknown
+        Unknown,
+        Metadata,
+        Camera = Video,
+        Microphone = Audio,
+        Other = Unknown
     }
 
     public interface IDirectoryDevice
@@ -28,6 +32,8 @@ namespace DirectoryLib
         string FriendlyName { get; set; }
         DirectoryType Type { get; set; }
         IDirectoryResource Source { get; set; }
+        DeviceMediaType MetaData { get; set; }
+        Byte[] PrivateData { get; set; }
 
         void Initialize(IDirectoryResource item);
         void _BeginActivate(JalderiaAsyncCallback.tFnOnComplete fnComplete);
@@ -188,7 +194,7 @@ namespace DirectoryLib
             Base.ThrowFailed(item.GetResource(out itf));
             IAttributes attributes = (IAttributes)itf;
 
-            int attrib_count = attributes.AttributeCount();
+            int attrib_count = (int)attributes.AttributeCount();
 
             object strClass = null;
             Base.ThrowFailed(Attributes.LookupAttribute(attributes, Attributes.KEY_CLASS, out strClass));

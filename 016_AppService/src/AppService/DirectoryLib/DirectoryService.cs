@@ -23,6 +23,7 @@ namespace DirectoryLib
         ObservableCollection<DirectoryDevice> Devices { get; }
         void Run();
         void Shutdown();
+        DirectoryDevice GetDevice(string id);
     }
 
     public class DirectoryService : IDirectoryService

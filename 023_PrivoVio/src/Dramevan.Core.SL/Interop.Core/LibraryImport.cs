@@ -31,6 +31,7 @@ namespace Interop.Core
         protected static extern uint GetLastError();
 
         protected IntPtr _handle = IntPtr.Zero;
+        protected Assembly _managed; // the engine stand-ins are managed assemblies: no Kernel32 off Windows
 
         protected void ThrowLastError()
         {
@@ -42,6 +43,7 @@ namespace Interop.Core
             {
                 throw new System.InvalidOperationException();
             }
+            if (Environment.OSVersion.Platform == PlatformID.Unix) { _managed = Assembly.LoadFrom(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, lib)); return; }
             _handle = LoadLibrary(lib);
             if (IntPtr.Zero == _handle)
             {
@@ -61,6 +63,7 @@ namespace Interop.Core
         }
         protected void _AssignFunction(object o, FieldInfo fi, string name)
         {
+            if (_managed != null) { fi.SetValue(o, Delegate.CreateDelegate(fi.FieldType, _managed.GetType("Exports", true).GetMethod(name))); return; }
             IntPtr fn = GetProcAddress(_handle, name);
             if (IntPtr.Zero == fn)
             {

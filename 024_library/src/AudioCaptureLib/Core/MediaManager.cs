@@ -32,6 +32,21 @@ namespace AudioCapture.Media
         }
 
 
+        public MediaSource CreateMediaSourceBegin(Dictionary<String, String> properties, FnOnResult fnOnCreated, FnOnResult fnOnReady, FnOnCompleteCallback fnOnComplete)
+        {
+            Byte[] buffer = SerializeProperties(properties);
+            MediaSource source = new MediaSource(_dll, IntPtr.Zero);
+            source.Initialize();
+            unsafe
+            {
+                fixed (Byte* p = buffer)
+                {
+                    ThrowFailed(_dll.MediaSource_CoCreateBegin(p, (UInt32)buffer.Length, new ResultCallback(this, fnOnCreated), new ResultCallback(this, fnOnReady), fnOnComplete));
+                }
+            }
+            return source;
+        }
+
         public bool CreateMediaSourceEnd(MediaSource mediaSource, Core.Base result)
         {
             return true;

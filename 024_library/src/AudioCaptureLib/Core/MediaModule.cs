@@ -80,7 +80,7 @@ namespace AudioCapture.Media
         {
             lock (Library.Lock)
             {
-                Library pLibrary = Library.Create(_libraryPath + "\\" + "AudioCaptureLib.dll");
+                Library pLibrary = Library.Create(System.IO.Path.Combine(_libraryPath, "AudioCaptureLib.dll"));
                 Core.Base.ThrowFailed(pLibrary.ModuleInitialize());
                 return pLibrary;
             }

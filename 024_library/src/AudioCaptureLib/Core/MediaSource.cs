@@ -9,6 +9,8 @@ using Interop.Core;
 using ixroTor.Media;
 using CSharp.Library.Log;
 using System.Runtime.CompilerServices;
+using Base = AudioCapture.Core.Base;
+using Library = AudioCapture.Core.Library;
 
 namespace AudioCapture.Media
 {
@@ -57,6 +59,7 @@ namespace AudioCapture.Media
                 _callbackKeepAlive[_fnOnFrame] = this;
                 _callbackKeepAlive[_fnOnStatus] = this;
                 ThrowFailed(_dll.MediaSource_AddCallback(_fnOnFrame));
+                ThrowFailed(_dll.MediaSource_AddStatusCallback(_ptr, _fnOnStatus));
             }
         }
 
@@ -221,7 +224,7 @@ namespace AudioCapture.Media
                 {
                     ResultCallback opResult = new ResultCallback(this, fnResult);
                     int hr = _dll.MediaSource_StartRecordingBegin(
-                        fnOnCompleteCallback,
+                        fnOnCompleteCallback, opResult,
                         p, cbAnsi + 2);
                     ThrowFailed(hr);
                     return Base.S_OK == hr;
@@ -239,7 +242,7 @@ namespace AudioCapture.Media
         public bool StopRecordingBegin(FnOnResult fnResult, FnOnCompleteCallback fnOnCompleteCallback)
         {
             ResultCallback opResult = new ResultCallback(this, fnResult);
-            int hr = _dll.MediaSource_StopRecordingBegin(fnOnCompleteCallback);
+            int hr = _dll.MediaSource_StopRecordingBegin(fnOnCompleteCallback, opResult);
             ThrowFailed(hr);
             return Base.S_OK == hr;
         }

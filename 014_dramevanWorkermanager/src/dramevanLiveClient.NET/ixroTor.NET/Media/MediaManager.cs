@@ -12,6 +12,20 @@ namespace ixroTor.Media
         {
         }
 
+        public unsafe MediaSource CreateMediaSourceBegin(IEnumerable<KeyValuePair<String, String>> properties, FnOnResult fnOnCreated, FnOnResult fnOnSourceReady)
+        {
+            byte[] data = SerializeProperties(properties);
+            IntPtr source = IntPtr.Zero;
+            fixed (byte* p = data)
+            {
+                Base.ThrowFailed(_dll.MediaSource_CoCreateBegin(_ptr, p, (uint)data.Length,
+                    new ResultCallback(this, fnOnCreated), new ResultCallback(this, fnOnSourceReady), out source));
+            }
+            MediaSource mediaSource = new MediaSource(_dll, source);
+            mediaSource.Initialize();
+            return mediaSource;
+        }
+
         // Create a media source end.
         public Boolean CreateMediaSourceEnd(MediaSource mediaSource, Core.Base result)
         {

@@ -39,7 +39,7 @@ namespace ixroTor.Media
             RegisterWin32Callbacks();
         }
 
-        protected void RegisterWin32Callbacks()
+        protected unsafe void RegisterWin32Callbacks()
         {
             lock (_callbackKeepAlive)
             {
