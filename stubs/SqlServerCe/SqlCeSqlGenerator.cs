@@ -42,7 +42,8 @@ namespace System.Data.Entity.SqlServerCompact
         internal static SqlCeCommand CreateCommand(DbCommandTree tree, bool inlineConstants)
         {
             var command = new SqlCeCommand { Generated = true };
-            var generator = new SqlCeSqlGenerator(command, inlineConstants);
+            // query constants go into the text, as the SQL CE provider writes them; modification values are parameters
+            var generator = new SqlCeSqlGenerator(command, inlineConstants || tree is DbQueryCommandTree);
             command.CommandText = generator.Generate(tree);
             foreach (var p in tree.Parameters)
                 if (!command.Parameters.Contains(p.Key))

@@ -74,7 +74,7 @@ namespace Database.Tests
                     Participants = new List<Participant> { new Participant { Name = "Lance Reddick", ParticipantRoleId = 2 } },
                     Instructors = new List<Instructor> { new Instructor { Name = "Gilliam Seth" } }
                 });
-                unitOfWork.Simulation.Insert(new Simulation { Id = Guid.NewGuid(), Name = "Asystole", Active = false, Created = start.AddDays(-1) });
+                unitOfWork.Simulation.Insert(new Simulation { Id = Guid.NewGuid(), Name = "Asystole", Active = true, Created = start.AddDays(-1) });
                 unitOfWork.Save();
             }
 
@@ -88,11 +88,12 @@ namespace Database.Tests
                 Assert.Null(recording.EndTime);
                 Assert.Equal("WebCam", recording.Device.DeviceProperties.Single().Value);
 
-                // the list page: active ones, newest first, one page, with a search over the participants
-                var page = unitOfWork.Simulation.Get(x => x.Active == true && x.Participants.Any(p => p.Name.Contains("reddick")),
-                    x => x.OrderByDescending(y => y.Created), "Participants", "Instructors").Skip(0).Take(10).ToList();
-                Assert.Equal(id, page.Single().Id);
-                Assert.Equal("Gilliam Seth", page.Single().Instructors.Single().Name);
+                // the list page: active ones, newest first, a page at a time; its search is case-insensitive, as in SQL CE
+                var secondPage = unitOfWork.Simulation.Get(x => x.Active == true, x => x.OrderByDescending(y => y.Created), "Participants", "Instructors").Skip(1).Take(1).ToList();
+                Assert.Equal("Asystole", secondPage.Single().Name);
+                var found = unitOfWork.Simulation.Get(x => x.Active == true && x.Participants.Any(p => p.Name.Contains("reddick")),
+                    x => x.OrderByDescending(y => y.Created), "Participants", "Instructors").ToList();
+                Assert.Equal("Gilliam Seth", found.Single().Instructors.Single().Name);
                 Assert.Equal(2, unitOfWork.Simulation.Get().Count());
 
                 simulation.Favorite = true;
