@@ -1,8 +1,8 @@
 // Stand-in for an IP camera with a microphone and a PTZ head (Axis VAPIX and ONVIF over HTTP), listening on 127.0.0.1.
 // It answers the calls that Axis.API (026), Onvif.API (017) and the server's CameraManager (011) make and keeps the state
 // they change: the VAPIX parameter tree (param.cgi, admin/getparam.cgi), the ONVIF device, media and PTZ services
-// (profiles and their configurations, encoder settings, stream URIs, continuous moves, presets) and the Axis PTZ CGIs
-// (ptz.cgi moves, zoom and presets, ptzconfig.cgi). Users authenticate with HTTP Basic or a WS-Security UsernameToken.
+// (profiles and their configurations, encoder settings, stream URIs, continuous moves, presets), the Axis PTZ CGIs
+// (ptz.cgi moves, zoom and presets, ptzconfig.cgi) and its UPnP description document (rootdesc.xml). Users authenticate with HTTP Basic or a WS-Security UsernameToken.
 // Run it alone: IpCamera.exe [port] [model] [user] [password]
 using System;
 using System.Collections.Generic;
@@ -139,6 +139,11 @@ namespace IpCamera
                 HandleSoap(context, path.Substring(6));
                 return;
             }
+            if (path == "rootdesc.xml")
+            {
+                Reply(context, 200, "text/xml", UpnpDescription());
+                return;
+            }
             if (!BasicAuthorized(context.Request))
             {
                 Challenge(context);
@@ -226,6 +231,16 @@ namespace IpCamera
             var doc = new XElement(Axis + "parameterDefinitions", new XAttribute("version", "1.0"), new XAttribute("xmlns", Axis.NamespaceName),
                 new XElement(Axis + "model", Model), new XElement(Axis + "firmwareVersion", "5.60.1"), rootGroup);
             return doc.ToString();
+        }
+
+        // the UPnP description document that the camera announces over SSDP
+        string UpnpDescription()
+        {
+            XNamespace upnp = "urn:schemas-upnp-org:device-1-0";
+            return new XElement(upnp + "root", new XElement(upnp + "specVersion", new XElement(upnp + "major", 1), new XElement(upnp + "minor", 0)),
+                new XElement(upnp + "device", new XElement(upnp + "deviceType", "urn:schemas-upnp-org:device:Basic:1"),
+                    new XElement(upnp + "friendlyName", Model + " - " + Port), new XElement(upnp + "manufacturer", Parameters["root.Brand.Brand"]),
+                    new XElement(upnp + "modelName", Model), new XElement(upnp + "UDN", "uuid:Upnp-BasicDevice-1_0-00408C" + Port.ToString("X6")))).ToString();
         }
 
         // ---- Axis PTZ ----

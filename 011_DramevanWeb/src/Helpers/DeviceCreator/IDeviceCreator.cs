@@ -2,7 +2,7 @@ namespace Dramevan.Web.Helpers.DeviceCreator
 {
     public interface IDeviceCreator
     {
-        bool CanCreate();
+        bool CanCreate(ref string status);
         void CreateDevice();
     }
 }

@@ -7,8 +7,6 @@ namespace Dramevan.Web.Helpers
 {
     public static class BackgroundServiceManager
     {
-        public static NetworkWorkerProcess BonjourService;
-        
         private static BonjourDiscovery _discoveryService;
 
         public static BonjourDiscovery DiscoveryService { get { return _discoveryService; } }

@@ -19,7 +19,7 @@ namespace Dramevan.Web.Helpers.DeviceCreator
             
         }
 
-        public bool CanCreate()
+        public bool CanCreate(ref string status)
         {
             if (_selectedDeviceModel.DeviceType.ToLowerInvariant() == "ipcamera")
             {

@@ -18,7 +18,7 @@ namespace Dramevan.Web.Helpers.DeviceCreator
             _directoryService = directoryService;
         }
 
-        public bool CanCreate()
+        public bool CanCreate(ref string status)
         {
             return _selectedDeviceModel.DeviceType.ToLowerInvariant().StartsWith("usb");
         }

@@ -16,7 +16,7 @@ namespace Dramevan.Web.Helpers.DeviceCreator
             _selectedDeviceModel = seletedDeviceModel;
         }
 
-        public bool CanCreate()
+        public bool CanCreate(ref string status)
         {
             return _selectedDeviceModel.DeviceType.ToLowerInvariant() == "analogcamera";
         }
@@ -31,7 +31,7 @@ namespace Dramevan.Web.Helpers.DeviceCreator
             device.DeviceProperties = new List<DeviceProperty>()
                                           {
                                               new DeviceProperty()
-                                                  {Tag = "type", Value = "HikVision", Visible = true, ReadOnly = true},
+                                                  {Tag = "type", Value = "hikvision", Visible = true, ReadOnly = true},
                                               new DeviceProperty()
                                                   {
                                                       Tag = "brand_name",

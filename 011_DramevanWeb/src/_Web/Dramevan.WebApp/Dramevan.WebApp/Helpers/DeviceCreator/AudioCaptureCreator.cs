@@ -16,7 +16,7 @@ namespace Dramevan.Web.Helpers.DeviceCreator
             _selectedDeviceModel = seletedDeviceModel;
         }
 
-        public bool CanCreate()
+        public bool CanCreate(ref string status)
         {
             return _selectedDeviceModel.DeviceType.ToLowerInvariant() == "audiocapture";
         }

@@ -20,7 +20,7 @@ namespace Dramevan.Web.Helpers.DeviceCreator
             _selectedDeviceModel = seletedDeviceModel;
         }
 
-        public bool CanCreate()
+        public bool CanCreate(ref string status)
         {
             return _selectedDeviceModel.DeviceType.ToLowerInvariant() == "customdevice";
         }
@@ -33,7 +33,7 @@ namespace Dramevan.Web.Helpers.DeviceCreator
             if (!IsInsideDirectory(filePath, customDevicesDirectory)) return;
             var device = new Device();
             device.Active = true;
-            using (FileStream stream = File.OpenRead(filePath))
+            using (FileStream stream = System.IO.File.OpenRead(filePath))
             using (XmlReader reader = XmlReader.Create(stream, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }))
             {
                 XDocument deviceDescriptionXmlDocument = XDocument.Load(reader);

@@ -31,7 +31,7 @@ namespace Dramevan.Web.Helpers.Discovery
                 var status = MDNSServices.HandleService.getStatus;
                 switch (status)
                 {
-                    case HandleService.ServiceStatus_t.SERVICE_STATUS_STOPPED:
+                    case HandleService.ServiceStatus_t.Stopped:
                         if (MessageBox.Show(AppResources.BonjourIsStopped, AppResources.BonjourService, MessageBoxButton.OKCancel) == MessageBoxResult.OK)
                         {
                             // also start bonjour service
@@ -44,7 +44,7 @@ namespace Dramevan.Web.Helpers.Discovery
                         }
                         break;
 
-                    case HandleService.ServiceStatus_t.SERVICE_STATUS_UNINSTALLED:
+                    case HandleService.ServiceStatus_t.NotInstalled:
                         if (MessageBox.Show(AppResources.BonjourNotInstalled, AppResources.BonjourService, MessageBoxButton.OKCancel) == MessageBoxResult.OK)
                         {
                             // also install bonjour service
