@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 using Zalrevel.UnifiedLogLib;
 using Zalrevel.ScenarioFileLib;
 using Zalrevel.ScoreFileLib;
@@ -253,7 +253,7 @@ namespace AssessmentEngineCoreSL
                             if (hadValue || (metric.IsValidComment && metric.Comment != ""))
                             {
                                 Console.WriteLine("Adding metric " + metric.VariableName + " to " + scoreCat.ScoreCategoryTag + " value: " + (val != null ? val : "MISSING"));
-                                MetricPerformanceType cm = new MetricPerformanceType();
+                                Zalrevel.ScoreResultFileLib.MetricPerformanceType cm = new Zalrevel.ScoreResultFileLib.MetricPerformanceType();
                                 cm.VariableName = metric.VariableName;
                                 cm.Unit = (hadValue ? metric.Unit : "");
                                 cm.Value = (hadValue ? val : "");
@@ -279,7 +279,7 @@ namespace AssessmentEngineCoreSL
                             if (timeDiff >= 0 || (impTime.IsValidComment && impTime.Comment != ""))
                             {
                                 Console.WriteLine("Adding diff metric " + impTime.DisplayName + " to " + scoreCat.ScoreCategoryTag + " timeDifference: " + timeDiff);
-                                MetricPerformanceType cm = new MetricPerformanceType();
+                                Zalrevel.ScoreResultFileLib.MetricPerformanceType cm = new Zalrevel.ScoreResultFileLib.MetricPerformanceType();
                                 cm.VariableName = impTime.Tag;
                                 double diff = timeDiff / 1000.0;
                                 cm.Unit = timeDiff >= 0 ? impTime.Unit : "";
@@ -583,7 +583,7 @@ namespace AssessmentEngineCoreSL
                 {
                     OrderItemType orderItem = rule.OrderItemCol[rule.OrderItemCol.Count - 1];
                     ILogItemConditionType eventCondition = orderItem.EventCondition;
-                    ValueSetConditionType eventValueSetCondition = orderItem.EventValueSetCondition;
+                    Zalrevel.ScoreFileLib.ValueSetConditionType eventValueSetCondition = orderItem.EventValueSetCondition;
                     if ( eventCondition != null && eventCondition.LogItemId == commentItem.id )
                     {
                         uint NthOccurrenceToSearchFor = (uint)(eventCondition.IsValidNthOccurrence ? (int)eventCondition.NthOccurrence : 1);
@@ -822,7 +822,7 @@ namespace AssessmentEngineCoreSL
                 return commentItemsOccurred;
             }
 
-            if (rule.RulesToSelect != Zalrevel.ScoreFileLib.Enumerations.SelectInGroupEnum.SelectInGroup_AtLeast)
+            if (rule.RulesToSelect != Zalrevel.ScoreFileLib.Enumerations.SelectInGroupEnum.MIN_NR_RULES_OCCUR)
             {
                 commentItemsOccurred.Add(false);
                 return commentItemsOccurred;
@@ -885,7 +885,7 @@ namespace AssessmentEngineCoreSL
                     }
                     else if (item.EventValueSetCondition != null)
                     {
-                        ValueSetConditionType eventValueSetCondition = item.EventValueSetCondition;
+                        Zalrevel.ScoreFileLib.ValueSetConditionType eventValueSetCondition = item.EventValueSetCondition;
                         uint NthOccurrenceToSearchFor = (uint)(eventValueSetCondition.IsValidNthOccurrence ? (int)eventValueSetCondition.NthOccurrence : 1);
                         timeFound = lm.FindNthLogItemAfterTime(phase, NthOccurrenceToSearchFor, timeOutAfter, eventValueSetCondition.LogItemId, false, eventValueSetCondition.StringValue);
                     }
@@ -928,25 +928,25 @@ namespace AssessmentEngineCoreSL
 
             bool found = false;
 
-            bool timeoutExclusive = rule.TypeOfTimeout == Zalrevel.ScoreFileLib.Enumerations.TimeTestEnum.TimeTest_ExclusiveUpTo;
+            bool timeoutExclusive = rule.TypeOfTimeout == Zalrevel.ScoreFileLib.Enumerations.TimeTestEnum.RELATIVE_PHASE;
             uint NthOccurrenceToSearchFor = (uint)(rule.IsValidNthOccurrence ? (int)rule.NthOccurrence : 1);
             uint timeOutAfter = rule.Timeout_Seconds*1000;
             int time = -1;
             switch ( rule.TrueWhen )
             {
-                case Zalrevel.ScoreFileLib.Enumerations.TrueWhenEnum.TrueWhen_ExistsWithin:
+                case Zalrevel.ScoreFileLib.Enumerations.TrueWhenEnum.WHEN_TRUE_AFTER_TIME:
                     time = lm.FindNthLogItemAfterTime(phase, NthOccurrenceToSearchFor, timeOutAfter, rule.LogItemId, timeoutExclusive);
                     found = time != -1;
                     break;
-                case Zalrevel.ScoreFileLib.Enumerations.TrueWhenEnum.TrueWhen_ExistsAfter:
+                case Zalrevel.ScoreFileLib.Enumerations.TrueWhenEnum.WHEN_NOT_TRUE_AFTER_TIME:
                     time = lm.FindNthLogItemAfterTime(phase, NthOccurrenceToSearchFor, timeOutAfter, rule.LogItemId, timeoutExclusive);
                     found = time == -1;
                     break;
-                case Zalrevel.ScoreFileLib.Enumerations.TrueWhenEnum.TrueWhen_NotExistsWithin:
+                case Zalrevel.ScoreFileLib.Enumerations.TrueWhenEnum.WHEN_TRUE_BEFORE_TIME:
                     time = lm.FindNthLogItemAfterTime(phase, NthOccurrenceToSearchFor, 0, rule.LogItemId, timeoutExclusive );
                     found = time != -1 && time < timeOutAfter;
                     break;
-                case Zalrevel.ScoreFileLib.Enumerations.TrueWhenEnum.TrueWhen_NotExistsAfter:
+                case Zalrevel.ScoreFileLib.Enumerations.TrueWhenEnum.WHEN_NOT_TRUE_BEFORE_TIME:
                     time = lm.FindNthLogItemAfterTime(phase, NthOccurrenceToSearchFor, 0, rule.LogItemId, timeoutExclusive );
                     found = time == -1 || time > timeOutAfter;
                     break;
@@ -967,25 +967,25 @@ namespace AssessmentEngineCoreSL
 
             bool found = false;
 
-            bool timeoutExclusive = rule.TypeOfTimeout == Zalrevel.ScoreFileLib.Enumerations.TimeTestEnum.TimeTest_ExclusiveUpTo;
+            bool timeoutExclusive = rule.TypeOfTimeout == Zalrevel.ScoreFileLib.Enumerations.TimeTestEnum.RELATIVE_PHASE;
             uint NthOccurrenceToSearchFor = (uint)(rule.IsValidNthOccurrence ? (int)rule.NthOccurrence : 1);
             uint timeOutAfter = rule.Timeout_Seconds*1000;
             int time = -1;
             switch ( rule.TrueWhen )
             {
-                case Zalrevel.ScoreFileLib.Enumerations.TrueWhenEnum.TrueWhen_ExistsWithin:
+                case Zalrevel.ScoreFileLib.Enumerations.TrueWhenEnum.WHEN_TRUE_AFTER_TIME:
                     time = lm.FindNthLogItemAfterTime(phase, NthOccurrenceToSearchFor, timeOutAfter, rule.LogItemId, timeoutExclusive, rule.StringValue);
                     found = time != -1;
                     break;
-                case Zalrevel.ScoreFileLib.Enumerations.TrueWhenEnum.TrueWhen_ExistsAfter:
+                case Zalrevel.ScoreFileLib.Enumerations.TrueWhenEnum.WHEN_NOT_TRUE_AFTER_TIME:
                     time = lm.FindNthLogItemAfterTime(phase, NthOccurrenceToSearchFor, timeOutAfter, rule.LogItemId, timeoutExclusive, rule.StringValue);
                     found = time == -1;
                     break;
-                case Zalrevel.ScoreFileLib.Enumerations.TrueWhenEnum.TrueWhen_NotExistsWithin:
+                case Zalrevel.ScoreFileLib.Enumerations.TrueWhenEnum.WHEN_TRUE_BEFORE_TIME:
                     time = lm.FindNthLogItemAfterTime(phase, NthOccurrenceToSearchFor, 0, rule.LogItemId, timeoutExclusive, rule.StringValue);
                     found = time != -1 && time < timeOutAfter;
                     break;
-                case Zalrevel.ScoreFileLib.Enumerations.TrueWhenEnum.TrueWhen_NotExistsAfter:
+                case Zalrevel.ScoreFileLib.Enumerations.TrueWhenEnum.WHEN_NOT_TRUE_BEFORE_TIME:
                     time = lm.FindNthLogItemAfterTime(phase, NthOccurrenceToSearchFor, 0, rule.LogItemId, timeoutExclusive, rule.StringValue );
                     found = time == -1 || time > timeOutAfter;
                     break;
@@ -999,14 +999,14 @@ namespace AssessmentEngineCoreSL
             return found;
         }
         
-        bool CheckEventValueSetScore(ValueSetConditionType rule, string phase)
+        bool CheckEventValueSetScore(Zalrevel.ScoreFileLib.ValueSetConditionType rule, string phase)
         {
             if ( rule == null )
                 return false;
 
             bool found = false;
 
-            bool timeoutExclusive = rule.TypeOfTimeout == Zalrevel.ScoreFileLib.Enumerations.TimeTestEnum.TimeTest_ExclusiveUpTo;
+            bool timeoutExclusive = rule.TypeOfTimeout == Zalrevel.ScoreFileLib.Enumerations.TimeTestEnum.RELATIVE_PHASE;
             uint NthOccurrenceToSearchFor = (uint)(rule.IsValidNthOccurrence ? (int)rule.NthOccurrence : 1);
             uint timeOutAfter = rule.Timeout_Seconds*1000;
             int time = -1;
@@ -1017,19 +1017,19 @@ namespace AssessmentEngineCoreSL
 
             switch ( rule.TrueWhen )
             {
-                case Zalrevel.ScoreFileLib.Enumerations.TrueWhenEnum.TrueWhen_ExistsWithin:
+                case Zalrevel.ScoreFileLib.Enumerations.TrueWhenEnum.WHEN_TRUE_AFTER_TIME:
                     time = lm.FindNthLogItemAfterTime(phase, NthOccurrenceToSearchFor, timeOutAfter, rule.LogItemId, timeoutExclusive, rule.StringValue);
                     found = time != -1;
                     break;
-                case Zalrevel.ScoreFileLib.Enumerations.TrueWhenEnum.TrueWhen_ExistsAfter:
+                case Zalrevel.ScoreFileLib.Enumerations.TrueWhenEnum.WHEN_NOT_TRUE_AFTER_TIME:
                     time = lm.FindNthLogItemAfterTime(phase, NthOccurrenceToSearchFor, timeOutAfter, rule.LogItemId, timeoutExclusive, rule.StringValue);
                     found = time == -1;
                     break;
-                case Zalrevel.ScoreFileLib.Enumerations.TrueWhenEnum.TrueWhen_NotExistsWithin:
+                case Zalrevel.ScoreFileLib.Enumerations.TrueWhenEnum.WHEN_TRUE_BEFORE_TIME:
                     time = lm.FindNthLogItemAfterTime(phase, NthOccurrenceToSearchFor, 0, rule.LogItemId, timeoutExclusive, rule.StringValue);
                     found = time != -1 && time < timeOutAfter;
                     break;
-                case Zalrevel.ScoreFileLib.Enumerations.TrueWhenEnum.TrueWhen_NotExistsAfter:
+                case Zalrevel.ScoreFileLib.Enumerations.TrueWhenEnum.WHEN_NOT_TRUE_BEFORE_TIME:
                     time = lm.FindNthLogItemAfterTime(phase, NthOccurrenceToSearchFor, 0, rule.LogItemId, timeoutExclusive, rule.StringValue );
                     found = time == -1 || time > timeOutAfter;
                     break;
@@ -1056,10 +1056,10 @@ namespace AssessmentEngineCoreSL
             {
                 switch ( rule.TestOperator )
                 {
-                    case Zalrevel.ScoreFileLib.Enumerations.ConditionOperatorEnum.Operator_Equals:
+                    case Zalrevel.ScoreFileLib.Enumerations.ConditionOperatorEnum.EQUAL:
                         found = val == rule.StringValue;
                         break;
-                    case Zalrevel.ScoreFileLib.Enumerations.ConditionOperatorEnum.Operator_NotEqual:
+                    case Zalrevel.ScoreFileLib.Enumerations.ConditionOperatorEnum.NOT_EQUAL:
                         found = val != rule.StringValue;
                         break;
                     default:
@@ -1069,16 +1069,16 @@ namespace AssessmentEngineCoreSL
                         {
                             switch (rule.TestOperator)
                             {
-                                case Zalrevel.ScoreFileLib.Enumerations.ConditionOperatorEnum.Operator_LessThan:
+                                case Zalrevel.ScoreFileLib.Enumerations.ConditionOperatorEnum.LESS:
                                     found = numValLog < numValRule;
                                     break;
-                                case Zalrevel.ScoreFileLib.Enumerations.ConditionOperatorEnum.Operator_LessThanOrEqual:
+                                case Zalrevel.ScoreFileLib.Enumerations.ConditionOperatorEnum.LESS_EQUAL:
                                     found = numValLog <= numValRule;
                                     break;
-                                case Zalrevel.ScoreFileLib.Enumerations.ConditionOperatorEnum.Operator_GreaterThan:
+                                case Zalrevel.ScoreFileLib.Enumerations.ConditionOperatorEnum.GREATER:
                                     found = numValLog > numValRule;
                                     break;
-                                case Zalrevel.ScoreFileLib.Enumerations.ConditionOperatorEnum.Operator_GreaterThanOrEqual:
+                                case Zalrevel.ScoreFileLib.Enumerations.ConditionOperatorEnum.GREATER_EQUAL:
                                     found = numValLog >= numValRule;
                                     break;
                             }
@@ -1137,26 +1137,26 @@ namespace AssessmentEngineCoreSL
             }
 
             if ( negScore > 0 )
-                return Zalrevel.ScoreResultFileLib.Enumerations.RuleGroupResultEnum.CommentResult_Fail;
+                return Zalrevel.ScoreResultFileLib.Enumerations.RuleGroupResultEnum.HAS_PENALTY;
             else if ( commentItem.occurred )
             {
                 if ( posScore == posScoreMax && posScoreMax > 0 )
-                    return Zalrevel.ScoreResultFileLib.Enumerations.RuleGroupResultEnum.CommentResult_AllOk;
+                    return Zalrevel.ScoreResultFileLib.Enumerations.RuleGroupResultEnum.OCCURRED_ALL_POSITIVE;
                 else if ( posScore == 0 && posScoreMax > 0 )
-                    return Zalrevel.ScoreResultFileLib.Enumerations.RuleGroupResultEnum.CommentResult_Ok;
+                    return Zalrevel.ScoreResultFileLib.Enumerations.RuleGroupResultEnum.OCCURRED_NO_POSITIVE;
                 else if ( posScore > 0 )
-                    return Zalrevel.ScoreResultFileLib.Enumerations.RuleGroupResultEnum.CommentResult_Ok;
-                return Zalrevel.ScoreResultFileLib.Enumerations.RuleGroupResultEnum.CommentResult_Neutral;
+                    return Zalrevel.ScoreResultFileLib.Enumerations.RuleGroupResultEnum.OCCURRED_SOME_POSITIVE;
+                return Zalrevel.ScoreResultFileLib.Enumerations.RuleGroupResultEnum.OCCURRED_SCORES_NOT_POSSIBLE;
             }
             else
             {
                 if ( posScore == posScoreMax && posScoreMax > 0 )
-                    return Zalrevel.ScoreResultFileLib.Enumerations.RuleGroupResultEnum.CommentResult_NotOk;
+                    return Zalrevel.ScoreResultFileLib.Enumerations.RuleGroupResultEnum.NOT_OCCURRED_ALL_POSITIVE;
                 else if ( posScore == 0 && posScoreMax > 0 )
-                    return Zalrevel.ScoreResultFileLib.Enumerations.RuleGroupResultEnum.CommentResult_NotDone;
+                    return Zalrevel.ScoreResultFileLib.Enumerations.RuleGroupResultEnum.NOT_OCCURRED_NO_POSITIVE;
                 else if ( posScore > 0 )
-                    return Zalrevel.ScoreResultFileLib.Enumerations.RuleGroupResultEnum.CommentResult_AlmostOk;
-                return Zalrevel.ScoreResultFileLib.Enumerations.RuleGroupResultEnum.CommentResult_NotTested;
+                    return Zalrevel.ScoreResultFileLib.Enumerations.RuleGroupResultEnum.NOT_OCCURRED_SOME_POSITIVE;
+                return Zalrevel.ScoreResultFileLib.Enumerations.RuleGroupResultEnum.NOT_OCCURRED_SCORES_NOT_POSSIBLE;
             }
         }
 
@@ -1445,7 +1445,7 @@ namespace AssessmentEngineCoreSL
             {
                 string val = lm.FindLastParamOrUserVariableValue( points.VariableRef );
                 double numVal;
-                if ( val != null && double.TryParse( val.Replace( '.', ',' ), out numVal ) )
+                if ( val != null && double.TryParse( val, NumberStyles.Float, CultureInfo.InvariantCulture, out numVal ) )
                     return (int)Math.Round( numVal );
 
                 Console.WriteLine( "ERROR: Did not find any valid numeric value for Variable reference " + points.VariableRef + ", value=" + (val!=null?val:"Not found") );

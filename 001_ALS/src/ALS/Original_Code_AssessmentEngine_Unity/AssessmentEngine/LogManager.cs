@@ -493,18 +493,19 @@ namespace AssessmentEngineCoreSL
                 doc.FromXmlStream(scenarioAsXml); 
                 return ParseScenarioForEventDefinitions(doc);
             }
-            catch (LiquidTechnologies.Runtime.Silverlight50.LtException)
+            catch (LiquidTechnologies.Runtime.Net40.LtException)
             {
                 try
                 {
                     //if the file can't be parsed strictly, parse it again ignoring unknown attributes and elements
-                    LiquidTechnologies.Runtime.Silverlight50.XmlSerializationContext context = new LiquidTechnologies.Runtime.Silverlight50.XmlSerializationContext();
+                    LiquidTechnologies.Runtime.Net40.XmlSerializationContext context = new LiquidTechnologies.Runtime.Net40.XmlSerializationContext();
                     context.IgnoreUnknownAttributes = true;
                     context.IgnoreUnknownElements = true;
+                    scenarioAsXml.Position = 0;
                     doc.FromXmlStream(scenarioAsXml, context);
                     return ParseScenarioForEventDefinitions(doc);
                 }
-                catch (LiquidTechnologies.Runtime.Silverlight50.LtException)
+                catch (LiquidTechnologies.Runtime.Net40.LtException)
                 {
                     return new ScoreManager.ScoreComments(); 
                 }

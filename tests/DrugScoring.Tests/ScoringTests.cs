@@ -1,0 +1,97 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using AssessmentEngineCoreSL;
+using Xunit;
+using Zalrevel.ScoreResultFileLib;
+using static Zalrevel.ScoreResultFileLib.Enumerations;
+
+namespace DrugScoring.Tests
+{
+    public class ScoringTests
+    {
+        static string Text(string name)
+        {
+            return File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", name));
+        }
+
+        static Stream AsStream(string text)
+        {
+            return new MemoryStream(Encoding.UTF8.GetBytes(text));
+        }
+
+        static ScoreResultType Score(string log, string scenario)
+        {
+            var scoring = new ScoreManager();
+            scoring.Init("session-1", AsStream(Text("Rules.xml")), AsStream(log), AsStream(scenario));
+            ScoreResultFile file = scoring.Score();
+            Assert.Equal("session-1", file.SessionId);
+            return file.ScoreResultCol.Single();
+        }
+
+        static CommentItemType Item(ScoreResultType result, string eventId)
+        {
+            return result.CommentGroupCol.Single().CommentCategoryCol.Single().CommentItemCol.Single(i => i.EventId == eventId);
+        }
+
+        static string[] Comments(CommentItemType item)
+        {
+            return item.ScoreCommentCol.Select(c => c.Comment).ToArray();
+        }
+
+        [Fact]
+        public void ASessionIsScoredWithPointsGradeAndCommentsPerRule()
+        {
+            var result = Score(Text("Session.xml"), Text("Scenario.xml"));
+
+            // shock 2 + bonus variable "2.4" rounded + group rule 1; adrenaline too late: 5 of 8, grade B
+            Assert.Equal(5, result.Sum);
+            Assert.Equal(8, result.MaxSum);
+            Assert.Equal(1, result.NrErrors);
+            Assert.Equal("B", result.Grade);
+            Assert.True(result.Passed);
+            Assert.Equal("Give adrenaline sooner", result.GradeComment);
+            Assert.Equal(new[] { 5, 1 }, result.ScoreCategoryResultCol.Select(c => c.Sum).ToArray());
+
+            Assert.Equal("ALS checklist", result.CommentGroupCol.Single().CommentCategoryCol.Single().Title);
+            var shock = Item(result, "Zalrevel.Event.Shock");
+            Assert.Equal(RuleGroupResultEnum.OCCURRED_ALL_POSITIVE, shock.Result);
+            Assert.Equal(new[] { "Shock in time" }, Comments(shock));
+
+            // the rule that fails: given, but after its time limit
+            var adrenaline = Item(result, "Zalrevel.Drug.EPINEPHRINE");
+            Assert.Equal(RuleGroupResultEnum.OCCURRED_NO_POSITIVE, adrenaline.Result);
+            Assert.Equal(new[] { "Adrenaline at 200 s, later than 120 s" }, Comments(adrenaline));
+            Assert.Equal(0, adrenaline.ContributedScoreCol.Single().Points);
+
+            var pulse = Item(result, "Zalrevel.Event.PulseCheck");
+            Assert.Equal(RuleGroupResultEnum.HAS_PENALTY, pulse.Result);
+            Assert.Equal(new[] { "Pulse checked late" }, Comments(pulse));
+        }
+
+        [Fact]
+        public void ASessionBelowEveryGradeFailsAndMissedItemsAreMarkedNotDone()
+        {
+            string log = Text("Session.xml").Replace("When_msec=\"30000\"", "When_msec=\"90000\"");
+            log = log.Substring(0, log.IndexOf("<LogElement Id=\"4\"")) + log.Substring(log.IndexOf("<LogElement Id=\"5\""));
+            var result = Score(log, Text("Scenario.xml"));
+
+            Assert.Equal(0, result.Sum);
+            Assert.Equal("Failed", result.Grade);
+            Assert.False(result.Passed);
+            var shock = Item(result, "Zalrevel.Event.Shock");
+            Assert.Equal(RuleGroupResultEnum.OCCURRED_NO_POSITIVE, shock.Result);
+            Assert.Equal(new[] { "Shock too late" }, Comments(shock));
+            Assert.Equal(RuleGroupResultEnum.NOT_OCCURRED_NO_POSITIVE, Item(result, "Zalrevel.Drug.EPINEPHRINE").Result);
+        }
+
+        [Fact]
+        public void AScenarioWithUnknownMarkupIsReadAgainLeniently()
+        {
+            string scenario = Text("Scenario.xml").Replace("<EventView>", "<EventView Layout=\"wide\">");
+            var result = Score(Text("Session.xml"), scenario);
+            Assert.Equal(3, result.CommentGroupCol.Single().CommentCategoryCol.Single().CommentItemCol.Count);
+        }
+    }
+}
