@@ -84,7 +84,7 @@ namespace Dramevan
       return null;
     }
 
-    static String parseTextElement(XmlReader reader)
+    String parseTextElement(XmlReader reader)
     {
       var result = new StringBuilder();
       while (reader.Read())

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using DrugLibCSdotNet;
-using DrugCalculation = DrugLibCSdotNet.DrugLib;
 
 namespace Dramevan
 {

@@ -439,7 +439,7 @@ namespace Dramevan {
 					if(int.TryParse(textValue, out vol)) {
 						textValue = (((int)Math.Round((vol * 10d / 9d))) * 10).ToString();
 					}
-				} else if(c.p == C.P.Text) {
+				} else if(c.p == C.P.Default) {
 					textValue = this.parseTextElement(reader);
 				} else {
 					textValue = "";

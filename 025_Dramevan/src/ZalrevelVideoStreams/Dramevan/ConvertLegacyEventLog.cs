@@ -6,7 +6,7 @@ namespace Dramevan
     using System.Text;
     using System.Resources;
 
-    using Zalrevel.DrugFileLib.Enumerations;
+    using static Zalrevel.DrugFileLib.Enumerations;
 
     using DrugLib;
 

@@ -5,7 +5,7 @@ using System.Globalization;
 using System.Text;
 using System.Resources;
 using System.Collections.Generic;
-using Zalrevel.DrugFileLib.Enumerations;
+using static Zalrevel.DrugFileLib.Enumerations;
 
 namespace Dramevan
 {
@@ -14,22 +14,22 @@ namespace Dramevan
 
         private Dictionary<string, Zalrevel.DrugFileLib.Enumerations.AdminTypeEnum> routeMap = new Dictionary<string,Zalrevel.DrugFileLib.Enumerations.AdminTypeEnum>
         {
-            {"Infusion", 				AdminTypeEnum.IV_Drip},
-            {"IV/IO bolus", 			AdminTypeEnum.IV_Infussion},
-            {"Rectal", 					AdminTypeEnum.Rectal},
-            {"Autoinjector", 			AdminTypeEnum.Auto_Injector},
-            {"Intramuscular", 			AdminTypeEnum.Intramuscular},
-            {"Tablet", 					AdminTypeEnum.Tablet},
-            {"Gastric tube", 			AdminTypeEnum.NostrilOral},
-            {"Subcutaneous", 			AdminTypeEnum.Subcutaneous},
-            {"Nebulized", 				AdminTypeEnum.Nebulizer},
-            {"Gas", 					AdminTypeEnum.Gas},
-            {"Spray", 					AdminTypeEnum.Spray},
-            {"Oral", 					AdminTypeEnum.Tablet},
-            {"Inhaler", 				AdminTypeEnum.Spray},
-            {"Dermal", 					AdminTypeEnum.Dermal},
-            {"Endotracheal", 			AdminTypeEnum.Endrotracheal},
-            {"IV/IO push", 				AdminTypeEnum.IV_Push},
+            {"Infusion", 				AdminTypeEnum.MEDICINE_INFUSION},
+            {"IV/IO bolus", 			AdminTypeEnum.BOLUS},
+            {"Rectal", 					AdminTypeEnum.RECTAL},
+            {"Autoinjector", 			AdminTypeEnum.AUTO_INJECTION},
+            {"Intramuscular", 			AdminTypeEnum.INTRAMUSCULAR},
+            {"Tablet", 					AdminTypeEnum.ORAL},
+            {"Gastric tube", 			AdminTypeEnum.GASTRIC_TUBE},
+            {"Subcutaneous", 			AdminTypeEnum.SUBCUTAN},
+            {"Nebulized", 				AdminTypeEnum.NEBULIZED},
+            {"Gas", 					AdminTypeEnum.GAS},
+            {"Spray", 					AdminTypeEnum.SPRAY},
+            {"Oral", 					AdminTypeEnum.ORAL},
+            {"Inhaler", 				AdminTypeEnum.SPRAY},
+            {"Dermal", 					AdminTypeEnum.DERMAL},
+            {"Endotracheal", 			AdminTypeEnum.ENDOTRACHEAL},
+            {"IV/IO push", 				AdminTypeEnum.BOLUS},
         };
 
         TimeSpan instructorApplicationManikinLag = TimeSpan.FromSeconds(1.0);  // The EventLog timestamp are based on the time reported
