@@ -149,6 +149,7 @@ namespace Caliburn.Micro
             }
             IsActive = true;
             await OnActivateAsync(cancellationToken);
+            OnActivate();
             Activated?.Invoke(this, EventArgs.Empty);
         }
 
@@ -157,6 +158,7 @@ namespace Caliburn.Micro
             if (IsActive || (IsInitialized && close))
             {
                 await OnDeactivateAsync(close, cancellationToken);
+                OnDeactivate(close);
                 IsActive = false;
                 Deactivated?.Invoke(this, EventArgs.Empty);
                 if (close)

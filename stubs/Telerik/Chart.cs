@@ -359,9 +359,9 @@ namespace Telerik.Windows.Controls
             AddVisualChild(area);
         }
 
-        public PresenterCollection<CartesianSeries> Series { get; private set; }
+        public PresenterCollection<CartesianSeries> Series { get; set; }
 
-        public ChartBehaviorCollection Behaviors { get; private set; }
+        public ChartBehaviorCollection Behaviors { get; set; }
 
         public CartesianAxis HorizontalAxis { get; set; }
 

@@ -182,3 +182,40 @@ namespace Telerik.Windows.Controls.GridView
     {
     }
 }
+
+namespace Telerik.Windows.Controls
+{
+    /// <summary>A command that runs an action (Telerik's DelegateCommand).</summary>
+    public partial class DelegateCommand : System.Windows.Input.ICommand
+    {
+        private readonly Action<object> execute;
+        private readonly Predicate<object> canExecute;
+
+        public DelegateCommand(Action<object> execute) : this(execute, null)
+        {
+        }
+
+        public DelegateCommand(Action<object> execute, Predicate<object> canExecute)
+        {
+            this.execute = execute;
+            this.canExecute = canExecute;
+        }
+
+        public event EventHandler CanExecuteChanged;
+
+        public bool CanExecute(object parameter)
+        {
+            return canExecute == null || canExecute(parameter);
+        }
+
+        public void Execute(object parameter)
+        {
+            execute(parameter);
+        }
+
+        public void InvalidateCanExecute()
+        {
+            CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+        }
+    }
+}

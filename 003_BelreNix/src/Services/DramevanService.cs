@@ -5,7 +5,6 @@ using System.Net;
 using System.Runtime.Serialization.Json;
 using System.Text;
 using System.Xml;
-using Dramevan.Web.Helpers;
 using Hammock;
 using Hammock.Serialization;
 using Hammock.Web;
@@ -13,8 +12,7 @@ using BelreNix.Helpers;
 using BelreNix.JsonModel;
 using BelreNix.Model;
 using BelreNix.Utilities;
-using Ionic.Zip;
-using System.Compat.Web;
+using System.Web;
 
 namespace BelreNix.Services
 {

@@ -1,11 +1,6 @@
-using Dramevan.Models;
-using Dramevan.MVVM;
 using Dramevan.Shared;
 using Dramevan.UnifiedLog.Helpers;
-using Dramevan.UnifiedLog.Models;
-using Dramevan.Web.Helpers;
 using Caliburn.Micro;
-using CPRCardDataLib;
 using BelreNix.Feed;
 using BelreNix.Model;
 using BelreNix.Properties;

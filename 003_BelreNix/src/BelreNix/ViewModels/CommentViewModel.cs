@@ -1,7 +1,7 @@
 using Caliburn.Micro;
 using Zalrevel.ScenarioFileLib;
 using Zalrevel.UnifiedLogLib;
-using Zalrevel.UnifiedLogLib.Enumerations;
+using static Zalrevel.UnifiedLogLib.Enumerations;
 using System;
 using System.ComponentModel.Composition;
 
@@ -21,20 +21,20 @@ namespace BelreNix.ViewModels
             if (LogItem.Comment == null)
             {
                 LogItem.Comment = new CommentType();
-                LogItem.Comment.CommentTypeA = Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.NotApplicable;
-                LogItem.Comment.Message = new TranslatableStringType();
+                LogItem.Comment.CommentTypeA = Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.NOT_APPLICABLE;
+                LogItem.Comment.Message = new Zalrevel.UnifiedLogLib.TranslatableStringType();
             }
             if (LogItem.Comment.Message == null)
             {
-                LogItem.Comment.Message = new TranslatableStringType();
-                LogItem.Comment.CommentTypeA = Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.NotApplicable;
+                LogItem.Comment.Message = new Zalrevel.UnifiedLogLib.TranslatableStringType();
+                LogItem.Comment.CommentTypeA = Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.NOT_APPLICABLE;
             }
         }
         public bool IsCorrectType
         {
             get
             {
-                if (LogItem.Comment.CommentTypeA == Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.Correct)
+                if (LogItem.Comment.CommentTypeA == Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.CORRECT)
                 {
                     return true;
                 }
@@ -44,7 +44,7 @@ namespace BelreNix.ViewModels
             {
                 if (value == true)
                 {
-                    LogItem.Comment.CommentTypeA = Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.Correct;
+                    LogItem.Comment.CommentTypeA = Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.CORRECT;
                     NotifyOfPropertyChange(() => IsCorrectType);
                 }   
             }
@@ -53,7 +53,7 @@ namespace BelreNix.ViewModels
         {
             get
             {
-                if (LogItem.Comment.CommentTypeA == Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.Incorrect)
+                if (LogItem.Comment.CommentTypeA == Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.WRONG)
                 {
                     return true;
                 }
@@ -63,7 +63,7 @@ namespace BelreNix.ViewModels
             {
                 if (value == true)
                 {
-                    LogItem.Comment.CommentTypeA = Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.Incorrect;
+                    LogItem.Comment.CommentTypeA = Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.WRONG;
                     NotifyOfPropertyChange(() => IsWrongType);
                 }
             }
@@ -72,7 +72,7 @@ namespace BelreNix.ViewModels
         {
             get
             {
-                if (LogItem.Comment.CommentTypeA == Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.NotApplicable)
+                if (LogItem.Comment.CommentTypeA == Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.NOT_APPLICABLE)
                 {
                     return true;
                 }
@@ -82,7 +82,7 @@ namespace BelreNix.ViewModels
             {
                 if (value == true)
                 {
-                    LogItem.Comment.CommentTypeA = Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.NotApplicable;
+                    LogItem.Comment.CommentTypeA = Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.NOT_APPLICABLE;
                     NotifyOfPropertyChange(() => IsNotApplicableType);
                 }
             }

@@ -15,7 +15,6 @@ using BelreNix.Model;
 using BelreNix.Services;
 using BelreNix.Utilities;
 using BelreNix.Views;
-using Telerik.Windows.Controls.TimeBar;
 
 namespace BelreNix.ViewModels
 {

@@ -1,4 +1,3 @@
-using Dramevan.Poco;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -81,7 +80,7 @@ namespace BelreNix.ViewModels
             set 
             {
                 if (CurrentLogItem.DebriefComment == null)
-                    CurrentLogItem.DebriefComment = new TranslatableStringType() { Lang = ResourcesManager.Instance.CurrentLang.TwoLetterISOLanguageName };
+                    CurrentLogItem.DebriefComment = new Zalrevel.UnifiedLogLib.TranslatableStringType() { Lang = ResourcesManager.Instance.CurrentLang.TwoLetterISOLanguageName };
                 CurrentLogItem.DebriefComment.PrimitiveValue = value;
                 NotifyOfPropertyChange(()=>DebriefComment); 
             }
@@ -101,7 +100,7 @@ namespace BelreNix.ViewModels
         {
             get
             {
-                if (_editMode == LogItemEditMode.Add) return AppResources.LogItemDialogViewAddButton;
+                if (_editMode == LogItemEditMode.New) return AppResources.LogItemDialogViewAddButton;
                 else return AppResources.LogItemDialogViewSaveButton;
             }
         }
@@ -324,7 +323,7 @@ namespace BelreNix.ViewModels
             try
             {
                 CurrentLogItem.When_msec = (int)TimeSpan.Parse(LogItemTime).TotalMilliseconds;
-                CurrentLogItem.EditStatus = Zalrevel.UnifiedLogLib.Enumerations.EditStatusEnum.edited;
+                CurrentLogItem.EditStatus = Zalrevel.UnifiedLogLib.Enumerations.EditStatusEnum.EDITED;
 
                 if (CurrentLogItem.LogItem.DrugEvent != null && CurrentLogItem.LogItem.DrugEvent.IsValidNotInScenario && CurrentLogItem.LogItem.DrugEvent.NotInScenario)
                 {
@@ -341,9 +340,9 @@ namespace BelreNix.ViewModels
                     }
                 }
 
-                if (_editMode == LogItemEditMode.Add)
+                if (_editMode == LogItemEditMode.New)
                 {
-                    CurrentLogItem.EditStatus = Zalrevel.UnifiedLogLib.Enumerations.EditStatusEnum.newEnum;
+                    CurrentLogItem.EditStatus = Zalrevel.UnifiedLogLib.Enumerations.EditStatusEnum.new_;
                 }
 
                 int index = 0;

@@ -25,8 +25,7 @@ using Zalrevel.CPRCardDataLib;
 using System.IO.Compression;
 using System.Windows;
 using Dramevan.CPRCardData;
-using Dramevan.Poco;
-using Zalrevel.CPRCardDataLib.Enumerations;
+using static Zalrevel.CPRCardDataLib.Enumerations;
 
 #endregion
 
@@ -975,7 +974,7 @@ namespace BelreNix.ViewModels
             }
         }
 
-        private List<LogElementType> FilterLogItems(XmlObjectCollection<LogElementType> xmlObjectCollection)
+        private List<LogElementType> FilterLogItems(Zalrevel.UnifiedLogLib.XmlObjectCollection<LogElementType> xmlObjectCollection)
         {
             List<LogElementType> filteredItems = new List<LogElementType>();
             switch (SelectedLogFilterLevel)

@@ -9,7 +9,6 @@ namespace BelreNix.Views
     using BelreNix.Converters;
     using BelreNix.Model;
     using BelreNix.ViewModels;
-    using Telerik.Windows.Controls.Gauge;
     using Point = System.Windows.Point;
 
     /// <summary>

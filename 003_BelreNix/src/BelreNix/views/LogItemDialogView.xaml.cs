@@ -65,7 +65,7 @@ namespace BelreNix.Views
 
             switch (dialogViewModel.EditMode)
             {
-                case LogItemEditMode.Create: this.ShowScenarioEventsList(); break;
+                case LogItemEditMode.New: this.ShowScenarioEventsList(); break;
                 case LogItemEditMode.Edit:
                     {
                         dialogViewModel.SetUpModelForEdit();

@@ -13,7 +13,6 @@ using System.Windows.Resources;
 using Telerik.Windows.Controls;
 using BelreNix.ViewModels;
 using Telerik.Windows.Controls.ChartView;
-using UnifiedTools;
 using BelreNix.Converters;
 using System.Windows.Threading;
 using System.Windows.Controls.Primitives;

@@ -60,7 +60,7 @@ namespace BelreNix
             {
                 if (File.Exists(mwvm.SessionPath) || Directory.Exists(mwvm.SessionPath))
                 {
-                    mwvm.IsSsxFile = false;
+                    mwvm.IsSsxFile = File.Exists(mwvm.SessionPath);
                     this.Title = string.Format("BelreNix - {0}", mwvm.SessionPath);
                     ShowSession(mwvm.SessionPath, mwvm.IsSsxFile);
                 }

@@ -220,15 +220,15 @@ namespace BelreNix.ViewModels
                         ChartEventMarker marker = CreateChartEventMarker(item);
                         if (item.LogItem.Comment.IsValidCommentType)
                         {
-                            if (item.LogItem.Comment.CommentTypeA == CorrectnessEnum.Correct)
+                            if (item.LogItem.Comment.CommentTypeA == CorrectnessEnum.CORRECT)
                             {
                                 marker.IsFeedbackPositive = true;
                             }
-                            else if (item.LogItem.Comment.CommentTypeA == CorrectnessEnum.Incorrect)
+                            else if (item.LogItem.Comment.CommentTypeA == CorrectnessEnum.WRONG)
                             {
                                 marker.IsFeedbackPositive = false;
                             }
-                            else if (item.LogItem.Comment.CommentTypeA == CorrectnessEnum.NotSet && item.LogItem.Comment.IsValidNumericGrade)
+                            else if (item.LogItem.Comment.CommentTypeA == CorrectnessEnum.NOT_APPLICABLE && item.LogItem.Comment.IsValidNumericGrade)
                             {
                                 if (item.LogItem.Comment.NumericGrade < 0)
                                 {

@@ -1,11 +1,11 @@
-using Dramevan.ScenarioFile;
 using Dramevan.Shared;
 using BelreNix.Converters;
 using BelreNix.Helpers;
 using BelreNix.Model;
+using BelreNix.Utilities;
 using Zalrevel.SimulationLib;
 using Zalrevel.UnifiedLogLib;
-using Zalrevel.UnifiedLogLib.Enumerations;
+using static Zalrevel.UnifiedLogLib.Enumerations;
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -26,11 +26,11 @@ namespace BelreNix.Report
             {
                 switch (logElement.LogItem.Comment.CommentTypeA)
                 {
-                    case CorrectnessEnum.none:
+                    case CorrectnessEnum.NOT_APPLICABLE:
                         return null;
-                    case CorrectnessEnum.correct:
+                    case CorrectnessEnum.CORRECT:
                         return Base64ImageData.LogCorrect;
-                    case CorrectnessEnum.incorrect:
+                    case CorrectnessEnum.WRONG:
                         return Base64ImageData.LogIncorrect;   
                     default:
                         return null;

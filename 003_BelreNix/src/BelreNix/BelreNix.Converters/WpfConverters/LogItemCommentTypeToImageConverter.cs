@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Data;
 
 using Zalrevel.UnifiedLogLib;
-using Zalrevel.UnifiedLogLib.Enumerations;
+using static Zalrevel.UnifiedLogLib.Enumerations;
 
 namespace BelreNix.Converters
 {
@@ -27,7 +27,7 @@ namespace BelreNix.Converters
                     {
                         switch (commentType.CommentTypeA)
                         {
-                            case CorrectnessEnum.None:
+                            case CorrectnessEnum.NOT_APPLICABLE:
                                 if (commentType.IsValidNumericGrade)
                                 {
                                     if (commentType.NumericGrade < 0)
@@ -42,10 +42,10 @@ namespace BelreNix.Converters
                                 }
                                 return Application.Current.Resources["NoMark"];
 
-                            case CorrectnessEnum.Correct:
+                            case CorrectnessEnum.CORRECT:
                                 return Application.Current.Resources["CorrectMark"];
 
-                            case CorrectnessEnum.NotCorrect:
+                            case CorrectnessEnum.WRONG:
                                 return Application.Current.Resources["NotCorrectMark"];
 
                             default:

@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Data;
 
 using Zalrevel.UnifiedLogLib;
-using Zalrevel.UnifiedLogLib.Enumerations;
+using static Zalrevel.UnifiedLogLib.Enumerations;
 
 namespace BelreNix.Converters
 {

@@ -23,7 +23,7 @@ namespace BelreNix.ViewModels.Events
             this.SourceEvent = sourceEvent;
 
             if (logItem.event_ == null)
-                logItem.event_ = new EventType();
+                logItem.event_ = new Zalrevel.UnifiedLogLib.EventType();
 
             logItem.event_.Reporter = "DEBRIEFVIEWER";
 

@@ -44,7 +44,7 @@ namespace BelreNix.ViewModels.Events
 
         void SetupNewDrugEvent()
         {
-            LogItem.DrugEvent = new DrugEventType();
+            LogItem.DrugEvent = new Zalrevel.UnifiedLogLib.DrugEventType();
             LogItem.DrugEvent.DrugId = SourceEvent.DrugEvent.Id; 
             
             LogItem.DrugEvent.Reporter = "DEBRIEFVIEWER";

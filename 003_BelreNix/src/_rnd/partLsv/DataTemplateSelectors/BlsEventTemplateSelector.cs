@@ -1,4 +1,3 @@
-using ScenarioFile.EventsLists.TextEvents;
 using System.Windows;
 using System.Windows.Controls;
 

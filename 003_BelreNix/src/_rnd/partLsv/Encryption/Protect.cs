@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Lannoro;
 
 namespace BelreNix.Encryption
 {
@@ -63,7 +64,7 @@ namespace BelreNix.Encryption
 			return file.Substring(0, file.Length - encExtension.Length);
 		}
 
-		private static byte[] codeKey = new byte[24];
+		private static byte[] codeKey = System.Text.Encoding.ASCII.GetBytes("DRAMEVAN-CY9-PLACEHOLDER"); // the same placeholder as the server's EncryptedFile (011): the real key is not to be had, all zero is a weak key
 
 		private static byte[] initializationVector = new byte[8];
 

@@ -1,0 +1,15 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+
+namespace BelreNix.Views.Events
+{
+    public partial class EnumEventView : UserControl
+    {
+        public EnumEventView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace BelreNix.Model
+{
+    public class Range
+    {
+        public Range(double low, double high)
+        {
+            Low = low;
+            High = high;
+        }
+        public double High { get; private set; }
+        public double Low { get; private set; }
+    }
+}

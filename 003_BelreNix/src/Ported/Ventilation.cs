@@ -1,0 +1,18 @@
+using System;
+
+namespace BelreNix.Model
+{
+    public class Ventilation
+    {
+        //time in milliseconds
+        public long Msecs { get; set; }
+
+        public long? EndTime { get; set; }
+
+        public int VentVolume { get; set; }
+
+        public VentilationType Type { get; set; }
+
+        public int MarkerValue { get; set; }
+    }
+}
