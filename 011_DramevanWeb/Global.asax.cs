@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
@@ -9,6 +10,8 @@ namespace Dramevan.Web
 {
     public class MvcApplication : HttpApplication
     {
+        private static DatabaseHelper _databaseHelper;
+
         public static void RegisterGlobalFilters(GlobalFilterCollection filters)
         {
         }
@@ -33,6 +36,17 @@ namespace Dramevan.Web
 
             RegisterGlobalFilters(GlobalFilters.Filters);
             RegisterRoutes(RouteTable.Routes);
+
+            // patient monitors found on the network (Bonjour)
+            BackgroundServiceManager.StartDiscoveryService();
+            // backups of the database file, every DatabaseBackupFrequency seconds
+            _databaseHelper = new DatabaseHelper(int.Parse(ConfigurationManager.AppSettings["DatabaseBackupFrequency"] ?? "86400"));
+        }
+
+        protected void Application_End()
+        {
+            BackgroundServiceManager.StopDiscoveryService();
+            _databaseHelper.Dispose();
         }
 
         protected void Application_Error(object sender, EventArgs e)

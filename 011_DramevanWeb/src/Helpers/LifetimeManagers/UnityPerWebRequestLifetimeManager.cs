@@ -33,7 +33,7 @@ namespace Dramevan.Web.Helpers.LifetimeManagers
                 {
                     if (dictionary.ContainsKey(this))
                         return dictionary[this];
-                    return null;
+                    return NoValue;
                 }
             }
             set
