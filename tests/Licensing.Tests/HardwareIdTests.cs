@@ -9,38 +9,17 @@ namespace Licensing.Tests
 {
     /// <summary>
     /// The hardware id of the server ("simview"): its two encrypted files under CommonApplicationData, checked against this
-    /// machine's hardware. The files that were there before are put back afterwards.
+    /// machine's hardware.
     /// </summary>
     [Collection("licence files")]
     public class HardwareIdTests : IDisposable
     {
-        static readonly string common = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-        internal static readonly string Primary = Path.Combine(common, "Example Vendor", "simview", "simview.sid");
-        internal static readonly string Backup = Path.Combine(common, "Install Tech", "weivmis", "weivmis.dis");
-
-        readonly byte[][] saved = new byte[2][];
+        readonly LicenceFiles files = new LicenceFiles();
         readonly Lannoro.Client.Licensing licensing = new Lannoro.Client.Licensing("simview");
-
-        public HardwareIdTests()
-        {
-            saved[0] = File.Exists(Primary) ? File.ReadAllBytes(Primary) : null;
-            saved[1] = File.Exists(Backup) ? File.ReadAllBytes(Backup) : null;
-            File.Delete(Primary);
-            File.Delete(Backup);
-        }
 
         public void Dispose()
         {
-            Restore(Primary, saved[0]);
-            Restore(Backup, saved[1]);
-        }
-
-        static void Restore(string file, byte[] content)
-        {
-            if (content == null)
-                File.Delete(file);
-            else
-                File.WriteAllBytes(file, content);
+            files.Dispose();
         }
 
         /// <summary>Sets the value of one hardware profile in a licence file, written as the library writes it.</summary>
@@ -67,8 +46,8 @@ namespace Licensing.Tests
 
             Assert.True(licensing.repairHardwareId());
 
-            Assert.True(File.Exists(Primary));
-            Assert.True(File.Exists(Backup));
+            Assert.True(File.Exists(LicenceFiles.Primary));
+            Assert.True(File.Exists(LicenceFiles.Backup));
             Guid? id = licensing.getHardwareId();
             Assert.NotNull(id);
             Assert.Equal("", licensing.getLastError());
@@ -80,8 +59,8 @@ namespace Licensing.Tests
         {
             Assert.True(licensing.repairHardwareId());
             Guid? id = licensing.getHardwareId();
-            SetProfile(Primary, "Uuid", "another machine");
-            SetProfile(Backup, "Uuid", "another machine");
+            SetProfile(LicenceFiles.Primary, "Uuid", "another machine");
+            SetProfile(LicenceFiles.Backup, "Uuid", "another machine");
 
             Assert.Null(licensing.getHardwareId());
             Assert.Contains("Major Hardware change", licensing.getLastError());
@@ -97,8 +76,8 @@ namespace Licensing.Tests
         {
             Assert.True(licensing.repairHardwareId());
             Guid? id = licensing.getHardwareId();
-            SetProfile(Primary, "Memory", "1 MiB");
-            SetProfile(Backup, "Memory", "1 MiB");
+            SetProfile(LicenceFiles.Primary, "Memory", "1 MiB");
+            SetProfile(LicenceFiles.Backup, "Memory", "1 MiB");
 
             Assert.Equal(id, licensing.getHardwareId());
         }
@@ -108,12 +87,12 @@ namespace Licensing.Tests
         {
             Assert.True(licensing.repairHardwareId());
             Guid? id = licensing.getHardwareId();
-            byte[] content = File.ReadAllBytes(Primary);
+            byte[] content = File.ReadAllBytes(LicenceFiles.Primary);
             content[content.Length / 2] ^= 0xFF;
-            File.WriteAllBytes(Primary, content);
+            File.WriteAllBytes(LicenceFiles.Primary, content);
 
             Assert.Null(licensing.getHardwareId());
-            Assert.Contains("Failed reading " + Primary, licensing.getLastError());
+            Assert.Contains("Failed reading " + LicenceFiles.Primary, licensing.getLastError());
 
             Assert.True(licensing.repairHardwareId());
             Assert.Equal(id, licensing.getHardwareId());

@@ -41,7 +41,7 @@ namespace Dramevan.Web.Controllers
         //
         // GET: /Configuration/
 
-        [AuthorizeLicense]
+        [AuthorizeHardware]
         public ActionResult Index(bool minimize = false)
         {
             lock (this)
@@ -66,7 +66,7 @@ namespace Dramevan.Web.Controllers
         //
         // GET: /Configuration/ServerSettings
 
-        [AuthorizeLicense]
+        [AuthorizeHardware]
         [DramevanAuthorize]
         public ActionResult ServerSettings()
         {
