@@ -25,6 +25,8 @@ for f in nginx.conf dramevan.webapp; do
 done
 
 cd "$ROOT"
+# ASP.NET runs shadow copies of bin/: the native libraries there (the licence-key library's stand-in) are found through this path
+export LD_LIBRARY_PATH="$ROOT/bin${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 nohup fastcgi-mono-server4 /appconfigfile="$RUN/dramevan.webapp" /socket=tcp:127.0.0.1:"$FASTCGI_PORT" \
   /printlog=True /loglevels=Standard > "$RUN/fastcgi.log" 2>&1 &
 echo $! > "$RUN/fastcgi.pid"
