@@ -24,7 +24,7 @@ namespace Dramevan.Web.Auth
                 string userName = httpContext.ApplicationInstance.User.Identity.Name;
               
                 // Made users account?
-                string[] roles = Roles.GetRolesForUser(userName);
+                string[] roles = System.Web.Security.Roles.GetRolesForUser(userName);
                 if (roles.Length < 1)
                 {
                     // SIMVIEWER USER?
