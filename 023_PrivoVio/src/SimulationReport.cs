@@ -3,7 +3,7 @@ using PrivoVio.Helpers;
 using PrivoVio.Model;
 using Zalrevel.SimulationLib;
 using Zalrevel.UnifiedLogLib;
-using Zalrevel.UnifiedLogLib.Enumerations;
+using static Zalrevel.UnifiedLogLib.Enumerations;
 using Nustache.Core;
 using System;
 using System.Collections.Generic;
@@ -35,9 +35,9 @@ namespace PrivoVio.Report
             {
                 switch (logElement.LogItem.Comment.CommentTypeA)
                 {
-                    case CorrectnessEnum.Undefined: return null;
-                    case CorrectnessEnum.Correct: return Base64ImageData.LogCorrect;
-                    case CorrectnessEnum.Incorrect: return Base64ImageData.LogIncorrect;
+                    case CorrectnessEnum.NOT_APPLICABLE: return null;
+                    case CorrectnessEnum.CORRECT: return Base64ImageData.LogCorrect;
+                    case CorrectnessEnum.WRONG: return Base64ImageData.LogIncorrect;
                     default: return null;
                 }
             }

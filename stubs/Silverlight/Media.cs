@@ -185,9 +185,26 @@ namespace System.Windows.Media
         public LogSource LogSource { get; set; }
     }
 
+    public delegate void LogReadyRoutedEventHandler(object sender, LogReadyRoutedEventArgs e);
+
     public enum LogSource
     {
         RequestLog,
         Stop
+    }
+}
+
+namespace System.Windows.Media.Imaging
+{
+    public static class Silverlight17ImagingExtensions
+    {
+        /// <summary>Silverlight's BitmapSource.SetSource: the image is read from the stream now.</summary>
+        public static void SetSource(this BitmapImage image, Stream streamSource)
+        {
+            image.BeginInit();
+            image.CacheOption = BitmapCacheOption.OnLoad;
+            image.StreamSource = streamSource;
+            image.EndInit();
+        }
     }
 }

@@ -19,7 +19,7 @@ namespace PrivoVio
         }
 
         public event RoutedEventHandler CurrentStateChanged;
-        public event EventHandler<LogReadyRoutedEventArgs> LogReady;
+        public event LogReadyRoutedEventHandler LogReady;
 
         public MediaStreamSource StreamSource { get; private set; }
         public bool AutoPlay { get; set; }

@@ -5,9 +5,9 @@ using Zalrevel.CPRCardDataLib;
 using Zalrevel.ScenarioFileLib;
 using Zalrevel.SimulationLib;
 using Zalrevel.UnifiedLogLib;
-using Zalrevel.UnifiedLogLib.Interface;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 using System;
+using PrivoVio.Utilities;
 
 
 namespace PrivoVio.Model

@@ -130,13 +130,13 @@ namespace PrivoVio.Utilities
                 return dtvalue;
             }
 
-            if (p.Units == Enumerations.TYPEUnit.TIME)
+            if (p.Units == Enumerations.TYPEUnit.Sec)
             {
                 double seconds = 0;
                 double.TryParse(p.Value, out seconds);
                 dtvalue = UnixTimeStampToDateTime(seconds);
             }
-            else if (p.Units == Enumerations.TYPEUnit.UNIXTIMEINMS)
+            else if (p.Units == Enumerations.TYPEUnit.Ms)
             {
                 double milliseconds = 0;
                 double.TryParse(p.Value, out milliseconds);
@@ -158,7 +158,7 @@ namespace PrivoVio.Utilities
             double value = 0;
             double.TryParse(p.Value, out value);
 
-            if (p.IsValidUnits && p.Units == Enumerations.TYPEUnit.TIME)
+            if (p.IsValidUnits && p.Units == Enumerations.TYPEUnit.Sec)
             {
                 tvalue = TimeSpan.FromSeconds(value);
             }
@@ -410,7 +410,7 @@ namespace PrivoVio.Utilities
                 if (compMeanDepth != null)
                 {
                     int depth = int.Parse(compMeanDepth.Value);
-                    if (compMeanDepth.IsValidUnits && compMeanDepth.Units == Enumerations.TYPEUnit.M && depth > 0)
+                    if (compMeanDepth.IsValidUnits && compMeanDepth.Units == Enumerations.TYPEUnit.Hmm && depth > 0)
                     {
                         // round it off and convert to cm
                         depth = (depth + 50)/100;
@@ -422,7 +422,7 @@ namespace PrivoVio.Utilities
                 if (compStdDeviationDepth != null)
                 {
                     decimal std = decimal.Parse(compStdDeviationDepth.Value, CultureInfo.InvariantCulture);
-                    if (compStdDeviationDepth.IsValidUnits && compStdDeviationDepth.Units == Enumerations.TYPEUnit.M && std > 0)
+                    if (compStdDeviationDepth.IsValidUnits && compStdDeviationDepth.Units == Enumerations.TYPEUnit.Hmm && std > 0)
                     {
                         // convert to cm
                         std = std/100;
@@ -497,7 +497,7 @@ namespace PrivoVio.Utilities
                     result.VentMeanRate = int.Parse(ventMeanRate.Value);
                     if (ventMeanRate.IsValidUnits)
                     {
-                        if (ventMeanRate.Units == Enumerations.TYPEUnit.PER_MIN)
+                        if (ventMeanRate.Units == Enumerations.TYPEUnit.Vpm)
                         {
                             result.VentMeanRateUnit = "min";
                         }
@@ -513,7 +513,7 @@ namespace PrivoVio.Utilities
                     result.VentsPerMinute = int.Parse(ventsPerMinute.Value);
                     if (ventsPerMinute.IsValidUnits)
                     {
-                        if (ventsPerMinute.Units == Enumerations.TYPEUnit.PER_MIN)
+                        if (ventsPerMinute.Units == Enumerations.TYPEUnit.Vpm)
                         {
                             result.VentsPerMinuteUnit = "min";
                         }

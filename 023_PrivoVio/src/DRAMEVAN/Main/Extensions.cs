@@ -366,9 +366,9 @@ namespace PrivoVio.Model
         {
             if (a != null)
             {
-                var adminType = Enumerations.AdminTypeEnumFromString(a.RouteEnumId);
-                return adminType == Enumerations.AdminTypeEnum.Infusion ||
-                       adminType == Enumerations.AdminTypeEnum.ContinuousInfusion;
+                var adminType = Zalrevel.DrugFileLib.Enumerations.AdminTypeEnumFromString(a.RouteEnumId);
+                return adminType == Zalrevel.DrugFileLib.Enumerations.AdminTypeEnum.FLUID ||
+                       adminType == Zalrevel.DrugFileLib.Enumerations.AdminTypeEnum.MEDICINE_INFUSION;
             }
             return false;
         }

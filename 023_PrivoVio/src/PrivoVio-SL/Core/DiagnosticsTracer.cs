@@ -45,6 +45,7 @@ namespace PrivoVio.Helpers
                 return _builder.ToString();
             return "";
         }
+        public void Debug(string function, params string[] parameters) { Debug(0, 0, function, parameters); }
         public void Debug(int id, int level, string function, params string[] parameters)
         {
             lock (_lock)

@@ -3,7 +3,7 @@ using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
 using Zalrevel.UnifiedLogLib;
-using Zalrevel.UnifiedLogLib.Enumerations;
+using static Zalrevel.UnifiedLogLib.Enumerations;
 
 namespace PrivoVio.Converters
 {
@@ -26,7 +26,7 @@ namespace PrivoVio.Converters
                     {
                         switch (comment.CommentTypeA)
                         {
-                            case CorrectnessEnum.DEBRIEF_COMMENT:
+                            case CorrectnessEnum.NOT_APPLICABLE:
                                 if (comment.IsValidNumericGrade)
                                 {
                                     if (comment.NumericGrade < 0)
@@ -48,10 +48,10 @@ namespace PrivoVio.Converters
                                     return Application.Current.Resources["NoMark"];
                                 }
 
-                            case CorrectnessEnum.Correct:
+                            case CorrectnessEnum.CORRECT:
                                 return Application.Current.Resources["CorrectMark"];
 
-                            case CorrectnessEnum.NotCorrect:
+                            case CorrectnessEnum.WRONG:
                                 return Application.Current.Resources["NotCorrectMark"];
                         }
                         return Application.Current.Resources["NoMark"];

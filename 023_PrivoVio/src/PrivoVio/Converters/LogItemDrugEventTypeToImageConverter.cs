@@ -3,7 +3,7 @@ using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
 using Zalrevel.UnifiedLogLib;
-using Zalrevel.UnifiedLogLib.Enumerations;
+using static Zalrevel.UnifiedLogLib.Enumerations;
 
 namespace PrivoVio.Converters
 {

@@ -11,7 +11,7 @@ using PrivoVio.Helpers;
 using PrivoVio.Model;
 using Caliburn.Micro;
 using Zalrevel.UnifiedLogLib;
-using Zalrevel.UnifiedLogLib.Enumerations;
+using static Zalrevel.UnifiedLogLib.Enumerations;
 
 namespace PrivoVio.ViewModels
 {
@@ -210,7 +210,7 @@ namespace PrivoVio.ViewModels
 				var min = Double.Parse(Guidelines.CompressionDepthMin.Value);
 				var max = Double.Parse(Guidelines.CompressionDepthMax.Value);
 
-				if (!Guidelines.CompressionDepthMin.IsValidUnit || ( Guidelines.CompressionDepthMin.IsValidUnit && Guidelines.CompressionDepthMin.Unit == TYPEUnit.mm ))
+				if (!Guidelines.CompressionDepthMin.IsValidUnit || ( Guidelines.CompressionDepthMin.IsValidUnit && Guidelines.CompressionDepthMin.Unit == TYPEUnit.Mm ))
 				{
 					_divideBinaryDepthValueBy100 = true;
 					min = min/100;
@@ -224,7 +224,7 @@ namespace PrivoVio.ViewModels
 			{
 				var releaseDepth = Double.Parse(Guidelines.CompressionAcceptableReleaseDepth.Value);
 
-				if (!Guidelines.CompressionAcceptableReleaseDepth.IsValidUnit || (Guidelines.CompressionAcceptableReleaseDepth.IsValidUnit && Guidelines.CompressionAcceptableReleaseDepth.Unit == TYPEUnit.mm))
+				if (!Guidelines.CompressionAcceptableReleaseDepth.IsValidUnit || (Guidelines.CompressionAcceptableReleaseDepth.IsValidUnit && Guidelines.CompressionAcceptableReleaseDepth.Unit == TYPEUnit.Mm))
 				{
 					_divideBinaryDepthValueBy100 = true;
 					releaseDepth = releaseDepth/100;
@@ -620,7 +620,7 @@ namespace PrivoVio.ViewModels
 				this._compressionsDepthWrong = new List<GraphDataPoint>();
 			}
 
-			if (comp.Type == CompType.COMPRESSION)
+			if (comp.Type == CompressionType.Compression)
 			{
 				GraphDataPoint topPoint = new GraphDataPoint();
 				GraphDataPoint bottomPoint = new GraphDataPoint();
@@ -758,7 +758,7 @@ namespace PrivoVio.ViewModels
 				this._compressionsForMeanRateWrong = new List<GraphDataPoint>();
 			}
 
-			if (comp.Type == CompType.COMPRESSION)
+			if (comp.Type == CompressionType.Compression)
 			{
 				bool rateOK = (comp.CompMeanRate <= this.CompressionMeanRateCorrectRange.High && comp.CompMeanRate >= this.CompressionMeanRateCorrectRange.Low);
 				GraphDataPoint start2 = new GraphDataPoint 

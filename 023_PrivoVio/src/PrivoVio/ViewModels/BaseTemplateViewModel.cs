@@ -4,6 +4,7 @@ using System.ComponentModel.Composition;
 using System.Windows;
 using System.Windows.Media;
 using Caliburn.Micro;
+using PrivoVio.Messages;
 
 namespace PrivoVio.ViewModels
 {

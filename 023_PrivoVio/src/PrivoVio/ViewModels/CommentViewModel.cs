@@ -3,7 +3,7 @@ using System.ComponentModel.Composition;
 using System.Linq.Expressions;
 using Zalrevel.UnifiedLogLib;
 using Caliburn.Micro;
-using Zalrevel.UnifiedLogLib.Enumerations;
+using static Zalrevel.UnifiedLogLib.Enumerations;
 using Dramevan.Shared;
 
 namespace PrivoVio.ViewModels
@@ -22,14 +22,14 @@ namespace PrivoVio.ViewModels
             if (LogItem.Comment == null)
             {
                 LogItem.Comment = new CommentType();
-                LogItem.Comment.CommentTypeA = CorrectnessEnum.NotApplicable;
+                LogItem.Comment.CommentTypeA = CorrectnessEnum.NOT_APPLICABLE;
                 LogItem.Comment.Message = new TranslatableStringType();
 
             }
             if (LogItem.Comment.Message == null)
             {
                 LogItem.Comment.Message = new TranslatableStringType();
-                LogItem.Comment.CommentTypeA = CorrectnessEnum.NotApplicable;
+                LogItem.Comment.CommentTypeA = CorrectnessEnum.NOT_APPLICABLE;
 
             }
 
@@ -38,20 +38,20 @@ namespace PrivoVio.ViewModels
 
         public bool IsCorrectType
         {
-            get { if (LogItem.Comment.CommentTypeA == CorrectnessEnum.Yes) return true; return false; }
-            set { if (value) { LogItem.Comment.CommentTypeA = CorrectnessEnum.Yes; NotifyOfPropertyChange(() => IsCorrectType); } }
+            get { if (LogItem.Comment.CommentTypeA == CorrectnessEnum.CORRECT) return true; return false; }
+            set { if (value) { LogItem.Comment.CommentTypeA = CorrectnessEnum.CORRECT; NotifyOfPropertyChange(() => IsCorrectType); } }
         }
 
         public bool IsWrongType
         {
-            get { if (LogItem.Comment.CommentTypeA == CorrectnessEnum.No) return true; return false; }
-            set { if (value) { LogItem.Comment.CommentTypeA = CorrectnessEnum.No; NotifyOfPropertyChange(() => IsWrongType); } }
+            get { if (LogItem.Comment.CommentTypeA == CorrectnessEnum.WRONG) return true; return false; }
+            set { if (value) { LogItem.Comment.CommentTypeA = CorrectnessEnum.WRONG; NotifyOfPropertyChange(() => IsWrongType); } }
         }
 
         public bool IsNotApplicableType
         {
-            get { if (LogItem.Comment.CommentTypeA == CorrectnessEnum.NotApplicable) return true; return false; }
-            set { if (value) { LogItem.Comment.CommentTypeA = CorrectnessEnum.NotApplicable; NotifyOfPropertyChange(() => IsNotApplicableType); } }
+            get { if (LogItem.Comment.CommentTypeA == CorrectnessEnum.NOT_APPLICABLE) return true; return false; }
+            set { if (value) { LogItem.Comment.CommentTypeA = CorrectnessEnum.NOT_APPLICABLE; NotifyOfPropertyChange(() => IsNotApplicableType); } }
         }
 
         public string Comment

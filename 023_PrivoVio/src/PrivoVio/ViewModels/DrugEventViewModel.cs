@@ -35,7 +35,7 @@ namespace PrivoVio.ViewModels.Events
 
         void SetupNewDrugEvent()
         {
-            LogItem.DrugEvent = new DrugEventType()
+            LogItem.DrugEvent = new Zalrevel.UnifiedLogLib.DrugEventType()
             {
                 DrugId = SourceEvent.DrugEvent.Id,
                 Reporter = "DEBRIEFVIEWER",

@@ -8,8 +8,8 @@ using System.Windows.Browser;
 using Caliburn.Micro;
 using Zalrevel.ScenarioFileLib;
 using Zalrevel.UnifiedLogLib;
-using Zalrevel.UnifiedLogLib.Enumerations;
-using LiquidTechnologies.Runtime.Silverlight50;
+using static Zalrevel.UnifiedLogLib.Enumerations;
+using LiquidTechnologies.Runtime.Net40;
 using System.Windows.Media.Imaging;
 using PrivoVio.Converters;
 using System.Globalization;
@@ -723,7 +723,7 @@ namespace PrivoVio.ViewModels
                         When_msec = _lastWhen_msec,
                         LogItem = new AnyLogItemType()
                     };
-                    log.LogItem.event_ = new EventType();
+                    log.LogItem.event_ = new Zalrevel.UnifiedLogLib.EventType();
                     log.LogItem.event_.EventId = _simulationEvents[this.CurrentEvent].EventId;
                     log.LogItem.event_.Alias = _simulationEvents[this.CurrentEvent].EventAlias;
 
@@ -735,7 +735,7 @@ namespace PrivoVio.ViewModels
                         }
                     }
 
-                    log.EditStatus = EditStatusEnum.Add;
+                    log.EditStatus = EditStatusEnum.new_;
                     int index = 0;
 
                     LogElementType whenLogElement = _logFile.LogElements.LogElementCol.Where(x => x != log && x.When_msec >= log.When_msec).OrderBy(x => x.When_msec).FirstOrDefault();
@@ -750,7 +750,7 @@ namespace PrivoVio.ViewModels
                         _logFile.LogElements.LogElementCol.Add(log);
                     }
 
-                    if (log.EditStatus == EditStatusEnum.Add)
+                    if (log.EditStatus == EditStatusEnum.new_)
                         _logFile.PostInit();
 
                     int logIndex = _logFile.LogElements.LogElementCol.IndexOf(log);
@@ -839,7 +839,7 @@ namespace PrivoVio.ViewModels
                                 When_msec = _lastWhen_msec,
                                 LogItem = new AnyLogItemType()
                             };
-                            log.LogItem.event_ = new EventType();
+                            log.LogItem.event_ = new Zalrevel.UnifiedLogLib.EventType();
                             log.LogItem.event_.EventId = item.EventId;
                             log.LogItem.event_.Alias = item.EventAlias;
 
@@ -851,7 +851,7 @@ namespace PrivoVio.ViewModels
                                 }
                             }
 
-                            log.EditStatus = EditStatusEnum.Add;
+                            log.EditStatus = EditStatusEnum.new_;
                             int index = 0;
 
                             LogElementType whenLogElement = _logFile.LogElements.LogElementCol.Where(x => x != log && x.When_msec > log.When_msec).OrderBy(x => x.When_msec).FirstOrDefault();
@@ -866,7 +866,7 @@ namespace PrivoVio.ViewModels
                                 _logFile.LogElements.LogElementCol.Add(log);
                             }
 
-                            if (log.EditStatus == EditStatusEnum.Add)
+                            if (log.EditStatus == EditStatusEnum.new_)
                                 _logFile.PostInit();
 
                             int logIndex = _logFile.LogElements.LogElementCol.IndexOf(log);

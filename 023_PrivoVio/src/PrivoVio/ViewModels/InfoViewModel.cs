@@ -7,18 +7,10 @@ using Caliburn.Micro;
 using PrivoVio.Controls;
 using PrivoVio.Helpers;
 using PrivoVio.Messages;
-using PrivoVio.Providers;
 using PrivoVio.Services;
 using PrivoVio.Utilities;
 using Dramevan.Shared;
 using Dramevan.Storage;
-using CPRCardDataLib.Project;
-using DrugFile;
-using ScenarioFile;
-using UnifiedLogLibProxySL.UnifiedLog;
-using DrugLibCS.ObjectModel;
-using Abstraction = Dramevan.Storage.Abstraction;
-using Model = Dramevan.Storage.Model;
 
 namespace PrivoVio.ViewModels
 {

@@ -16,16 +16,8 @@ using PrivoVio.Utilities;
 using Caliburn.Micro;
 using Dramevan.Shared;
 using Dramevan.Storage;
-using Dramevan.Storage.Abstraction;
-using Dramevan.Storage.Model;
-using Dramevan.Storage.Model.Enum;
-using CPRCardDataLib.Project;
-using DrugFile;
-using DrugLibCS.ObjectModel;
 using Microsoft.CSharp.RuntimeBinder;
-using ScenarioFile;
 using Telerik.Windows.Controls;
-using UnifiedLogLibProxySL.UnifiedLog;
 
 namespace PrivoVio.ViewModels
 {

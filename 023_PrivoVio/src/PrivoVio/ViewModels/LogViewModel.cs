@@ -23,7 +23,7 @@ using Zalrevel.CPRCardDataLib;
 using Zalrevel.UnifiedLogLib;
 using Zalrevel.ScenarioFileLib;
 using Zalrevel.SimulationLib;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 using Telerik.Windows.Controls;
 
 namespace PrivoVio.ViewModels {
@@ -503,7 +503,7 @@ namespace PrivoVio.ViewModels {
             }
         }
 
-        private List<LogElementType> FilterLogItems(XmlObjectCollection<LogElementType> xmlObjectCollection) {
+        private List<LogElementType> FilterLogItems(Zalrevel.UnifiedLogLib.XmlObjectCollection<LogElementType> xmlObjectCollection) {
             List<LogElementType> logEntries = new List<LogElementType>();
 
             switch (SelectedLogFilterLevel) {
@@ -841,7 +841,7 @@ namespace PrivoVio.ViewModels {
         public ObservableCollection<SessionItem<Zalrevel.CPRCardDataLib.Enumerations.SessionTypeType>> SessionTypeItems {
             get {
                 ObservableCollection<SessionItem<Zalrevel.CPRCardDataLib.Enumerations.SessionTypeType>> result = new ObservableCollection<SessionItem<Zalrevel.CPRCardDataLib.Enumerations.SessionTypeType>>();
-                foreach (var e in Zalrevel.CPRCardDataLib.Enumerations.EnumHelper.GetValues(typeof(Zalrevel.CPRCardDataLib.Enumerations.SessionTypeType))) {
+                foreach (var e in Zalrevel.UnifiedLogLib.Enumerations.EnumHelper.GetValues(typeof(Zalrevel.CPRCardDataLib.Enumerations.SessionTypeType))) {
                     result.Add(new SessionItem<Zalrevel.CPRCardDataLib.Enumerations.SessionTypeType> { Id = (Zalrevel.CPRCardDataLib.Enumerations.SessionTypeType)e });
                 }
                 return result;
@@ -864,7 +864,7 @@ namespace PrivoVio.ViewModels {
         public ObservableCollection<SessionItem<Zalrevel.CPRCardDataLib.Enumerations.PatientType>> PatientItems {
             get {
                 ObservableCollection<SessionItem<Zalrevel.CPRCardDataLib.Enumerations.PatientType>> result = new ObservableCollection<SessionItem<Zalrevel.CPRCardDataLib.Enumerations.PatientType>>();
-                foreach (var e in Zalrevel.CPRCardDataLib.Enumerations.EnumHelper.GetValues(typeof(Zalrevel.CPRCardDataLib.Enumerations.PatientType))) {
+                foreach (var e in Zalrevel.UnifiedLogLib.Enumerations.EnumHelper.GetValues(typeof(Zalrevel.CPRCardDataLib.Enumerations.PatientType))) {
                     result.Add(new SessionItem<Zalrevel.CPRCardDataLib.Enumerations.PatientType> { Id = (Zalrevel.CPRCardDataLib.Enumerations.PatientType)e });
                 }
                 return result;
@@ -887,7 +887,7 @@ namespace PrivoVio.ViewModels {
         public ObservableCollection<SessionItem<Zalrevel.CPRCardDataLib.Enumerations.SurfaceType>> SurfaceItems {
             get {
                 ObservableCollection<SessionItem<Zalrevel.CPRCardDataLib.Enumerations.SurfaceType>> result = new ObservableCollection<SessionItem<Zalrevel.CPRCardDataLib.Enumerations.SurfaceType>>();
-                foreach (var e in Zalrevel.CPRCardDataLib.Enumerations.EnumHelper.GetValues(typeof(Zalrevel.CPRCardDataLib.Enumerations.SurfaceType))) {
+                foreach (var e in Zalrevel.UnifiedLogLib.Enumerations.EnumHelper.GetValues(typeof(Zalrevel.CPRCardDataLib.Enumerations.SurfaceType))) {
                     result.Add(new SessionItem<Zalrevel.CPRCardDataLib.Enumerations.SurfaceType> { Id = (Zalrevel.CPRCardDataLib.Enumerations.SurfaceType)e });
                 }
                 return result;

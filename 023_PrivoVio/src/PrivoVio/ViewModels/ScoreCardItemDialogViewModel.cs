@@ -12,10 +12,10 @@ using PrivoVio.ViewModels.Events;
 using Caliburn.Micro;
 using Zalrevel.ScenarioFileLib;
 using Zalrevel.UnifiedLogLib;
-using Zalrevel.UnifiedLogLib.Enumerations;
+using static Zalrevel.UnifiedLogLib.Enumerations;
 using Telerik.Windows.Controls;
 using System.Xml.Linq;
-using Zalrevel.ScoreResultFileLib.Enumerations;
+using static Zalrevel.ScoreResultFileLib.Enumerations;
 
 namespace PrivoVio.ViewModels
 {
@@ -64,7 +64,7 @@ namespace PrivoVio.ViewModels
 			{
 				if (CurrentLogItem.DebriefComment == null)
 				{
-					CurrentLogItem.DebriefComment = new TranslatableStringType {Lang = ResourcesManager.Instance.CurrentLang.TwoLetterISOLanguageName};
+					CurrentLogItem.DebriefComment = new Zalrevel.UnifiedLogLib.TranslatableStringType {Lang = ResourcesManager.Instance.CurrentLang.TwoLetterISOLanguageName};
 				}
 				CurrentLogItem.DebriefComment.PrimitiveValue = value;
 				NotifyOfPropertyChange(() => DebriefComment);
@@ -85,7 +85,7 @@ namespace PrivoVio.ViewModels
 		{
 			get
 			{
-				if (_editMode == ScoreCardItemEditMode.Add)
+				if (_editMode == ScoreCardItemEditMode.New)
 				{
 					return AppResources.LogItemDialogViewAddButton;
 				}
@@ -274,7 +274,7 @@ namespace PrivoVio.ViewModels
 			//If commenttype = directive the selected comment comment is from scenario, not log
 			if (selectedLogElement == null)
 			{
-				_editMode = ScoreCardItemEditMode.Add;
+				_editMode = ScoreCardItemEditMode.New;
 				var index = 0;
 				if (logfile.LogElements.LogElementCol.Count > 1)
 				{
@@ -471,10 +471,10 @@ namespace PrivoVio.ViewModels
 			{
 				CurrentLogItem.When_msec = (int)TimeSpan.Parse(LogItemTime).TotalMilliseconds;
 
-				CurrentLogItem.EditStatus = EditStatusEnum.Edited;
-				if (_editMode == ScoreCardItemEditMode.Add)
+				CurrentLogItem.EditStatus = EditStatusEnum.EDITED;
+				if (_editMode == ScoreCardItemEditMode.New)
 				{
-					CurrentLogItem.EditStatus = EditStatusEnum.Added;
+					CurrentLogItem.EditStatus = EditStatusEnum.new_;
 				}
 
 				var index = 0;
@@ -504,7 +504,7 @@ namespace PrivoVio.ViewModels
 					_logFile.LogElements.LogElementCol.Add(CurrentLogItem);
 				}
 
-				if (_editMode == ScoreCardItemEditMode.Add)
+				if (_editMode == ScoreCardItemEditMode.New)
 				{
 					_logFile.PostInit();
 				}

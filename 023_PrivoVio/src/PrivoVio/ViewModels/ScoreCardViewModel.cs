@@ -4,15 +4,14 @@ using System.Linq;
 using System.Text;
 using System.Windows;
 using Caliburn.Micro;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 using Zalrevel.ScoreResultFileLib;
-using Zalrevel.ScoreResultFileLib.Enumerations;
+using static Zalrevel.ScoreResultFileLib.Enumerations;
 using System.Collections.ObjectModel;
 using PrivoVio.Feed;
 using Zalrevel.UnifiedLogLib;
 using PrivoVio.Model;
 using PrivoVio.Messages;
-using PrivoVio.Simulation;
 using System.ComponentModel;
 using Zalrevel.ScenarioFileLib;
 using System.ComponentModel.Composition;
@@ -257,11 +256,11 @@ namespace PrivoVio.ViewModels
                 _controlHeight = value;
             }
         }
-        public XmlObjectCollection<ScoreCategoryResultType> ScoreCategories
+        public Zalrevel.ScoreResultFileLib.XmlObjectCollection<ScoreCategoryResultType> ScoreCategories
         {
             get
             {
-                XmlObjectCollection<ScoreCategoryResultType> result = null;
+                Zalrevel.ScoreResultFileLib.XmlObjectCollection<ScoreCategoryResultType> result = null;
                 if (_scoreResultFile != null)
                 {
                     if (_scoreResultFile.ScoreResultCol.Count > 0)
@@ -272,11 +271,11 @@ namespace PrivoVio.ViewModels
                 return result;
             }
         }
-        public XmlObjectCollection<CommentGroupType> CommentGroup
+        public Zalrevel.ScoreResultFileLib.XmlObjectCollection<CommentGroupType> CommentGroup
         {
             get
             {
-                XmlObjectCollection<CommentGroupType> result = null;
+                Zalrevel.ScoreResultFileLib.XmlObjectCollection<CommentGroupType> result = null;
                 if (_scoreResultFile != null)
                 {
                     if (_scoreResultFile.ScoreResultCol.Count > 0)
@@ -584,90 +583,90 @@ namespace PrivoVio.ViewModels
                                 bool doAdd = true;
                                 switch (commentItem.Result)
                                 {
-                                    case RuleGroupResultEnum.RULEGROUP_RESULT_NOT_COMPLETED:
-                                        if (!_currentRuleGroupResults.Contains(RuleGroupResultEnum.RULEGROUP_RESULT_NOT_COMPLETED))
+                                    case RuleGroupResultEnum.NOT_OCCURRED_NO_POSITIVE:
+                                        if (!_currentRuleGroupResults.Contains(RuleGroupResultEnum.NOT_OCCURRED_NO_POSITIVE))
                                         {
-                                            _currentRuleGroupResults.Add(RuleGroupResultEnum.RULEGROUP_RESULT_NOT_COMPLETED);
+                                            _currentRuleGroupResults.Add(RuleGroupResultEnum.NOT_OCCURRED_NO_POSITIVE);
                                         }
                                         if (!this.ShowNotCompleted)
                                         {
                                             doAdd = false;
                                         }
                                         break;
-                                    case RuleGroupResultEnum.RULEGROUP_RESULT_SOME_COMPLETED:
-                                        if (!_currentRuleGroupResults.Contains(RuleGroupResultEnum.RULEGROUP_RESULT_SOME_COMPLETED))
+                                    case RuleGroupResultEnum.OCCURRED_SOME_POSITIVE:
+                                        if (!_currentRuleGroupResults.Contains(RuleGroupResultEnum.OCCURRED_SOME_POSITIVE))
                                         {
-                                            _currentRuleGroupResults.Add(RuleGroupResultEnum.RULEGROUP_RESULT_SOME_COMPLETED);
+                                            _currentRuleGroupResults.Add(RuleGroupResultEnum.OCCURRED_SOME_POSITIVE);
                                         }
                                         if (!this.ShowSomeCompleted)
                                         {
                                             doAdd = false;
                                         }
                                         break;
-                                    case RuleGroupResultEnum.RULEGROUP_RESULT_ALL_COMPLETED:
-                                        if (!_currentRuleGroupResults.Contains(RuleGroupResultEnum.RULEGROUP_RESULT_ALL_COMPLETED))
+                                    case RuleGroupResultEnum.OCCURRED_ALL_POSITIVE:
+                                        if (!_currentRuleGroupResults.Contains(RuleGroupResultEnum.OCCURRED_ALL_POSITIVE))
                                         {
-                                            _currentRuleGroupResults.Add(RuleGroupResultEnum.RULEGROUP_RESULT_ALL_COMPLETED);
+                                            _currentRuleGroupResults.Add(RuleGroupResultEnum.OCCURRED_ALL_POSITIVE);
                                         }
                                         if (!this.ShowAllCompleted)
                                         {
                                             doAdd = false;
                                         }
                                         break;
-                                    case RuleGroupResultEnum.RULEGROUP_RESULT_NOT_OCCURRED_ALL_POSITIVE:
-                                        if (!_currentRuleGroupResults.Contains(RuleGroupResultEnum.RULEGROUP_RESULT_NOT_OCCURRED_ALL_POSITIVE))
+                                    case RuleGroupResultEnum.NOT_OCCURRED_ALL_POSITIVE:
+                                        if (!_currentRuleGroupResults.Contains(RuleGroupResultEnum.NOT_OCCURRED_ALL_POSITIVE))
                                         {
-                                            _currentRuleGroupResults.Add(RuleGroupResultEnum.RULEGROUP_RESULT_NOT_OCCURRED_ALL_POSITIVE);
+                                            _currentRuleGroupResults.Add(RuleGroupResultEnum.NOT_OCCURRED_ALL_POSITIVE);
                                         }
                                         if (!this.ShowNotOccurredAllPositive)
                                         {
                                             doAdd = false;
                                         }
                                         break;
-                                    case RuleGroupResultEnum.RULEGROUP_RESULT_NOT_OCCURRED_SOME_POSITIVE:
-                                        if (!_currentRuleGroupResults.Contains(RuleGroupResultEnum.RULEGROUP_RESULT_NOT_OCCURRED_SOME_POSITIVE))
+                                    case RuleGroupResultEnum.NOT_OCCURRED_SOME_POSITIVE:
+                                        if (!_currentRuleGroupResults.Contains(RuleGroupResultEnum.NOT_OCCURRED_SOME_POSITIVE))
                                         {
-                                            _currentRuleGroupResults.Add(RuleGroupResultEnum.RULEGROUP_RESULT_NOT_OCCURRED_SOME_POSITIVE);
+                                            _currentRuleGroupResults.Add(RuleGroupResultEnum.NOT_OCCURRED_SOME_POSITIVE);
                                         }
                                         if (!this.ShowNotOccurredSomePositive)
                                         {
                                             doAdd = false;
                                         }
                                         break;
-                                    case RuleGroupResultEnum.RULEGROUP_RESULT_OCCURRED_NOT_POSITIVE:
-                                        if (!_currentRuleGroupResults.Contains(RuleGroupResultEnum.RULEGROUP_RESULT_OCCURRED_NOT_POSITIVE))
+                                    case RuleGroupResultEnum.OCCURRED_NO_POSITIVE:
+                                        if (!_currentRuleGroupResults.Contains(RuleGroupResultEnum.OCCURRED_NO_POSITIVE))
                                         {
-                                            _currentRuleGroupResults.Add(RuleGroupResultEnum.RULEGROUP_RESULT_OCCURRED_NOT_POSITIVE);
+                                            _currentRuleGroupResults.Add(RuleGroupResultEnum.OCCURRED_NO_POSITIVE);
                                         }
                                         if (!this.ShowOccurredNotPositive)
                                         {
                                             doAdd = false;
                                         }
                                         break;
-                                    case RuleGroupResultEnum.RULEGROUP_RESULT_OCCURRED_SCORES_NOT_POSSIBLE:
-                                        if (!_currentRuleGroupResults.Contains(RuleGroupResultEnum.RULEGROUP_RESULT_OCCURRED_SCORES_NOT_POSSIBLE))
+                                    case RuleGroupResultEnum.OCCURRED_SCORES_NOT_POSSIBLE:
+                                        if (!_currentRuleGroupResults.Contains(RuleGroupResultEnum.OCCURRED_SCORES_NOT_POSSIBLE))
                                         {
-                                            _currentRuleGroupResults.Add(RuleGroupResultEnum.RULEGROUP_RESULT_OCCURRED_SCORES_NOT_POSSIBLE);
+                                            _currentRuleGroupResults.Add(RuleGroupResultEnum.OCCURRED_SCORES_NOT_POSSIBLE);
                                         }
                                         if (!this.ShowOccurredScoresNotPossible)
                                         {
                                             doAdd = false;
                                         }
                                         break;
-                                    case RuleGroupResultEnum.RULEGROUP_RESULT_NOT_OCCURRED_SCORES_NOT_POSSIBLE:
-                                        if (!_currentRuleGroupResults.Contains(RuleGroupResultEnum.RULEGROUP_RESULT_NOT_OCCURRED_SCORES_NOT_POSSIBLE))
+                                    case RuleGroupResultEnum.NOT_OCCURRED_SCORES_NOT_POSSIBLE:
+                                        if (!_currentRuleGroupResults.Contains(RuleGroupResultEnum.NOT_OCCURRED_SCORES_NOT_POSSIBLE))
                                         {
-                                            _currentRuleGroupResults.Add(RuleGroupResultEnum.RULEGROUP_RESULT_NOT_OCCURRED_SCORES_NOT_POSSIBLE);
+                                            _currentRuleGroupResults.Add(RuleGroupResultEnum.NOT_OCCURRED_SCORES_NOT_POSSIBLE);
                                         }
                                         if (!this.ShowNotOccurredScoresNotPossible)
                                         {
                                             doAdd = false;
                                         }
                                         break;
-                                    case RuleGroupResultEnum.RULEGROUP_RESULT_HAS_PENALTY:
-                                        if (!_currentRuleGroupResults.Contains(RuleGroupResultEnum.RULEGROUP_RESULT_HAS_PENALTY))
+                                    case RuleGroupResultEnum.HAS_PENALTY:
+                                        if (!_currentRuleGroupResults.Contains(RuleGroupResultEnum.HAS_PENALTY))
                                         {
-                                            _currentRuleGroupResults.Add(RuleGroupResultEnum.RULEGROUP_RESULT_HAS_PENALTY);
+                                            _currentRuleGroupResults.Add(RuleGroupResultEnum.HAS_PENALTY);
                                         }
                                         if (!this.ShowHasPenalty)
                                         {

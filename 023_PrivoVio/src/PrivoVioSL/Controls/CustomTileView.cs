@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Linq;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.TileView;
+using System.Windows.Input;
 
 namespace PrivoVio.Controls
 {
@@ -135,7 +136,7 @@ namespace PrivoVio.Controls
         /// <param name="fullscreenitem">The fullscreenitem.</param>
         public void SetAsFullScreen(CustomTileViewItem fullscreenitem) {
             //Hide all tileview items but the fullscreen.
-            foreach (var item in this.Items.Where(item => item != fullscreenitem))
+            foreach (var item in this.Items.Cast<object>().Where(item => item != fullscreenitem))
             {
                 ((CustomTileViewItem)item).Visibility = Visibility.Collapsed;
             }

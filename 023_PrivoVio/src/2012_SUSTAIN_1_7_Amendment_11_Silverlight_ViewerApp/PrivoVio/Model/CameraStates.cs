@@ -4,6 +4,7 @@ namespace PrivoVio.Model
     {
         Ready,
         Recording,
-        Paused
+        Paused,
+        Idle
     }
 }

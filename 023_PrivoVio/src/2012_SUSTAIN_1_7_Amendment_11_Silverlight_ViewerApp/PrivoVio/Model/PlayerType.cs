@@ -4,6 +4,7 @@ namespace PrivoVio.Model
     {
         Audio,
         Video,
-        PatientMonitor
+        PatientMonitor,
+        Debrief
     }
 }

@@ -4,7 +4,6 @@ using System.Dynamic;
 using System.Windows;
 using Dramevan.Shared;
 using Caliburn.Micro;
-using PrivoVio.Dialogs;
 using PrivoVio.Utilities;
 using System.ComponentModel.Composition;
 

@@ -24,8 +24,6 @@ using PrivoVio.Model;
 using PrivoVio.Services;
 using PrivoVio.Utilities;
 using PrivoVio.Views;
-using CPRCardDataLib;
-using ScoreFileLib;
 using Telerik.Windows.Controls;
 using UnifiedTools_CS;
 using System.Linq;
@@ -33,7 +31,7 @@ using Dramevan.Web.JsonModel;
 using System.Net;
 using Dramevan.Utilities;
 using Dramevan.Web.Helpers;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 
 namespace PrivoVio.ViewModels
 {
@@ -386,7 +384,7 @@ namespace PrivoVio.ViewModels
             CameraViews.Clear();
             Toolbar.IsPlaying = false;
 
-            int numberOfCameras = LogView.SimulationActivityFile.Recordings.DeviceCol.Where(x => x.MediaType == Zalrevel.SimulationLib.Enumerations.MediaType.VideoType).Count();
+            int numberOfCameras = LogView.SimulationActivityFile.Recordings.DeviceCol.Where(x => x.MediaType == Zalrevel.SimulationLib.Enumerations.MediaType.Video).Count();
 
             if (_mediaPlaybackUri == null)
             {
@@ -409,7 +407,7 @@ namespace PrivoVio.ViewModels
                     }
                 }
 
-                if (device.MediaType == Zalrevel.SimulationLib.Enumerations.MediaType.VideoType)
+                if (device.MediaType == Zalrevel.SimulationLib.Enumerations.MediaType.Video)
                 {
                     PlayerType type = PlayerType.Video;
                     if (device.DeviceName.ToLower().Contains("patient monitor"))
@@ -421,7 +419,7 @@ namespace PrivoVio.ViewModels
 
                     CameraViews.Add(cameraView);
                 }
-                else if (device.MediaType == Zalrevel.SimulationLib.Enumerations.MediaType.AudioType)
+                else if (device.MediaType == Zalrevel.SimulationLib.Enumerations.MediaType.Audio)
                 {
                     var soundPlayer = new DebriefPlayerViewModel(files, _saveFilePath, new Uri(App.SilverlightRootURI + "Feed/Playback/PlaybackSource.ashx"), _events, _videoSyncManager, _tracer, PlayerType.Audio, null, device.DeviceName);
                     SoundPlayer = soundPlayer;
@@ -447,7 +445,7 @@ namespace PrivoVio.ViewModels
             CameraViews.Clear();
             Toolbar.IsPlaying = false;
 
-            int numberOfCameras = simulation.Recordings.DeviceCol.Where(x => x.MediaType == Zalrevel.SimulationLib.Enumerations.MediaType.VideoType).Count();
+            int numberOfCameras = simulation.Recordings.DeviceCol.Where(x => x.MediaType == Zalrevel.SimulationLib.Enumerations.MediaType.Video).Count();
 
             if (_mediaPlaybackUri == null)
             {
@@ -472,7 +470,7 @@ namespace PrivoVio.ViewModels
                     }
                 }
 
-                if (device.MediaType == Zalrevel.SimulationLib.Enumerations.MediaType.VideoType)
+                if (device.MediaType == Zalrevel.SimulationLib.Enumerations.MediaType.Video)
                 {
                     PlayerType type = PlayerType.Video;
                     if (device.DeviceName.ToLower().Contains("patient monitor"))
@@ -485,13 +483,13 @@ namespace PrivoVio.ViewModels
                     CameraViews.Add(cameraView);
                 }
 
-                else if (device.MediaType == Zalrevel.SimulationLib.Enumerations.MediaType.AudioType
+                else if (device.MediaType == Zalrevel.SimulationLib.Enumerations.MediaType.Audio
                     && device.IsValidDeviceName && device.DeviceName.Contains("audio output"))
                 {
                     var audioCaptureSoundPlayer = new DebriefPlayerViewModel(files, _saveFilePath, new Uri(App.SilverlightRootURI + "Feed/Playback/PlaybackSource.ashx"), _events, _videoSyncManager, _tracer, PlayerType.Audio, null, device.DeviceName);
                     AudioCaptureSoundPlayer = audioCaptureSoundPlayer;
                 }
-                else if (device.MediaType == Zalrevel.SimulationLib.Enumerations.MediaType.AudioType)
+                else if (device.MediaType == Zalrevel.SimulationLib.Enumerations.MediaType.Audio)
                 {
                     var soundPlayer = new DebriefPlayerViewModel(files, _saveFilePath, new Uri(App.SilverlightRootURI + "Feed/Playback/PlaybackSource.ashx"), _events, _videoSyncManager, _tracer, PlayerType.Audio, null, device.DeviceName);
                     SoundPlayer = soundPlayer;
@@ -1142,13 +1140,13 @@ namespace PrivoVio.ViewModels
 
             if (LogView.CPRCardData != null && LogView.CPRCardData.SessionCol.Count > 0)
             {
-                cprCardDataStream = LogView.CPRCardData.ToXmlStream(true, System.Xml.Linq.SaveOptions.None, System.Text.Encoding.UTF8, LiquidTechnologies.Runtime.Silverlight50.EOLType.LF, _documents.CprCardData.SerializationContext);
+                cprCardDataStream = LogView.CPRCardData.ToXmlStream(true, System.Xml.Linq.SaveOptions.None, System.Text.Encoding.UTF8, LiquidTechnologies.Runtime.Net40.EOLType.LF, _documents.CprCardData.SerializationContext);
                 numberOfFilesToSave++;
             }
 
             if (LogView.OriginalLogFile != null)
             {
-                originalEventLogStream = LogView.OriginalLogFile.ToXmlStream(true, System.Xml.Linq.SaveOptions.None, System.Text.Encoding.UTF8, LiquidTechnologies.Runtime.Silverlight50.EOLType.LF, _documents.OriginalEventLog.SerializationContext);
+                originalEventLogStream = LogView.OriginalLogFile.ToXmlStream(true, System.Xml.Linq.SaveOptions.None, System.Text.Encoding.UTF8, LiquidTechnologies.Runtime.Net40.EOLType.LF, _documents.OriginalEventLog.SerializationContext);
                 numberOfFilesToSave++;
             }
 
@@ -1162,7 +1160,7 @@ namespace PrivoVio.ViewModels
             List<Stream> data = new List<Stream>();
 
             //ensure EventLog is first in the list and is then established as the fallback when uploading to Ecohub (matching the expectation when uploading to S3)
-            var logFileXmlStream = LogView.LogFile.ToXmlStream(true, System.Xml.Linq.SaveOptions.None, System.Text.Encoding.UTF8, LiquidTechnologies.Runtime.Silverlight50.EOLType.LF, _documents.EventLog.SerializationContext);
+            var logFileXmlStream = LogView.LogFile.ToXmlStream(true, System.Xml.Linq.SaveOptions.None, System.Text.Encoding.UTF8, LiquidTechnologies.Runtime.Net40.EOLType.LF, _documents.EventLog.SerializationContext);
             fileListNames.Add("EventLog.xml");
             data.Add(logFileXmlStream);
 
@@ -1186,7 +1184,7 @@ namespace PrivoVio.ViewModels
             if(!String.IsNullOrEmpty(_saveFilePath))
                 LogView.SimulationActivityFile.SimulationName = System.IO.Path.GetFileNameWithoutExtension(_saveFilePath);
 
-            var SimulationActivityFileStream = LogView.SimulationActivityFile.ToXmlStream(true, System.Xml.Linq.SaveOptions.None, System.Text.Encoding.UTF8, LiquidTechnologies.Runtime.Silverlight50.EOLType.LF, _documents.SimulationActivity.SerializationContext);
+            var SimulationActivityFileStream = LogView.SimulationActivityFile.ToXmlStream(true, System.Xml.Linq.SaveOptions.None, System.Text.Encoding.UTF8, LiquidTechnologies.Runtime.Net40.EOLType.LF, _documents.SimulationActivity.SerializationContext);
             fileListNames.Add("SimulationActivity.xml");
             data.Add(SimulationActivityFileStream);
 
@@ -1301,7 +1299,7 @@ namespace PrivoVio.ViewModels
                 if (System.IO.Path.GetFileName(pathAndFileName) == "EventLog.xml" && LogView.LogFile != null)
                 {
                     fileNames.Add("EventLog.xml");
-                    data.Add(LogView.LogFile.ToXmlStream(true, System.Xml.Linq.SaveOptions.None, System.Text.Encoding.UTF8, LiquidTechnologies.Runtime.Silverlight50.EOLType.LF, _documents.OriginalEventLog.SerializationContext));
+                    data.Add(LogView.LogFile.ToXmlStream(true, System.Xml.Linq.SaveOptions.None, System.Text.Encoding.UTF8, LiquidTechnologies.Runtime.Net40.EOLType.LF, _documents.OriginalEventLog.SerializationContext));
                 }
 
                 if (System.IO.Path.GetFileName(pathAndFileName) == "SimulationActivity.xml" && LogView.SimulationActivityFile != null)
@@ -1309,19 +1307,19 @@ namespace PrivoVio.ViewModels
                     wasActive = LogView.SimulationActivityFile.Active;
                     LogView.SimulationActivityFile.Active = true;
                     fileNames.Add("SimulationActivity.xml");
-                    data.Add(LogView.SimulationActivityFile.ToXmlStream(true, System.Xml.Linq.SaveOptions.None, System.Text.Encoding.UTF8, LiquidTechnologies.Runtime.Silverlight50.EOLType.LF, _documents.SimulationActivity.SerializationContext));
+                    data.Add(LogView.SimulationActivityFile.ToXmlStream(true, System.Xml.Linq.SaveOptions.None, System.Text.Encoding.UTF8, LiquidTechnologies.Runtime.Net40.EOLType.LF, _documents.SimulationActivity.SerializationContext));
                 }
 
                 if (System.IO.Path.GetFileName(pathAndFileName) == "CPRCardData.xml" && LogView.CPRCardData != null)
                 {
                     fileNames.Add("CPRCardData.xml");
-                    data.Add(LogView.CPRCardData.ToXmlStream(true, System.Xml.Linq.SaveOptions.None, System.Text.Encoding.UTF8, LiquidTechnologies.Runtime.Silverlight50.EOLType.LF, _documents.CprCardData.SerializationContext));
+                    data.Add(LogView.CPRCardData.ToXmlStream(true, System.Xml.Linq.SaveOptions.None, System.Text.Encoding.UTF8, LiquidTechnologies.Runtime.Net40.EOLType.LF, _documents.CprCardData.SerializationContext));
                 }
 
                 if (System.IO.Path.GetFileName(pathAndFileName) == "OriginalEventLog.xml" && LogView.OriginalLogFile != null)
                 {
                     fileNames.Add("OriginalEventLog.xml");
-                    data.Add(LogView.OriginalLogFile.ToXmlStream(true, System.Xml.Linq.SaveOptions.None, System.Text.Encoding.UTF8, LiquidTechnologies.Runtime.Silverlight50.EOLType.LF, _documents.OriginalEventLog.SerializationContext));
+                    data.Add(LogView.OriginalLogFile.ToXmlStream(true, System.Xml.Linq.SaveOptions.None, System.Text.Encoding.UTF8, LiquidTechnologies.Runtime.Net40.EOLType.LF, _documents.OriginalEventLog.SerializationContext));
                 }
             }
 
@@ -1464,7 +1462,7 @@ namespace PrivoVio.ViewModels
         }
 
         bool tryParseXmlDocument<DOCUMENT_TYPE>(DebriefViewDocument<DOCUMENT_TYPE> document, String id, Boolean expectFailure = false)
-            where DOCUMENT_TYPE : LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase
+            where DOCUMENT_TYPE : LiquidTechnologies.Runtime.Net40.XmlObjectBase
         {
             if (!_fileLoaders.ContainsKey(id)) { return false; }
 
@@ -1598,7 +1596,7 @@ namespace PrivoVio.ViewModels
             {
                 Stream source = _fileLoaders["CPRGuidelines.xml"].FileStream;
                 source.Position = 0;
-                GuideLineSettings result = BlsGuidelinesFallbackXmlParser.Create(source);
+                Zalrevel.UnifiedLogLib.GuideLineSettings result = BlsGuidelinesFallbackXmlParser.Create(source);
 
                 _documents.Guidelines.Xml = result;
                 _documents.Guidelines.SerializationSuccess = true;
@@ -1840,17 +1838,17 @@ namespace PrivoVio.ViewModels
 
             if (LogView.LogFile != null)
             {
-                LogView.LogFileCheckSum = MD5Core.GetHashString(LogView.LogFile.ToXml(true, System.Xml.Linq.SaveOptions.None, LiquidTechnologies.Runtime.Silverlight50.EOLType.LF, _documents.EventLog.SerializationContext));
+                LogView.LogFileCheckSum = MD5Core.GetHashString(LogView.LogFile.ToXml(true, System.Xml.Linq.SaveOptions.None, LiquidTechnologies.Runtime.Net40.EOLType.LF, _documents.EventLog.SerializationContext));
             }
 
             if (LogView.SimulationActivityFile != null)
             {
-                LogView.SimulationActivityFileCheckSum = MD5Core.GetHashString(LogView.SimulationActivityFile.ToXml(true, System.Xml.Linq.SaveOptions.None, LiquidTechnologies.Runtime.Silverlight50.EOLType.LF, _documents.SimulationActivity.SerializationContext));
+                LogView.SimulationActivityFileCheckSum = MD5Core.GetHashString(LogView.SimulationActivityFile.ToXml(true, System.Xml.Linq.SaveOptions.None, LiquidTechnologies.Runtime.Net40.EOLType.LF, _documents.SimulationActivity.SerializationContext));
             }
 
             if (LogView.CPRCardData != null)
             {
-                LogView.CPRCardDataCheckSum = MD5Core.GetHashString(LogView.CPRCardData.ToXml(true, System.Xml.Linq.SaveOptions.None, LiquidTechnologies.Runtime.Silverlight50.EOLType.LF, _documents.CprCardData.SerializationContext));
+                LogView.CPRCardDataCheckSum = MD5Core.GetHashString(LogView.CPRCardData.ToXml(true, System.Xml.Linq.SaveOptions.None, LiquidTechnologies.Runtime.Net40.EOLType.LF, _documents.CprCardData.SerializationContext));
             }
         }
         private void UpdateLogViewManikinName()
@@ -2330,7 +2328,7 @@ namespace PrivoVio.ViewModels
                 data.Add(LogView.SimulationActivityFile.ToXmlStream());
                 SaveFiles(Guid.Parse(_sessionId), string.Empty, fileListNames, data, _sessionFiles.ChangeDate, newDate.ToUniversalTime(), (DateTime dt) =>
                 {
-                    LogView.SimulationActivityFileCheckSum = MD5Core.GetHashString(LogView.SimulationActivityFile.ToXml(true, System.Xml.Linq.SaveOptions.None, LiquidTechnologies.Runtime.Silverlight50.EOLType.LF, _documents.SimulationActivity.SerializationContext));
+                    LogView.SimulationActivityFileCheckSum = MD5Core.GetHashString(LogView.SimulationActivityFile.ToXml(true, System.Xml.Linq.SaveOptions.None, LiquidTechnologies.Runtime.Net40.EOLType.LF, _documents.SimulationActivity.SerializationContext));
                     _sessionFiles.ChangeDate = dt;
                 }
                 , null);
@@ -2388,10 +2386,10 @@ namespace PrivoVio.ViewModels
 
                         switch (device.MediaType)
                         {
-                            case Zalrevel.SimulationLib.Enumerations.MediaType.VideoType:
+                            case Zalrevel.SimulationLib.Enumerations.MediaType.Video:
                                 recording.Type = MediaType.Video;
                                 break;
-                            case Zalrevel.SimulationLib.Enumerations.MediaType.AudioType:
+                            case Zalrevel.SimulationLib.Enumerations.MediaType.Audio:
                                 recording.Type = MediaType.Audio;
                                 break;
                         }
@@ -2666,7 +2664,7 @@ namespace PrivoVio.ViewModels
             Deployment.Current.Dispatcher.BeginInvoke(() =>
             {
                 LogView.ScenarioPatientImage = new BitmapImage();
-                LogView.ScenarioPatientImage.SetSource(Application.GetResourceStream(new Uri("PrivoVio;component/Images/PatientDummyProfile.png ", UriKind.Relative)).Stream);
+                LogView.ScenarioPatientImage.SetSource(System.Windows.Application.GetResourceStream(new Uri("PrivoVio;component/Images/PatientDummyProfile.png ", UriKind.Relative)).Stream);
             });
         }
 
@@ -2929,7 +2927,7 @@ namespace PrivoVio.ViewModels
             else
             {
                 _documents.OriginalEventLog.Xml = new Zalrevel.UnifiedLogLib.Log();
-                _documents.OriginalEventLog.Xml.FromXml(LogView.LogFile.ToXml(true, System.Xml.Linq.SaveOptions.None, LiquidTechnologies.Runtime.Silverlight50.EOLType.LF), _documents.OriginalEventLog.SerializationContext);
+                _documents.OriginalEventLog.Xml.FromXml(LogView.LogFile.ToXml(true, System.Xml.Linq.SaveOptions.None, LiquidTechnologies.Runtime.Net40.EOLType.LF), _documents.OriginalEventLog.SerializationContext);
                 _documents.OriginalEventLog.Found = true;
                 _documents.OriginalEventLog.LoadSuccess = true;
                 _documents.OriginalEventLog.SerializationSuccess = true;
@@ -2981,8 +2979,8 @@ namespace PrivoVio.ViewModels
 
         private static void AddLogItemInstructions(Zalrevel.UnifiedLogLib.Log logfile, DateTime logMinTime)
         {
-            var instructionsElement = LogHelper.CreateCommentLogItem("DEBRIEFVIEWER", AppResources.LogFileCreatedCommentText, 1000, Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.None);
-            var editingElement = LogHelper.CreateCommentLogItem("DEBRIEFVIEWER", AppResources.LogFileInstructionCommentText, 2000, Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.None);
+            var instructionsElement = LogHelper.CreateCommentLogItem("DEBRIEFVIEWER", AppResources.LogFileCreatedCommentText, 1000, Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.NOT_APPLICABLE);
+            var editingElement = LogHelper.CreateCommentLogItem("DEBRIEFVIEWER", AppResources.LogFileInstructionCommentText, 2000, Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.NOT_APPLICABLE);
 
             logfile.LogElements.LogElementCol.Add(instructionsElement);
             logfile.LogElements.LogElementCol.Add(editingElement);
@@ -3268,7 +3266,7 @@ namespace PrivoVio.ViewModels
             }
         }
 
-        class DebriefViewDocument<DOCUMENT_MODEL_TYPE> where DOCUMENT_MODEL_TYPE : LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase
+        class DebriefViewDocument<DOCUMENT_MODEL_TYPE> where DOCUMENT_MODEL_TYPE : LiquidTechnologies.Runtime.Net40.XmlObjectBase
         {
             public DebriefViewDocument(DOCUMENT_MODEL_TYPE xml)
             {
@@ -3283,7 +3281,7 @@ namespace PrivoVio.ViewModels
 
             public DOCUMENT_MODEL_TYPE Xml;
 
-            public LiquidTechnologies.Runtime.Silverlight50.XmlSerializationContext SerializationContext = new LiquidTechnologies.Runtime.Silverlight50.XmlSerializationContext()
+            public LiquidTechnologies.Runtime.Net40.XmlSerializationContext SerializationContext = new LiquidTechnologies.Runtime.Net40.XmlSerializationContext()
             {
                 IgnoreUnknownAttributes = true,
                 IgnoreUnknownElements = true

@@ -113,18 +113,18 @@ namespace PrivoVio.ViewModels
 					SpO2Vitals =
 						VitalsParser.ParseSPO2Vitals(LogFile, _videoSyncManager.Mapper, TimeLineMaximum).ToList();
 					HeartRateVitals =
-						VitalsParser.ParseHeartRateVitals(LogFile, out _minHeartRateRange, out _maxHeartRateRange,
+						VitalsParser.ParseHeartRateVitals(LogFile, ref _minHeartRateRange, ref _maxHeartRateRange,
 							_videoSyncManager.Mapper, TimeLineMaximum).ToList();
 					BloodPressureVitals =
-						VitalsParser.ParseBloodPressureVitals(LogFile, out _minBloodPressureRange,
-							out _maxBloodPressureRange, _videoSyncManager.Mapper, TimeLineMaximum).ToList();
+						VitalsParser.ParseBloodPressureVitals(LogFile, ref _minBloodPressureRange,
+							ref _maxBloodPressureRange, _videoSyncManager.Mapper, TimeLineMaximum).ToList();
 					awRR =
 						VitalsParser.ParseRespiratoryRateVitals(LogFile, ".awRR_BreathsPerMinute",
-							out _minRespiratoryRateRange, out _maxRespiratoryRateRange, _videoSyncManager.Mapper,
+							ref _minRespiratoryRateRange, ref _maxRespiratoryRateRange, _videoSyncManager.Mapper,
 							TimeLineMaximum).ToList();
 					rr =
-						VitalsParser.ParseRespiratoryRateVitals(LogFile, ".RR_BreathsPerMinute", out _minRespiratoryRateRange,
-							out _maxRespiratoryRateRange, _videoSyncManager.Mapper, TimeLineMaximum).ToList();
+						VitalsParser.ParseRespiratoryRateVitals(LogFile, ".RR_BreathsPerMinute", ref _minRespiratoryRateRange,
+							ref _maxRespiratoryRateRange, _videoSyncManager.Mapper, TimeLineMaximum).ToList();
 				}
 				else
 				{
@@ -133,18 +133,18 @@ namespace PrivoVio.ViewModels
 					SpO2Vitals =
 						VitalsParser.ParseSPO2Vitals(VitalSigns, minimum, TimeLineMaximum).ToList();
 					HeartRateVitals =
-						VitalsParser.ParseHeartRateVitals(VitalSigns, out _minHeartRateRange, out _maxHeartRateRange, minimum,
+						VitalsParser.ParseHeartRateVitals(VitalSigns, ref _minHeartRateRange, ref _maxHeartRateRange, minimum,
 							TimeLineMaximum).ToList();
 					BloodPressureVitals =
-						VitalsParser.ParseBloodPressureVitals(VitalSigns, out _minBloodPressureRange,
-							out _maxBloodPressureRange, minimum, TimeLineMaximum).ToList();
+						VitalsParser.ParseBloodPressureVitals(VitalSigns, ref _minBloodPressureRange,
+							ref _maxBloodPressureRange, minimum, TimeLineMaximum).ToList();
 					awRR =
 						VitalsParser.ParseRespiratoryRateVitals(VitalSigns, ".awRR_BreathsPerMinute",
-							out _minRespiratoryRateRange, out _maxRespiratoryRateRange, minimum,
+							ref _minRespiratoryRateRange, ref _maxRespiratoryRateRange, minimum,
 							TimeLineMaximum).ToList();
 					rr =
 						VitalsParser.ParseRespiratoryRateVitals(VitalSigns, ".RR_BreathsPerMinute",
-							out _minRespiratoryRateRange, out _maxRespiratoryRateRange, minimum,
+							ref _minRespiratoryRateRange, ref _maxRespiratoryRateRange, minimum,
 							TimeLineMaximum).ToList();
 				}
 
@@ -253,16 +253,16 @@ namespace PrivoVio.ViewModels
                         
 						if (item.LogItem.Comment.IsValidCommentType)
 						{
-							if (item.LogItem.Comment.CommentTypeA == Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.Correct)
+							if (item.LogItem.Comment.CommentTypeA == Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.CORRECT)
 							{
 								marker.IsFeedbackPositive = true;
 							}
-							else if (item.LogItem.Comment.CommentTypeA == Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.Incorrect)
+							else if (item.LogItem.Comment.CommentTypeA == Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.WRONG)
 							{
 								marker.IsFeedbackPositive = false;
 							}
 							else if (item.LogItem.Comment.CommentTypeA ==
-									 Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.CorrectOrIncorrect
+									 Zalrevel.UnifiedLogLib.Enumerations.CorrectnessEnum.NOT_APPLICABLE
 									 && item.LogItem.Comment.IsValidNumericGrade)
 							{
 								if(item.LogItem.Comment.NumericGrade < 0)

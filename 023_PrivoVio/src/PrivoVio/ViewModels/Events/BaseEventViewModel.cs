@@ -20,7 +20,7 @@ namespace PrivoVio.ViewModels.Events
 
 
 
-            if (logItem.event_ == null) logItem.event_ = new EventType();
+            if (logItem.event_ == null) logItem.event_ = new Zalrevel.UnifiedLogLib.EventType();
             logItem.event_.Reporter = "DEBRIEFVIEWER";
 
             logItem.event_.EventId = SourceEvent.EventId(null);

@@ -1,5 +1,4 @@
 using System;
-using System.Net.Browser;
 using System.Threading;
 using Dramevan.Storage;
 using System.Diagnostics;
@@ -467,7 +466,7 @@ namespace PrivoVio.Feed.Playback
                 {
                     if (_startTime == 0)
                     {
-                        dataPage.StartIndex = dataPage.FindIndexForFirstDataBlock();
+                        dataPage.StartIndex = dataPage.FindIndexForFirstDataBlock(false);
                     }
                     else
                     {
@@ -477,7 +476,7 @@ namespace PrivoVio.Feed.Playback
             }
             else
             {
-                dataPage.StartIndex = dataPage.FindIndexForFirstDataBlock();
+                dataPage.StartIndex = dataPage.FindIndexForFirstDataBlock(false);
             }
         }
 

@@ -1,4 +1,4 @@
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 using Zalrevel.ScenarioFileLib;
 using System;
 using System.IO;
@@ -165,12 +165,12 @@ namespace PrivoVio.Model
             if (drugEvent != null)
             {
                 DrugLib.UnitValue savedWeight = null;
-                DrugLib.UnitValue weight = new DrugLib.UnitValue(1.0, new DrugLib.Unit(new DrugLib.UnitElement(Zalrevel.DrugFileLib.Enumerations.UnitEnum.Kg, Zalrevel.DrugFileLib.Enumerations.UnitPrefixEnum.Kilo, 1)));
+                DrugLib.UnitValue weight = new DrugLib.UnitValue(1.0, new DrugLib.Unit(new DrugLib.UnitElement(Zalrevel.DrugFileLib.Enumerations.UnitEnum.UNIT_G, Zalrevel.DrugFileLib.Enumerations.UnitPrefixEnum.KILO, 1)));
 
                 DrugLib.Drug drug = FindDrug(drugEvent.Id);
                 if (drug != null)
                 {
-                    List<Zalrevel.DrugFileLib.Enumerations.AdminTypeEnum> routes = drug.getAdminRoutes().Distinct().Where(r => r >= Zalrevel.DrugFileLib.Enumerations.AdminTypeEnum.NA).ToList();
+                    List<Zalrevel.DrugFileLib.Enumerations.AdminTypeEnum> routes = drug.getAdminRoutes().Distinct().Where(r => r >= (Zalrevel.DrugFileLib.Enumerations.AdminTypeEnum)0).ToList();
 
                     foreach (var route in routes)
                     {
@@ -178,7 +178,7 @@ namespace PrivoVio.Model
                         if (admin == null)
                         {
                             admin = new DrugAdminType();
-                            if (route < Zalrevel.DrugFileLib.Enumerations.AdminTypeEnum.NA)
+                            if (route < (Zalrevel.DrugFileLib.Enumerations.AdminTypeEnum)0)
                                 admin.RouteEnumId = "";
                             else
                                 admin.RouteEnumId = Zalrevel.DrugFileLib.Enumerations.AdminTypeEnumToString(route);
@@ -187,7 +187,7 @@ namespace PrivoVio.Model
 
                             if (IdPrefix.IsDrugInfusionStopEvent(drugEvent.Id))
                             {
-                                if (route != Zalrevel.DrugFileLib.Enumerations.AdminTypeEnum.InfusionStop) continue;
+                                if (route != Zalrevel.DrugFileLib.Enumerations.AdminTypeEnum.MEDICINE_INFUSION) continue;
                                 admin.IncludeInView = admin.PreselectInView = true;
                                 admin.StopAdmin = true;
                             }
@@ -239,22 +239,22 @@ namespace PrivoVio.Model
             if (conc.getDefaultValueIsRelativeWeight())
             {
                 if (conc.getDefaultAdjustDividend())
-                    sliderDisplays.Add(DoseAdjustEnum.Dose);
+                    sliderDisplays.Add(DoseAdjustEnum.ADJUST_DIVIDEND_PER_PATIENT_WEIGHT);
                 else
-                    sliderDisplays.Add(DoseAdjustEnum.Volume);
+                    sliderDisplays.Add(DoseAdjustEnum.ADJUST_DIVISOR_PER_PATIENT_WEIGHT);
 
                 admin.ShowPatientWeight = true;
             }
 
             if (conc.getDefaultAdjustDividend())
             {
-                sliderDisplays.Add(DoseAdjustEnum.Time);
-                sliderDisplays.Add(DoseAdjustEnum.Concentration);
+                sliderDisplays.Add(DoseAdjustEnum.ADJUST_DIVIDEND);
+                sliderDisplays.Add(DoseAdjustEnum.ADJUST_DIVISOR);
             }
             else
             {
-                sliderDisplays.Add(DoseAdjustEnum.Concentration);
-                sliderDisplays.Add(DoseAdjustEnum.Time);
+                sliderDisplays.Add(DoseAdjustEnum.ADJUST_DIVISOR);
+                sliderDisplays.Add(DoseAdjustEnum.ADJUST_DIVIDEND);
             }
 
             if (sliderDisplays.Count > 0)

@@ -18,7 +18,7 @@ using PrivoVio.LiveDataService;
 using PrivoVio.Messages;
 using PrivoVio.Model;
 using PrivoVio.Services;
-using PrivoVio.Utilities.Globals;
+using static PrivoVio.Utilities.Globals;
 using PrivoVio.Views;
 using Dramevan.Shared;
 using Caliburn.Micro;

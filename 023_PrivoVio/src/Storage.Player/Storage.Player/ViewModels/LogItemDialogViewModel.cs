@@ -14,10 +14,8 @@ using System.ComponentModel.DataAnnotations;
 using System.Xml.Linq;
 using PrivoVio.ViewModels.Events;
 using Zalrevel.ScenarioFileLib;
-using LiquidTechnologies.Runtime.Silverlight50;
+using LiquidTechnologies.Runtime.Net40;
 
-using PrivoVio.Shared;
-using PrivoVio.ViewModels.Debrief;
 using PrivoVio.Feed;
 using PrivoVio.Utilities;
 
@@ -85,7 +83,7 @@ namespace PrivoVio.ViewModels
             {
                 if(CurrentLogItem.DebriefComment == null)
                 {
-                    CurrentLogItem.DebriefComment = new TranslatableStringType() { Lang = ResourcesManager.Instance.CurrentLang.TwoLetterISOLanguageName };
+                    CurrentLogItem.DebriefComment = new Zalrevel.UnifiedLogLib.TranslatableStringType() { Lang = ResourcesManager.Instance.CurrentLang.TwoLetterISOLanguageName };
                 }
                 
                 CurrentLogItem.DebriefComment.PrimitiveValue = value;
@@ -464,7 +462,7 @@ namespace PrivoVio.ViewModels
             try
             {
                 CurrentLogItem.When_msec = (int)(TimeSpan.Parse(LogItemTime).TotalMilliseconds);
-                CurrentLogItem.EditStatus = Zalrevel.UnifiedLogLib.Enumerations.EditStatusEnum.Modified;
+                CurrentLogItem.EditStatus = Zalrevel.UnifiedLogLib.Enumerations.EditStatusEnum.EDITED;
                 // Normalise the dose strings of drugs that are not in the scenario
                 if (CurrentLogItem.LogItem.DrugEvent != null && CurrentLogItem.LogItem.DrugEvent.IsValidNotInScenario && 
                     CurrentLogItem.LogItem.DrugEvent.NotInScenario)
@@ -489,7 +487,7 @@ namespace PrivoVio.ViewModels
 
                 if (_editMode == LogItemEditMode.New)
                 {
-                    CurrentLogItem.EditStatus = Zalrevel.UnifiedLogLib.Enumerations.EditStatusEnum.New;
+                    CurrentLogItem.EditStatus = Zalrevel.UnifiedLogLib.Enumerations.EditStatusEnum.new_;
                 }
 
                 int indexToInsertItemTo = 0;
@@ -617,8 +615,8 @@ namespace PrivoVio.ViewModels
             {
                 if (ActiveItem != null)
                 {
-                    bool isValidStatusDetails = Validator.TryValidateObject(ActiveItem, new ValidationContext(ActiveItem, null, null), new List<ValidationResult>(), true) && _fieldBindingErrors == 0;
-                    bool isValidOverall = (Validator.TryValidateObject(CurrentLogItem, new ValidationContext(CurrentLogItem, null, null), new List<ValidationResult>(), true) && _fieldBindingErrors == 0);
+                    bool isValidStatusDetails = Validator.TryValidateObject(ActiveItem, new ValidationContext(ActiveItem, null, null), new List<System.ComponentModel.DataAnnotations.ValidationResult>(), true) && _fieldBindingErrors == 0;
+                    bool isValidOverall = (Validator.TryValidateObject(CurrentLogItem, new ValidationContext(CurrentLogItem, null, null), new List<System.ComponentModel.DataAnnotations.ValidationResult>(), true) && _fieldBindingErrors == 0);
                     if(isValidOverall && isValidStatusDetails)
                     {
                         return true;

@@ -8,6 +8,7 @@ using System.IO;
 using PrivoVio.Feed.Playback;
 using DirectoryLib.Model;
 using Imaging.Decoder;
+using System.Windows.Media;
 
 namespace PrivoVio.Feed.Playback.Handlers
 {

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using PrivoVio.Controls;
 using DrugLib;
-using ScenarioLib.Structure;
 using Telerik.Windows;
 using Telerik.Windows.Controls;
 

@@ -1,9 +1,6 @@
 using Telerik.Windows.Controls.TileView;
 using System.Windows;
 using PrivoVio.Controls;
-using ScenarioLib.Media;
-using ScenarioLib.Structure;
-using PrivoVio.Views.Components.Tile;
 
 namespace PrivoVio.Views
 {

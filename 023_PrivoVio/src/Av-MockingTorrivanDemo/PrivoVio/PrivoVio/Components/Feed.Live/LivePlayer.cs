@@ -10,6 +10,7 @@ using Dramevan.Utilities;
 
 using AssemblyMedia = System.Windows.Media.MediaStreamDescription;
 using AssemblyPlayer = System.Windows.Media._MediaStreamDescription;
+using System.Windows.Media;
 
 namespace PrivoVio.Feed.Live
 {

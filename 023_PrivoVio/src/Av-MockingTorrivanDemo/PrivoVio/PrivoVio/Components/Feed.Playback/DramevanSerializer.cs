@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Media;
 using Polenter.Serialization;
 using Polenter.Serialization.Advanced;
 using Polenter.Serialization.Advanced.Serializing;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PrivoVio.Logging;
 using PrivoVio.Helpers;
 using Dramevan.Storage;
 
@@ -8,6 +7,7 @@ using Dramevan.Storage;
 using System.Windows;
 #else
 using System.Windows.Browser;
+using PrivoVio.Model;
 #endif
 
 namespace PrivoVio.Feed.Playback

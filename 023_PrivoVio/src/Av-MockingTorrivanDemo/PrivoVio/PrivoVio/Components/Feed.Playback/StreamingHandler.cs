@@ -5,6 +5,7 @@
 
 using System;
 using System.Windows;
+using System.Windows.Media;
 
 namespace PrivoVio.Feed.Playback
 {
@@ -17,21 +18,15 @@ namespace PrivoVio.Feed.Playback
     // It has all the proprties and methods which needs to be implemented by both the stream handlers.
     public interface IMediaSourceHandler
     {
-        Int64 StartTime { get; }
-
         // the type of the stream handled.
         MediaStreamType Type { get; }
 
-        System.Collections.Generic.IDictionary<MediaSourceAttributesKeys, string> MediaStreamAttributes { get; }
+        System.Collections.Generic.Dictionary<MediaSourceAttributesKeys, string> MediaStreamAttributes { get; }
 
         // proprty used for accessing the MediaStreamDiscription list.
         System.Collections.Generic.List<MediaStreamDescription> MediaStreamDescriptions { get; }
 
         // creates the stream sample for the given storage sample.
         MediaStreamSample Sample(Dramevan.Storage.Sample sample, byte[] frameData, byte[] privateData, bool isFirst);
-
-        void GenerateSamples(HttpMediaStreamSource httpMediaStreamSource);
-
-        void Start();
     }
 }

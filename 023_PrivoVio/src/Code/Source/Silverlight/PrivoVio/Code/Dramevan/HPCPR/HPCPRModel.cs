@@ -3,19 +3,13 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
 using Dramevan.Shared;
-using Dramevan.Shared.ViewModel;
 using Dramevan.Web;
-using Dramevan.Web.UserStatsJsonModel;
 using PrivoVio.Model;
 using PrivoVio.Services;
 using PrivoVio.Utilities;
 using PrivoVio.Views;
-using PrivoVio.Views.UserStats;
-using CPRCardDataLib;
 using Caliburn.Micro;
 using Zalrevel.ScenarioFileLib;
-using Zalrevel.Helpers.SL;
-using PrivoVio.ViewModels.UserStats;
 
 namespace PrivoVio.ViewModels
 {

@@ -8,7 +8,6 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using PrivoVio.ViewModels;
 using PrivoVio.Model;
-using PrivoVio.EventsArgs;
 using Telerik.Windows.Controls.ChartView;
 using PrivoVio.Converters;
 

@@ -1,0 +1,33 @@
+// Joined from 003_BelreNix (Zalrevel_UnitTests/Helpers/TempInfoHelper.cs), the WPF port of this viewer, under the namespace this code names.
+namespace PrivoVio.Helpers
+{
+    public class TempInfo
+    {
+        static TempInfo instance;
+
+        string userName;
+
+        //prevent direct giving value for static var
+        private TempInfo()
+        {
+        }
+
+        public static TempInfo TempInfoInstance
+        {
+            get
+            {
+                if (instance == null)
+                {
+                    instance = new TempInfo();
+                }
+                return instance;
+            }
+        }
+
+        public string UserName
+        {
+            get { return userName; }
+            set { userName = value; }
+        }
+    }
+}
