@@ -1,5 +1,5 @@
-// Part of the camera stand-ins (ixroTor.dll, simHost): draws the picture a stand-in camera sees (a bar
-// that moves with the frame index) and encodes it as a JPEG frame.
+// Part of the camera stand-ins (ixroTor.dll, simHost): draws the picture a stand-in camera sees (a
+// checkerboard that flips and a bar that moves with the frame index) and encodes it as a JPEG frame.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -14,6 +14,13 @@ internal static class Pictures
         using (MemoryStream ms = new MemoryStream())
         {
             g.Clear(Color.DarkSlateGray);
+            for (int y = 0; y < height; y += 8)
+            {
+                for (int x = (y / 8 + (int)index) % 2 * 8; x < width; x += 16)
+                {
+                    g.FillRectangle(Brushes.LightGray, x, y, 8, 8);
+                }
+            }
             g.FillRectangle(Brushes.Orange, (int)(index * 8 % (uint)width), 0, Math.Max(width / 16, 4), height);
             bitmap.Save(ms, ImageFormat.Jpeg);
             return ms.ToArray();

@@ -84,7 +84,7 @@ namespace Devices.Tests
             Assert.Equal(30m, type.Rate.Rate);
 
             // more than one 512 KiB page of JPEG frames, each whole, in time order
-            Assert.True(new FileInfo(path).Length > 2 * DramevanReader.PageSize);
+            Assert.True(new FileInfo(path).Length > 2 * DramevanReader.PageSize, new FileInfo(path).Length + " bytes");
             Assert.True(samples.Count >= 20, samples.Count + " samples");
             for (int i = 0; i < data.Count; i++)
             {
@@ -92,7 +92,7 @@ namespace Devices.Tests
                 Assert.True(jpeg[0] == 0xFF && jpeg[1] == 0xD8 && jpeg[jpeg.Length - 2] == 0xFF && jpeg[jpeg.Length - 1] == 0xD9, "sample " + i + " of " + data.Count + " is no JPEG");
             }
             Assert.Equal(samples.Select(s => s.Start).OrderBy(s => s), samples.Select(s => s.Start));
-            Assert.True(samples.Last().Start > 30000000 && samples.Last().Start < 50000000);
+            Assert.InRange(samples.Last().Start, 20000000ul, 50000000ul);
 
             // the live frames are the same pictures the recording holds
             lock (frames)

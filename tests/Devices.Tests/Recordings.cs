@@ -19,12 +19,14 @@ namespace Devices.Tests
             reader.DeliverSample += (sample, fs, offsets, sizes) =>
             {
                 var bytes = new byte[sample.Size];
+                long position = fs.Position; // the reader reads its pages on from there
                 int at = 0;
                 for (int i = 0; i < offsets.Count; i++)
                 {
                     fs.Seek(offsets[i], SeekOrigin.Begin);
                     at += fs.Read(bytes, at, sizes[i]);
                 }
+                fs.Position = position;
                 samples.Add(sample);
                 data.Add(bytes);
             };

@@ -179,7 +179,7 @@ namespace dramevan
             startInfo.CreateNoWindow = true;
             startInfo.UseShellExecute = false;
             startInfo.RedirectStandardError = true;
-            startInfo.WorkingDirectory = System.AppDomain.CurrentDomain.BaseDirectory + @"bin";
+            startInfo.WorkingDirectory = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "bin");
             startInfo.FileName = System.IO.Path.DirectorySeparatorChar == '\\' ? startInfo.WorkingDirectory + "\\ffmpeg.exe" : "ffmpeg";
 
             var culture = new System.Globalization.CultureInfo("en-US");
