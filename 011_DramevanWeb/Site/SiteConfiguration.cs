@@ -1,7 +1,9 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using Dramevan.Repositories.Interfaces;
 
 namespace Dramevan.Web.Helpers
 {
@@ -81,6 +83,15 @@ namespace Dramevan.Web.Helpers
         public static bool ShowDiagnostics
         {
             get { return bool.Parse(Setting("ShowDiagnostics", "false")); }
+        }
+
+        /// <summary>The folder of the simulations: the server configuration's working directory, else appSetting pathToSaveFiles.</summary>
+        public static string WorkingDirectory(IUnitOfWork unitOfWork)
+        {
+            var serverConfig = unitOfWork.ServerConfig.Get().FirstOrDefault();
+            if (serverConfig != null && !string.IsNullOrEmpty(serverConfig.WorkingDirectory))
+                return serverConfig.WorkingDirectory;
+            return Setting("pathToSaveFiles", null);
         }
 
         public static TimeSpan MaxRecordingTimeSpan

@@ -50,7 +50,7 @@ namespace Dramevan.Web.Controllers
       {
         string statusMessage = string.Empty;
         IGraph graph = deviceAndGraph.Value;
-        graph.getStatusMessage(ref statusMessage);
+        graph.getStatusMessage(out statusMessage);
 
         DeviceDebugModel.Device debugDevice = new DeviceDebugModel.Device()
         {

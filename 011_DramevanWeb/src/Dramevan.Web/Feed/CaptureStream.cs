@@ -1,12 +1,11 @@
 using System;
 using System.IO;
 using System.Web.Hosting;
-using Microsoft.Practices.Unity;
+using Unity;
 using Polenter.Serialization;
 using jalderia.multimedia.foundation.core;
 using dramevan;
 using ixroTor.Media;
-using jalderia.multimedia.foundation.interop;
 using PrivoVio.Feed;
 using PrivoVio.Feed.Live;
 using Elmah;
@@ -96,7 +95,7 @@ namespace Dramevan.Web.Feed
                     data = ms.ToArray();
                 }
 
-                _streamer.BeginWrite((byte)LiveCommands.OpenMedia, data, new AsyncCallback(_SendOpenMedia_Complete), null);
+                _streamer.BeginWrite((byte)LiveCommands.ReportOpenMediaCompleted, data, new AsyncCallback(_SendOpenMedia_Complete), null);
             }
             catch (Exception ex)
             {
@@ -214,7 +213,7 @@ namespace Dramevan.Web.Feed
             if (_graph == null) return strMessage;
             //set in case we don't get the value in this call
             if (_graph.getError())
-                _graph.getStatusMessage(ref strMessage);
+                _graph.getStatusMessage(out strMessage);
 
             return strMessage;
         }
@@ -228,7 +227,7 @@ namespace Dramevan.Web.Feed
                 uint dwHeaderSize = 0;
                 IntPtr headerPointer = IntPtr.Zero;
 
-                AudioCapture.Core.Base.ThrowFailed(mediaSamples.GetHeader(0, out dwHeaderSize, out headerPointer));
+                AudioCapture.Core.Base.ThrowFailed(mediaSamples.GetHeader(index, out dwHeaderSize, out headerPointer));
                 tMFSampleHeader header = (tMFSampleHeader)System.Runtime.InteropServices.Marshal.PtrToStructure(headerPointer, typeof(tMFSampleHeader));
 				
 				uint dwSize = 0;

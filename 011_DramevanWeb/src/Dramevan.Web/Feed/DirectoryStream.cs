@@ -1,12 +1,11 @@
 using System;
 using System.IO;
 using System.Web.Hosting;
-using Microsoft.Practices.Unity;
+using Unity;
 using Polenter.Serialization;
 using jalderia.multimedia.foundation.core;
 using dramevan;
 using ixroTor.Media;
-using jalderia.multimedia.foundation.interop;
 using PrivoVio.Feed;
 using PrivoVio.Feed.Live;
 using Elmah;
@@ -88,7 +87,7 @@ namespace Dramevan.Web.Feed
             byte[] data = System.Text.Encoding.UTF8.GetBytes(message);
             try
             {
-                _streamer.BeginWrite((byte)LiveCommands.ResetVideoSource, data, new AsyncCallback(_SendResetVideoSourceComplete), null);
+                _streamer.BeginWrite((byte)LiveCommands.ReportResetVideoSource, data, new AsyncCallback(_SendResetVideoSourceComplete), null);
             }
             catch (Exception ex)
             {
@@ -240,7 +239,7 @@ namespace Dramevan.Web.Feed
                     data = ms.ToArray();
                 }
 
-                _streamer.BeginWrite((byte)LiveCommands.OpenMedia, data, new AsyncCallback(_SendOpenMedia_Complete), null);
+                _streamer.BeginWrite((byte)LiveCommands.ReportOpenMediaCompleted, data, new AsyncCallback(_SendOpenMedia_Complete), null);
             }
             catch (Exception ex)
             {
@@ -296,7 +295,7 @@ namespace Dramevan.Web.Feed
                 uint dwHeaderSize = 0;
                 IntPtr headerPointer = IntPtr.Zero;
 
-                Interop.Core.Base.ThrowFailed(mediaSamples.GetHeader(0, out dwHeaderSize, out headerPointer));
+                Interop.Core.Base.ThrowFailed(mediaSamples.GetHeader(index, out dwHeaderSize, out headerPointer));
                 tMFSampleHeader header = (tMFSampleHeader)System.Runtime.InteropServices.Marshal.PtrToStructure(headerPointer, typeof(tMFSampleHeader));
 
 				uint dwSize = 0;

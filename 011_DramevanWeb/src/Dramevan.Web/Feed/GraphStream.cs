@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using Microsoft.Practices.Unity;
+using Unity;
 using Polenter.Serialization;
 using dramevan;
 using ixroTor.Media;
@@ -110,7 +110,7 @@ namespace Dramevan.Web.Feed
             if (_graph == null) return strMessage;
             //set in case we don't get the value in this call
             if (_graph.getError())
-                _graph.getStatusMessage(ref strMessage);
+                _graph.getStatusMessage(out strMessage);
 
             return strMessage;
         }
@@ -204,7 +204,7 @@ namespace Dramevan.Web.Feed
                         data = ms.ToArray();
                     }
 
-                    _streamer.BeginWrite((byte)LiveCommands.OpenMedia, data, new AsyncCallback(_SendOpenMedia_Complete), null);
+                    _streamer.BeginWrite((byte)LiveCommands.ReportOpenMediaCompleted, data, new AsyncCallback(_SendOpenMedia_Complete), null);
                 }
             }
             catch (Exception ex)

@@ -7,7 +7,7 @@ using System.ServiceModel.Activation;
 using System.Web;
 using Dramevan.Shared;
 using Microsoft.AspNet.SignalR;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Collections.Generic;
 using Dramevan.CPRCardData;
 using Dramevan.Poco;
@@ -18,11 +18,11 @@ using Dramevan.Web.Helpers;
 using Dramevan.Web.Helpers.Comments;
 using Dramevan.Web.Helpers.Zip;
 using Dramevan.Web.JsonModel;
-using Dramevan.Web.Options;
 using System.Diagnostics;
 using Dramevan.Web.Service;
 using Dramevan.Web.Service.ServiceBehaviors;
 
+using File = System.IO.File;
 namespace Dramevan.Web {
     [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]

@@ -8,6 +8,7 @@ using Zalrevel.ScenarioFileLib;
 using Zalrevel.UnifiedLogLib;
 using SimDesigner.DataModels;
 using UnifiedTranslation;
+using TranslatableStringType = Zalrevel.ScenarioFileLib.TranslatableStringType;
 
 namespace Dramevan.Shared
 {

@@ -18,7 +18,7 @@ using Dramevan.Web.JsonModel;
 using Dramevan.Web.Service.ServiceBehaviors;
 using CSharp.Library.Extensions;
 using CSharp.Library.Log;
-using Microsoft.Practices.Unity;
+using Unity;
 using Dramevan.Shared;
 using CSharp.Library.Enums;
 

@@ -26,6 +26,7 @@ using System.Text;
 using System.Xml;
 using System.Xml.Linq;
 
+using File = System.IO.File;
 namespace Dramevan.Web.Helpers
 {
     public class SimulationFileHandler

@@ -4,7 +4,7 @@ using System.Linq;
 using Dramevan.Poco;
 using Dramevan.Shared;
 using Zalrevel.UnifiedLogLib;
-using Zalrevel.UnifiedLogLib.Enumerations;
+using static Zalrevel.UnifiedLogLib.Enumerations;
 using LiquidTechnologies.Runtime.Net40;
 
 namespace PrivoVio.Helpers
@@ -142,7 +142,7 @@ namespace PrivoVio.Helpers
 
             foreach (var comment in comments)
             {
-                var correctness = CorrectnessEnum.Unrated;
+                var correctness = CorrectnessEnum.NOT_APPLICABLE;
                 var ffsum = 0;
                 foreach (var fastforward in fastforwardElements)
                 {
@@ -156,13 +156,13 @@ namespace PrivoVio.Helpers
                 switch (comment.Status)
                 {
                     case "CORRECT":
-                        correctness = CorrectnessEnum.Correct;
+                        correctness = CorrectnessEnum.CORRECT;
                         break;
                     case "WRONG":
-                        correctness = CorrectnessEnum.Incorrect;
+                        correctness = CorrectnessEnum.WRONG;
                         break;
                     default:
-                        correctness = CorrectnessEnum.Unrated;
+                        correctness = CorrectnessEnum.NOT_APPLICABLE;
                         break;
                 }
 
@@ -193,7 +193,7 @@ namespace PrivoVio.Helpers
                     }
                 },
                 When_msec = whenMsec,
-                EditStatus = EditStatusEnum.None
+                EditStatus = EditStatusEnum.ORIGINAL
             };
         }
 
@@ -215,7 +215,7 @@ namespace PrivoVio.Helpers
                     }
                 },
                 When_msec = whenMsec,
-                EditStatus = EditStatusEnum.None
+                EditStatus = EditStatusEnum.ORIGINAL
             };
         }
 

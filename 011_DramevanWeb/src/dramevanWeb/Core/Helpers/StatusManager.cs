@@ -1,5 +1,5 @@
 using System;
-using Microsoft.Practices.Unity;
+using Unity;
 using dramevan;
 using Dramevan.Web.JsonModel;
 
@@ -120,7 +120,7 @@ namespace Dramevan.Web.Helpers
                 {
                     var cam = device.Key;
                     var message = string.Empty;
-                    graph.getStatusMessage(ref message);
+                    graph.getStatusMessage(out message);
                     
                     var deviceStatus = new DeviceStatus();
                     deviceStatus.Message = message;

@@ -5,7 +5,7 @@ using ixroTor;
 using System;
 using System.Linq.Expressions;
 using Dramevan.Shared;
-using Microsoft.Practices.Unity;
+using Unity;
 using Dramevan.Repositories.Interfaces;
 using System.Web;
 
@@ -135,7 +135,7 @@ namespace Dramevan.Web.Helpers
         /// <returns>-1 if CUDA is not available</returns>
         public static int CudaEncoderState()
         {
-            return MediaConfiguration.DirectShowDeviceDatabase.GetCudaEncoderState();
+            return ixroTor.MediaConfiguration.DirectShowDeviceDatabase.GetCudaEncoderState();
         }
 
         /// <summary>
@@ -153,7 +153,7 @@ namespace Dramevan.Web.Helpers
         /// <returns></returns>
         public static bool IsNvidiaGraphicsCardPresent()
         {
-            return MediaConfiguration.DirectShowDeviceDatabase.CheckNVidiaGraphicsDriver() >= 0;
+            return ixroTor.MediaConfiguration.DirectShowDeviceDatabase.CheckNVidiaGraphicsDriver() >= 0;
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace Dramevan.Web.Helpers
         /// <returns></returns>
         public static bool IsNVidiaDriverUptodate()
         {
-            return MediaConfiguration.DirectShowDeviceDatabase.CheckNVidiaGraphicsDriver() == 0;
+            return ixroTor.MediaConfiguration.DirectShowDeviceDatabase.CheckNVidiaGraphicsDriver() == 0;
         }
 
         /// <summary>

@@ -11,8 +11,8 @@ using Dramevan.Repositories.Interfaces;
 using Dramevan.Poco;
 using CSharp.Library.Log;
 using Path = System.IO.Path;
-using scx.Converters.scx10;
 
+using File = System.IO.File;
 namespace Dramevan.Web.Helpers.Zip
 {
     public class ZipHandler
@@ -187,13 +187,13 @@ namespace Dramevan.Web.Helpers.Zip
                 {
                     try
                     {
-                        var entryCrc32 = new ICSharpCode.SharpZipLib.Checksums.Crc32();
+                        var entryCrc32 = new ICSharpCode.SharpZipLib.Checksum.Crc32();
                         using (var fs = File.OpenRead(file.PathAndFilename))
                         {
                             int bytesRead;
                             while ((bytesRead = fs.Read(buffer, 0, buffer.Length)) > 0)
                             {
-                                entryCrc32.Update(buffer, 0, bytesRead);
+                                entryCrc32.Update(new ArraySegment<byte>(buffer, 0, bytesRead));
                             }
                         }
 

@@ -6,13 +6,14 @@ using System.Linq;
 using System.IO;
 using Elmah;
 
+using File = System.IO.File;
 namespace Dramevan.Web.Helpers.DramevanFileParser
 {
     public class LegacyEventLogParser : IDramevanFileParser
     {
         Guid _simulationId;
         IUnitOfWork _unitOfWork;
-        IDebriefViewerService _debriefViewerService;
+        DebriefViewerService _debriefViewerService;
 
         DateTime? _sessionCreateServerTime;
         TimeSpan _clientTimeOffset;
