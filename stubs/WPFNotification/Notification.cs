@@ -1,8 +1,7 @@
 // Stand-in for WPFNotification (not served): ShowNotificationWindow shows the notification's title and message in a small
-// window at the bottom right of the screen, which closes by itself after a few seconds.
+// window, which closes by itself after a few seconds.
 using System;
 using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Threading;
 
 namespace WPFNotification.Model
@@ -35,24 +34,15 @@ namespace WPFNotification.Services
         {
             ClearNotifications();
             var notification = content as Notification;
-            var panel = new StackPanel { Margin = new Thickness(12) };
-            panel.Children.Add(new TextBlock { Text = notification != null ? notification.Title : string.Empty, FontWeight = FontWeights.Bold });
-            panel.Children.Add(new TextBlock { Text = notification != null ? notification.Message : Convert.ToString(content), TextWrapping = TextWrapping.Wrap });
             window = new Window
             {
-                Content = panel,
+                Title = notification != null ? notification.Title : string.Empty,
+                Content = notification != null ? notification.Message : Convert.ToString(content),
                 Width = 320,
                 SizeToContent = SizeToContent.Height,
-                WindowStyle = WindowStyle.ToolWindow,
+                WindowStartupLocation = WindowStartupLocation.CenterScreen,
                 ShowInTaskbar = false,
-                Topmost = true,
-                ShowActivated = false
-            };
-            window.Loaded += (s, e) =>
-            {
-                var area = SystemParameters.WorkArea;
-                window.Left = area.Right - window.ActualWidth - 10;
-                window.Top = area.Bottom - window.ActualHeight - 10;
+                Topmost = true
             };
             var timer = new DispatcherTimer { Interval = Lifetime };
             var shown = window;

@@ -672,7 +672,7 @@ namespace BelreNix.Helpers
 
         private void AddBLSEventsToLog()
         {
-            if (this.LogResult.LogFile.GeneratedBy != "DEBRIEFVIEWER" || _fileLoaders.ContainsKey("EventLog.xml") || this.BlsResult == null || this.LogResult.LogFile == null)
+            if (this.LogResult.LogFile.GeneratedBy != "DEBRIEFVIEWER" || _fileLoaders["EventLog.xml"].FileFound || this.BlsResult == null || this.LogResult.LogFile == null)
             {
                 return;
             }
@@ -711,7 +711,7 @@ namespace BelreNix.Helpers
 
         private void AddStudentsToLog()
         {
-            if (this.LogResult.LogFile.GeneratedBy != "DEBRIEFVIEWER" || _fileLoaders.ContainsKey("EventLog.xml") || this.BlsResult == null || this.LogResult.LogFile == null)
+            if (this.LogResult.LogFile.GeneratedBy != "DEBRIEFVIEWER" || _fileLoaders["EventLog.xml"].FileFound || this.BlsResult == null || this.LogResult.LogFile == null)
             {
                 return;
             }
