@@ -34,6 +34,29 @@ namespace Devices.Tests
             Assert.True(done.WaitOne(Wait), "shutdown never completed");
         }
 
+        private class SampleCounter : IMediaEventStreamCallback
+        {
+            public int Bytes;
+
+            public int OnEvent(IMediaEventStream stream, tMediaStreamEvents evt, Interop.Core.BaseInterface payload, IntPtr pCookie)
+            {
+                Interlocked.Add(ref Bytes, CaptureTests.Bytes(payload));
+                return 0;
+            }
+        }
+
+        private static IGraph CreateForDevice(DirectoryDevice device, string quality)
+        {
+            var camera = new Camera();
+            camera.setProperty("type", device.Type == DirectoryType.Video ? "WebCam" : "mic");
+            camera.setProperty("qualitysetting", quality);
+            var created = new ManualResetEvent(false);
+            bool success = false;
+            IGraph graph = GraphFactory.CreateGraph(camera, (g, ok) => { success = ok; created.Set(); }, device);
+            Assert.True(created.WaitOne(Wait) && success);
+            return graph;
+        }
+
         private static unsafe int Bytes(Interop.Core.BaseInterface payload)
         {
             var samples = (IMediaSamples)(object)payload;
@@ -94,13 +117,9 @@ namespace Devices.Tests
             try
             {
                 DirectoryDevice device = service.Devices.Single(d => d.Type == DirectoryType.Video);
-                var camera = new Camera();
-                camera.setProperty("type", "WebCam");
-                camera.setProperty("qualitysetting", "Medium");
-                var created = new ManualResetEvent(false);
-                bool success = false;
-                IGraph graph = GraphFactory.CreateGraph(camera, (g, ok) => { success = ok; created.Set(); }, device);
-                Assert.True(created.WaitOne(Wait) && success);
+                IGraph graph = CreateForDevice(device, "Medium");
+                var live = new SampleCounter();
+                device.GetStream().AddCallback(live);
                 Assert.Equal(ixroTor.Media.MediaTypes.guidMediaType_Video, graph.PrimaryType());
                 Assert.Equal(ixroTor.Media.MediaTypes.guidMediaSubType_VideoMJPEG, graph.SecondaryType());
                 Assert.Equal(640u, device.MetaData.FrameSize.Width);
@@ -112,6 +131,7 @@ namespace Devices.Tests
                 Assert.True(Record(graph, false, path));
                 Shutdown(graph);
                 Assert.False(device.IsActive);
+                Assert.True(live.Bytes > 0);
 
                 var samples = new List<Sample>();
                 var data = new List<byte[]>();
@@ -119,6 +139,29 @@ namespace Devices.Tests
                 Assert.Equal(device.PrivateData, index.StreamDescriptions[0].PrivateData);
                 Assert.InRange(samples.Count, 5, 45);
                 Assert.All(data, jpeg => Assert.True(jpeg[0] == 0xFF && jpeg[1] == 0xD8));
+            }
+            finally
+            {
+                service.Shutdown();
+            }
+        }
+
+        [Fact]
+        public void UsbHeadsetGraphSelectsTheHighQualityWaveFormat()
+        {
+            var service = new DirectoryService();
+            service.Run();
+            try
+            {
+                DirectoryDevice device = service.Devices.Single(d => d.Type == DirectoryType.Audio);
+                IGraph graph = CreateForDevice(device, "high");
+                Assert.Equal(ixroTor.Media.MediaTypes.guidMediaType_Audio, graph.PrimaryType());
+                Assert.Equal(ixroTor.Media.MediaTypes.guidMediaSubType_PCMAudio, graph.SecondaryType());
+                Assert.Equal(48000, device.MetaData.WaveFormat.SamplesPerSec);
+                Assert.Equal(1, device.MetaData.WaveFormat.Channels);
+                Assert.Equal(96000, device.MetaData.WaveFormat.AvgBytesPerSec);
+                Assert.True(device.IsActive);
+                Shutdown(graph);
             }
             finally
             {
