@@ -1,5 +1,5 @@
 // Stand-in for an IP camera with a microphone and a PTZ head (Axis VAPIX and ONVIF over HTTP), listening on 127.0.0.1.
-// It answers the calls that Axis.API (026), Onvif.API (017) and the server's CameraManager (011) make and keeps the state
+// It answers the calls that Axis.API (026, for an AXIS model), Onvif.API (017) and the server's CameraManager (011) make and keeps the state
 // they change: the VAPIX parameter tree (param.cgi, admin/getparam.cgi), the ONVIF device, media and PTZ services
 // (profiles and their configurations, encoder settings, stream URIs, continuous moves, presets), the Axis PTZ CGIs
 // (ptz.cgi moves, zoom and presets, ptzconfig.cgi) and its UPnP description document (rootdesc.xml). Users authenticate with HTTP Basic or a WS-Security UsernameToken.
@@ -142,6 +142,11 @@ namespace IpCamera
             if (path == "rootdesc.xml")
             {
                 Reply(context, 200, "text/xml", UpnpDescription());
+                return;
+            }
+            if (!Model.StartsWith("AXIS") && path.StartsWith("axis-cgi/"))
+            {
+                Reply(context, 404, "text/plain", "Not found"); // VAPIX is Axis' own
                 return;
             }
             if (!BasicAuthorized(context.Request))

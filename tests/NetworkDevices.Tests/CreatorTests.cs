@@ -108,6 +108,18 @@ namespace NetworkDevices.Tests
         }
 
         [Fact]
+        public void The_creation_handler_adds_a_camera_once_through_the_first_creator_that_can()
+        {
+            Assert.True(new DeviceCreationHandler(unitOfWork, Selected("ipcamera", axis, "root", "pass"), null).CreateDevice());
+            Assert.True(new DeviceCreationHandler(unitOfWork, Selected("ipcamera", other, "admin", "secret"), null).CreateDevice());
+            Assert.False(new DeviceCreationHandler(unitOfWork, Selected("ipcamera", other, "admin", "wrong"), null).CreateDevice());
+
+            Assert.Equal(2, unitOfWork.Devices.Rows.Count);
+            Assert.Equal("http://{0}/axis-cgi/com/ptz.cgi?camera=1&move=left", Property(unitOfWork.Devices.Rows[0], "command_panleft")); // the Axis creator's
+            Assert.Equal("profile_1 h264", Property(unitOfWork.Devices.Rows[1], "profile")); // the ONVIF creator's
+        }
+
+        [Fact]
         public void CameraManager_pans_tilts_zooms_and_keeps_presets_of_an_added_Axis_camera()
         {
             var device = Create(new AxisCameraCreator(unitOfWork, Selected("ipcamera", axis, "root", "pass")));

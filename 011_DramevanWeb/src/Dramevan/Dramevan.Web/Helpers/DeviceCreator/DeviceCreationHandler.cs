@@ -15,10 +15,14 @@ namespace Dramevan.Web.Helpers.DeviceCreator
             _deviceCreators = new List<IDeviceCreator>()
                 {
                     new AxisCameraCreator(unitOfWork, selectedDeviceModel),
-                    new UsbDeviceCreator(unitOfWork, selectedDeviceModel, directoryService),
+                    new OnvifCameraCreator(unitOfWork, selectedDeviceModel),
+                    new AxisMicrophoneCreator(unitOfWork, selectedDeviceModel),
+                    new OnvifMicrophoneCreator(unitOfWork, selectedDeviceModel),
+                    new UsbCameraCreator(unitOfWork, selectedDeviceModel),
                     new MicrophoneCreator(unitOfWork, selectedDeviceModel),
                     new AudioCaptureCreator(unitOfWork, selectedDeviceModel),
                     new PatientMonitorCreator(unitOfWork, selectedDeviceModel),
+                    new UnifiedPatientMonitorCreator(unitOfWork, selectedDeviceModel),
                     new CustomDeviceCreator(unitOfWork, selectedDeviceModel),
                     new AnalogCameraCreator(unitOfWork, selectedDeviceModel), 
                 };
@@ -28,7 +32,8 @@ namespace Dramevan.Web.Helpers.DeviceCreator
             bool success = false;
             _deviceCreators.ForEach(delegate(IDeviceCreator deviceCreator)
                 { 
-                    if(deviceCreator.CanCreate())
+                    string status = null;
+                    if(deviceCreator.CanCreate(ref status))
                     {
                         deviceCreator.CreateDevice();
                         success = true;
