@@ -12,3 +12,23 @@ namespace PrivoVio.Views
         }
     }
 }
+
+namespace PrivoVio.Views
+{
+    public partial class LogView
+    {
+        private PrivoVio.Converters.LogItemTextParserConverter logItemTextParserConverter
+        {
+            get { return (PrivoVio.Converters.LogItemTextParserConverter)Resources["logItemTextParserConverter"]; }
+        }
+    }
+
+    public partial class CPRCardView
+    {
+        /// <summary>Shows the gauges' needles once the view is loaded (redraws them at their values).</summary>
+        private void gm()
+        {
+            InvalidateVisual();
+        }
+    }
+}

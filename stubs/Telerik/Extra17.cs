@@ -130,6 +130,36 @@ namespace Telerik.Windows.Controls
         }
     }
 
+    /// <summary>The grid's Telerik events: a selection change with its added and removed items, and each row as it loads.</summary>
+    public partial class RadGridView
+    {
+        private EventHandler<SelectionChangeEventArgs> selectionChanged;
+
+        public new event EventHandler<SelectionChangeEventArgs> SelectionChanged
+        {
+            add { selectionChanged += value; }
+            remove { selectionChanged -= value; }
+        }
+
+        public event EventHandler<GridView.RowLoadedEventArgs> RowLoaded;
+
+        protected override void OnSelectionChanged(SelectionChangedEventArgs e)
+        {
+            base.OnSelectionChanged(e);
+            var handler = selectionChanged;
+            if (handler != null)
+                handler(this, new SelectionChangeEventArgs(e.RemovedItems.Cast<object>().ToList(), e.AddedItems.Cast<object>().ToList()));
+        }
+
+        protected override void PrepareContainerForItemOverride(DependencyObject element, object item)
+        {
+            base.PrepareContainerForItemOverride(element, item);
+            var handler = RowLoaded;
+            if (handler != null)
+                handler(this, new GridView.RowLoadedEventArgs((FrameworkElement)element, item));
+        }
+    }
+
     public class RadTabItem : TabItem
     {
     }
@@ -159,6 +189,7 @@ namespace Telerik.Windows.Controls
     }
 
     /// <summary>A pie (or doughnut) chart: its series hold the data points.</summary>
+    [System.Windows.Markup.ContentProperty("Series")]
     public class RadPieChart : Control
     {
         private readonly ObservableCollection<PieSeries> series = new ObservableCollection<PieSeries>();
@@ -169,13 +200,20 @@ namespace Telerik.Windows.Controls
         }
     }
 
-    public class PieSeries : FrameworkElement
+    public class PieSeries : Control
     {
         private readonly ObservableCollection<Telerik.Charting.PieDataPoint> dataPoints = new ObservableCollection<Telerik.Charting.PieDataPoint>();
 
         public ObservableCollection<Telerik.Charting.PieDataPoint> DataPoints
         {
             get { return dataPoints; }
+        }
+
+        private readonly ObservableCollection<Style> sliceStyles = new ObservableCollection<Style>();
+
+        public ObservableCollection<Style> SliceStyles
+        {
+            get { return sliceStyles; }
         }
 
         public bool ShowLabels { get; set; }
@@ -230,6 +268,8 @@ namespace Telerik.Windows.Controls.GridView
 
     public class GridViewHeaderRow : GridViewRowItem
     {
+        /// <summary>The grouping depth of the row (0 for a plain header).</summary>
+        public int IndentLevel { get; set; }
     }
 
     public class GridViewHeaderIndentCell : Control
@@ -260,8 +300,18 @@ namespace Telerik.Windows.DragDrop
         public Point RelativeStartPoint { get; set; }
     }
 
+    public class DragEventArgs : RoutedEventArgs
+    {
+        public object Data { get; set; }
+        public DragDropEffects Effects { get; set; }
+        public DragDropEffects AllowedEffects { get; set; }
+    }
+
+    public delegate void DragEventHandler(object sender, DragEventArgs e);
+
     public class DragDropCompletedEventArgs : RoutedEventArgs
     {
+        public object Data { get; set; }
         public DragDropEffects Effects { get; set; }
     }
 
@@ -286,8 +336,8 @@ namespace Telerik.Windows.DragDrop
                 list.RemoveAll(p => p.Key == element && Equals(p.Value, handler));
         }
 
-        public static void AddDropHandler(DependencyObject element, System.Windows.DragEventHandler handler) { Add("Drop", element, handler); }
-        public static void RemoveDropHandler(DependencyObject element, System.Windows.DragEventHandler handler) { Remove("Drop", element, handler); }
+        public static void AddDropHandler(DependencyObject element, DragEventHandler handler) { Add("Drop", element, handler); }
+        public static void RemoveDropHandler(DependencyObject element, DragEventHandler handler) { Remove("Drop", element, handler); }
         public static void AddDragInitializeHandler(DependencyObject element, EventHandler<DragInitializeEventArgs> handler) { Add("DragInitialize", element, handler); }
         public static void RemoveDragInitializeHandler(DependencyObject element, EventHandler<DragInitializeEventArgs> handler) { Remove("DragInitialize", element, handler); }
         public static void AddDragDropCompletedHandler(DependencyObject element, EventHandler<DragDropCompletedEventArgs> handler) { Add("DragDropCompleted", element, handler); }

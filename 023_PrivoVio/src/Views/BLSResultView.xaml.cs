@@ -6,10 +6,9 @@ using Telerik.Windows.Controls.ChartView;
 using PrivoVio.Converters;
 using PrivoVio.ViewModels;
 using PrivoVio.Model;
-using System.Windows.Controls.DataVisualization.Charting;
-using Telerik.Windows.Controls.DataVisualization;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
+using PrivoVio.Helpers;
 
 #if SILVERLIGHT
 using PrivoVio.Helpers;
@@ -100,9 +99,9 @@ namespace PrivoVio.Views
                         {
                             // Compensate bars exceeding Y axis max so that all are visible
                             double correctBarHeightPx = viewModel.VentilationCorrectVolume.High * scaleArea;
-                            long clippedVolAxisMaxMl = clippedVolMaxMl + viewModel.VentilationYAxisRange.High - viewModel.VentilationCorrectVolume.High;
+                            long clippedVolAxisMaxMl = (long)(clippedVolMaxMl + viewModel.VentilationYAxisRange.High - viewModel.VentilationCorrectVolume.High);
                             double clipedVolScaler = (this.compressionChart.ActualHeight - correctBarHeightPx) / System.Math.Log(clippedVolAxisMaxMl);
-                            long clippedVolBarMl = volMl - viewModel.VentilationCorrectVolume.High;
+                            long clippedVolBarMl = (long)(volMl - viewModel.VentilationCorrectVolume.High);
                             markerRectangle.Height = correctBarHeightPx + System.Math.Log(clippedVolBarMl) * clipedVolScaler;
                         }
                         else
@@ -164,7 +163,7 @@ namespace PrivoVio.Views
                     long thisVolMl = ((Ventilation)(touchArea.DataContext)).VentVolume;
                     if (thisVolMl > viewmodel.VentilationYAxisRange.High)
                     {
-                        long barOverflowMl = thisVolMl - viewmodel.VentilationYAxisRange.High;
+                        long barOverflowMl = (long)(thisVolMl - viewmodel.VentilationYAxisRange.High);
                         if (barOverflowMl > largestVolOverflowMsec)
                         {
                             largestVolOverflowMsec = barOverflowMl;
@@ -205,7 +204,7 @@ namespace PrivoVio.Views
                 {
                     try
                     {
-                        viewImage = new WriteableBitmap(_blsResultView, null);
+                        viewImage = WriteableBitmapRender.Create(_blsResultView, null);
                     }
                     catch (Exception ex)
                     {

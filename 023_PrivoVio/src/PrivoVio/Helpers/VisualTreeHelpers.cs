@@ -98,7 +98,7 @@ namespace PrivoVio.Helpers
         /// <typeparam name="T">The specific type of the control to be found</typeparam>
         /// <param name="container">The searched container</param>
         /// <returns>Control type T, otherwise null if not found</returns>
-        public static T FindControlByType<T>(DependencyObject container) where T : DependencyObject
+        public static T FindControlByType<T>(this DependencyObject container) where T : DependencyObject
         {
             return FindControlByType<T>(container, null); // no name check
         }
@@ -152,7 +152,7 @@ namespace PrivoVio.Helpers
             return returnValue;
         }
 
-        public static CustomTileView FindActiveTileView(DependencyObject container, string name) 
+        public static CustomTileView FindActiveTileView(this DependencyObject container, string name) 
         {
             CustomTileView returnValue;
             

@@ -2165,6 +2165,7 @@ namespace PrivoVio.ViewModels
                         {
                             var response = webrequest.EndGetResponse(asyncResult);
                             var httpResponse = (HttpWebResponse)response;
+                            _mediaPlaybackUri = new StreamReader(httpResponse.GetResponseStream()).ReadToEnd().Trim();
                             response.Close();
                         }
                         catch (Exception e)

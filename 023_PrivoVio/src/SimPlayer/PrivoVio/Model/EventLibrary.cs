@@ -42,7 +42,7 @@ namespace PrivoVio.Model
 
                 try
                 {
-                    eventLibraryFileStandardEvents.FromXmlStream(Application.GetResourceStream(new Uri("PrivoVio;component/Resources/Events/ZalrevelStandardEventLibrary.xml", UriKind.Relative)).Stream, _scenarioFileContext);
+                    eventLibraryFileStandardEvents.FromXmlStream(typeof(EventLibrary).Assembly.GetManifestResourceStream("PrivoVio.Resources.Events.ZalrevelStandardEventLibrary.xml"), _scenarioFileContext);
                 }
                 catch
                 {

@@ -100,7 +100,7 @@ namespace PrivoVio.Views
         private void OnDragInitializedRadTileView(object sender, DragInitializeEventArgs args)
         {
             var tileView = sender as CustomTileView;
-            var wb = new WriteableBitmap(tileView, null);
+            var wb = WriteableBitmapRender.Create(tileView, null);
             var image = new Image
                             {
                 Source = wb,
