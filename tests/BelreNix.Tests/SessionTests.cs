@@ -1,7 +1,12 @@
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Collections.Generic;
+using System.Threading;
 using BelreNix.Helpers;
+using BelreNix.Model;
+using BelreNix.ViewModels;
+using Zalrevel.UnifiedLogLib;
 using Xunit;
 
 namespace BelreNix.Tests
@@ -17,7 +22,7 @@ namespace BelreNix.Tests
             var parser = SessionFiles.Open(ssx);
             Assert.True(parser.Documents.EventLog.Found);
             Assert.True(parser.Documents.SimulationActivity.Found);
-            Assert.Equal(3, parser.LogResult.LogFile.LogElements.LogElementCol.Count);
+            Assert.Equal(4, parser.LogResult.LogFile.LogElements.LogElementCol.Count);
             Assert.Equal("BLS 01", parser.LogResult.SimulationActivityFile.SimulationName);
             Assert.Equal(3, parser.BlsResult.CompCount);
             Assert.False(parser.CheckIfFilesAreDirty());
@@ -43,6 +48,45 @@ namespace BelreNix.Tests
             Assert.Equal("Hands placed too low", edited.DebriefComment.PrimitiveValue);
             Assert.Equal(15000, edited.When_msec);
             Assert.False(reopened.CheckIfFilesAreDirty());
+        }
+
+        [Fact]
+        public void TheLogFiltersShowTheEssentialsAllEntriesOrTheOriginalLog()
+        {
+            var log = SessionFiles.Open(SessionFiles.BuildSsx(SessionFiles.NewFolder(), "BLS 04")).LogResult;
+            var comment = log.LogFile.LogElements.LogElementCol[1];
+            var dialog = log.EditLogItem(comment);
+            dialog.LogItemTime = "00:00:20";
+            dialog.Save();
+
+            // Basic: events, drugs and comments, and the first and last instructor feedback (recording start and stop)
+            log.SelectedLogFilterLevel = LogFilterLevel.Basic;
+            Assert.Equal(new[] { 0, 20000, 60000 }, WaitForEntries(log, 3).Select(e => e.When_msec));
+            Assert.True(log.LogIsEditable);
+
+            log.SelectedLogFilterLevel = LogFilterLevel.Detailed;
+            Assert.Equal(new[] { 0, 20000, 30000, 60000 }, WaitForEntries(log, 4).Select(e => e.When_msec));
+
+            // Original: the log as recorded, before the edit, read only
+            log.SelectedLogFilterLevel = LogFilterLevel.Original;
+            Assert.Equal(new[] { 0, 15000, 30000, 60000 }, WaitForEntries(log, 4, 15000).Select(e => e.When_msec));
+            Assert.False(log.LogIsEditable);
+        }
+
+        private static List<LogElementType> WaitForEntries(LogViewModel log, int count, int containing = -1)
+        {
+            for (var i = 0; i < 100; i++)
+            {
+                var entries = log.LogEntries;
+                if (!log.IsLoading && entries != null && entries.Count == count && (containing < 0 || entries.Any(e => e.When_msec == containing)))
+                {
+                    return entries;
+                }
+
+                Thread.Sleep(50);
+            }
+
+            return log.LogEntries;
         }
 
         [Fact]
