@@ -51,6 +51,36 @@ namespace BelreNix.Tests
         }
 
         [Fact]
+        public void AddACommentAndDeleteAnEntryThenSave()
+        {
+            var ssx = SessionFiles.BuildSsx(SessionFiles.NewFolder(), "BLS 05");
+            var parser = SessionFiles.Open(ssx);
+            var log = parser.LogResult;
+            var elements = log.LogFile.LogElements.LogElementCol;
+
+            // as the event log view does: the dialog opens on the entry clicked, the user picks "Comment" and writes it
+            LogItemDialogViewModel added = null;
+            log.ShowDialogAction = dialog => added = dialog;
+            log.AddLogItem(elements[2]);
+            var comment = new CommentViewModel(added.CurrentLogItem.LogItem, () => { });
+            added.ActivateLogEditItem(comment, false);
+            comment.Comment = "Rhythm check too late";
+            comment.IsWrongType = true;
+            added.Save();
+
+            var feedback = elements.Single(e => e.LogItem.InstructorFeedback != null && e.When_msec == 30000);
+            log.EditLogItem(feedback).DeleteCurrentItem();
+            parser.SaveFiles(false);
+
+            var saved = SessionFiles.Open(ssx).LogResult.LogFile.LogElements.LogElementCol;
+            Assert.Equal(4, saved.Count);
+            Assert.DoesNotContain(saved, e => e.LogItem.InstructorFeedback != null && e.When_msec == 30000);
+            var written = saved.Single(e => e.LogItem.Comment != null && e.LogItem.Comment.Message.PrimitiveValue == "Rhythm check too late");
+            Assert.Equal(Enumerations.CorrectnessEnum.WRONG, written.LogItem.Comment.CommentTypeA);
+            Assert.Equal(Enumerations.EditStatusEnum.new_, written.EditStatus);
+        }
+
+        [Fact]
         public void TheLogFiltersShowTheEssentialsAllEntriesOrTheOriginalLog()
         {
             var log = SessionFiles.Open(SessionFiles.BuildSsx(SessionFiles.NewFolder(), "BLS 04")).LogResult;

@@ -992,6 +992,7 @@ namespace BelreNix.Helpers
         #region getting files from server
         private void GetFile(string filenamepath, Action<DramevanServiceResult<Stream>> callbackaction, bool isScenarioMedia = false)
         {
+            callbackaction(new DramevanServiceResult<Stream> { Result = new MemoryStream(File.ReadAllBytes(filenamepath)), ResponseCode = 200 });
         }
 
         private void LoadXmlDocComplete(IAsyncResult ar)
