@@ -1,26 +1,36 @@
 // The viewer's start (missing from the first commit): the settings the host page passes as InitParams
 // ("key=value,key=value", as 011's HtmlHelperExtensions.InitParams writes them; here the program's arguments), read
-// once into the static members the code reads everywhere; LogToServer; the Caliburn bootstrapper.
+// once into the static members of App that the code reads everywhere; LogToServer; the Caliburn bootstrapper.
+// The WPF application object is AppHost (App.xaml); App holds the settings and is no WPF type, so that the code that
+// reads them also runs where WPF cannot (the tests under Mono).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.Net;
-using System.Text;
+using System.Windows.Browser;
 using System.Windows;
 using PrivoVio.Model;
 
 namespace PrivoVio
 {
-    public partial class App : Application
+    public partial class AppHost : Application
     {
         private AppBootstrapper _bootstrapper;
 
-        public App()
+        public AppHost()
         {
             var args = Environment.GetCommandLineArgs();
-            Configure(ParseInitParams(string.Join(",", args, 1, args.Length - 1)));
+            App.Configure(App.ParseInitParams(string.Join(",", args, 1, args.Length - 1)));
             _bootstrapper = new AppBootstrapper();
+        }
+    }
+
+    public class App
+    {
+        /// <summary>The running application (the plug-in's in Silverlight).</summary>
+        public static Application Current
+        {
+            get { return Application.Current; }
         }
 
         public static IDictionary<string, string> InitParams { get; private set; }
@@ -126,37 +136,13 @@ namespace PrivoVio
             return double.TryParse(Read(key, (string)null), NumberStyles.Float, CultureInfo.InvariantCulture, out value) ? value : fallback;
         }
 
-        /// <summary>Posts the exception to the server's log ({root}Log/ClientError), or to the trace when that fails.</summary>
+        /// <summary>Hands the exception to the host page's logError, which reports it to the server (as the
+        /// diagnostics trace does).</summary>
         public static void LogToServer(Exception ex)
         {
             if (ex == null)
                 return;
-            try
-            {
-                var request = (HttpWebRequest)WebRequest.Create(new Uri((SilverlightRootURI ?? "http://127.0.0.1/") + "Log/ClientError"));
-                request.Method = "POST";
-                request.ContentType = "text/plain; charset=utf-8";
-                request.BeginGetRequestStream(r =>
-                {
-                    try
-                    {
-                        using (var stream = request.EndGetRequestStream(r))
-                        {
-                            var data = Encoding.UTF8.GetBytes(ex.ToString());
-                            stream.Write(data, 0, data.Length);
-                        }
-                        request.BeginGetResponse(r2 => { try { request.EndGetResponse(r2).Close(); } catch (WebException) { } }, null);
-                    }
-                    catch (Exception)
-                    {
-                        System.Diagnostics.Debug.WriteLine(ex.ToString());
-                    }
-                }, null);
-            }
-            catch (Exception)
-            {
-                System.Diagnostics.Debug.WriteLine(ex.ToString());
-            }
+            HtmlPage.Window.CreateInstance("logError", HttpUtility.HtmlEncode(ex.ToString()));
         }
     }
 }

@@ -19,14 +19,32 @@ namespace System.Windows
             get { return current; }
         }
 
-        /// <summary>The UI thread's dispatcher: the application's, else the dispatcher of the thread that first asks.</summary>
+        /// <summary>The UI thread's dispatcher: the application's, else (no WPF application, or no WPF at all) the
+        /// dispatcher of the thread that first asks.</summary>
         public Dispatcher Dispatcher
         {
             get
             {
-                var app = Application.Current;
-                return app != null ? app.Dispatcher : (dispatcher ?? (dispatcher = Dispatcher.CurrentDispatcher));
+                Dispatcher app = null;
+                try
+                {
+                    app = ApplicationDispatcher();
+                }
+                catch (System.IO.FileNotFoundException)
+                {
+                }
+                catch (TypeLoadException)
+                {
+                }
+                return app ?? (dispatcher ?? (dispatcher = Dispatcher.CurrentDispatcher));
             }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static Dispatcher ApplicationDispatcher()
+        {
+            var app = Application.Current;
+            return app != null ? app.Dispatcher : null;
         }
 
         private Dispatcher dispatcher;

@@ -431,7 +431,7 @@ namespace PrivoVio.Services
                              {
                                  DataContractJsonSerializer jsonSerializer = new DataContractJsonSerializer(typeof(Catalog));
 
-                                 result.Result = (Catalog)jsonSerializer.ReadObject(response.GetResponseStream());
+                                 result.Result = (Catalog)jsonSerializer.ReadObject(response.GetResponseStream()); response.Close();
                              }
 
                              callbackaction(result);
@@ -738,7 +738,8 @@ namespace PrivoVio.Services
                     var result = asyncResult.AsyncState as HttpWebRequest;
                     var dramevanServerResponse = result.EndGetResponse(asyncResult) as HttpWebResponse;
 
-                    var responseStream = dramevanServerResponse.GetResponseStream();
+                    var responseStream = new MemoryStream();
+                    using (var body = dramevanServerResponse.GetResponseStream()) body.CopyTo(responseStream); responseStream.Position = 0;
 
                     if (SimulationFileStreamHelper.ContainsMetaData(responseStream))
                     {
