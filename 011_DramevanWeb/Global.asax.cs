@@ -12,10 +12,6 @@ namespace Dramevan.Web
     {
         private static DatabaseHelper _databaseHelper;
 
-        public static void RegisterGlobalFilters(GlobalFilterCollection filters)
-        {
-        }
-
         public static void RegisterRoutes(RouteCollection routes)
         {
             routes.IgnoreRoute("{resource}.axd/{*pathInfo}");
@@ -33,8 +29,6 @@ namespace Dramevan.Web
         protected void Application_Start()
         {
             Bootstrapper.Initialize();
-
-            RegisterGlobalFilters(GlobalFilters.Filters);
             RegisterRoutes(RouteTable.Routes);
 
             // patient monitors found on the network (Bonjour)
@@ -47,6 +41,25 @@ namespace Dramevan.Web
         {
             BackgroundServiceManager.StopDiscoveryService();
             _databaseHelper.Dispose();
+        }
+
+        /// <summary>
+        /// The WCF REST services at the addresses their clients call ("DramevanWebService/session_create?..."). Mono has
+        /// no ServiceRoute: each is served by its .svc file, to which its address is rewritten.
+        /// </summary>
+        public static readonly string[] ServiceRoutes = { "DramevanWebService", "DebriefViewerService" };
+
+        protected void Application_BeginRequest()
+        {
+            var path = Request.AppRelativeCurrentExecutionFilePath;
+            foreach (var service in ServiceRoutes)
+            {
+                if (path.StartsWith("~/" + service + "/", StringComparison.OrdinalIgnoreCase))
+                {
+                    Context.RewritePath("~/" + service + ".svc", path.Substring(service.Length + 1), Request.QueryString.ToString());
+                    return;
+                }
+            }
         }
 
         protected void Application_Error(object sender, EventArgs e)
