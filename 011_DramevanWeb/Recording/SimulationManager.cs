@@ -47,6 +47,8 @@ namespace Dramevan.Web.Helpers
 
         public SimulationManager()
         {
+            // the media engine the graphs run on, from the site's bin (as CaptureGraph loads the audio-capture engine)
+            ixroTor.Media.MediaModule.Initialize(AppDomain.CurrentDomain.RelativeSearchPath);
             _maxRecordingTimer.MaxRecordingEvent += (sender, e) =>
             {
                 var session = _sessionInfo;

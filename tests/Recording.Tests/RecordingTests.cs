@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Dramevan.Storage;
+using PrivoVio.Feed.Live;
+using PrivoVio.Feed.Playback;
+using Xunit;
+
+namespace Recording.Tests
+{
+    public class RecordingTests
+    {
+        private static readonly RecordingServer Server = RecordingServer.Server;
+        private static readonly int CameraId = (int)Server.Run("AddDevices");
+        private static Dictionary<string, object> _session;
+
+        // one recorded session (camera and PC audio) shared by the tests that read it
+        private static Dictionary<string, object> Session
+        {
+            get { return _session ?? (_session = (Dictionary<string, object>)Server.Run("RecordSession", 3)); }
+        }
+
+        private static string[] CameraRecording
+        {
+            get { return ((List<string[]>)Session["recordings"]).Single(r => r[1] == "video"); }
+        }
+
+        [Fact]
+        public void Session_RecordsTheDevicesIntoASimulationWithItsFiles()
+        {
+            var session = Session;
+            Assert.False((bool)session["recordingWithoutLicence"]); // session_record keeps the licence check
+            Assert.True((bool)session["recording"]);
+            Assert.True((bool)session["statusWhileRecording"]);
+            Assert.False((bool)session["recordingAfterStop"]);
+            Assert.False((bool)session["sessionActive"]);
+            Assert.True((bool)session["active"]);
+
+            var id = session["id"].ToString();
+            var recordings = (List<string[]>)session["recordings"];
+            Assert.Equal(new[] { "audio", "video" }, recordings.Select(r => r[1]).OrderBy(x => x));
+            Assert.All(recordings, r => Assert.Equal("True", r[3]));
+            Assert.All(recordings, r => Assert.StartsWith(Path.Combine(RecordingServer.Simulations, id), r[2]));
+            Assert.True(new FileInfo(CameraRecording[2]).Length > DramevanPageSize);
+
+            var files = (List<string[]>)session["files"];
+            Assert.Contains(files, f => f[0] == "SimulationActivity.xml.cy9" && File.Exists(f[1]));
+            Assert.Contains(files, f => f[0] == "ScenarioNotes.txt" && File.Exists(f[1]));
+            Assert.Contains(files, f => f[0] == "EventLog.xml.cy9" && File.Exists(f[1]));
+        }
+
+        private const int DramevanPageSize = 512 * 1024;
+
+        [Theory]
+        [InlineData("create", "Conflict a107626c-61a6-11e3-bf13-d231feb1dc81")]        // SessionAlreadyStarted
+        [InlineData("startTwice", "Conflict a1076bd6-61a6-11e3-bf13-d231feb1dc81")]    // RecordingAlreadyStarted
+        [InlineData("closeOther", "Conflict a10769e2-61a6-11e3-bf13-d231feb1dc81")]    // SessionIdNotMatchingCurrentSession
+        [InlineData("recordUnknownCommand", "ApplicationException Unknown command.")]
+        public void Session_RefusesCallsOutOfTurn(string call, string fault)
+        {
+            var id = (Guid)Server.Run("CurrentSession");
+            Assert.Equal(fault, Server.Run("Fault", call, id));
+            Assert.Equal("Conflict a10767ee-61a6-11e3-bf13-d231feb1dc81", Server.Run("Fault", "closeNone", id)); // NoActiveSession
+        }
+
+        [Fact]
+        public void Service_AboutKeepAliveAndStatus()
+        {
+            var result = (Dictionary<string, object>)Server.Run("ServiceCalls");
+            Assert.Equal(Environment.MachineName, result["name"]);
+            Assert.Matches(@"^\d+\.\d+\.\d+\.\d+$", (string)result["build"]);
+            Assert.Equal(0, result["errorsOnly"]);
+            Assert.Contains("Bed camera", (List<string>)result["devices"]);
+        }
+
+        [Fact]
+        public void LiveFeed_StreamsTheCamerasFrames()
+        {
+            var response = Server.Handle("Dramevan.Web.Feed.LiveSource", "Feed/LiveSource.ashx", "source=" + CameraId, 64 * 1024);
+            var messages = response.Messages();
+            Assert.Equal((byte)LiveCommands.ReportOpenMediaCompleted, messages[0].Key);
+            Assert.Equal(ixroTor.Media.MediaTypes.guidMediaType_Video, new Guid(messages[0].Value.Take(16).ToArray()));
+            var frames = messages.Skip(1).ToList();
+            Assert.True(frames.Count >= 2);
+            Assert.All(frames, m => Assert.Equal((byte)LiveCommands.ReportVideoSample, m.Key));
+            // length, time, type, index, then the JPEG
+            var frame = frames[1].Value;
+            Assert.Equal(frame.Length - 24, BitConverter.ToInt64(frame, 0));
+            Assert.Equal(new byte[] { 0xFF, 0xD8 }, frame.Skip(24).Take(2).ToArray());
+            Assert.Equal(BitConverter.ToUInt32(frames[0].Value, 20) + 1, BitConverter.ToUInt32(frame, 20));
+        }
+
+        [Fact]
+        public void PlaybackFeed_ServesTheIndexAndDataPagesOfARecording()
+        {
+            var file = CameraRecording[0];
+            var index = Server.Handle("Dramevan.Web.Feed.Playback.PlaybackSource", "Feed/Playback/PlaybackSource.ashx", "action=request_index&pages=0&file=" + file + "&id=r1&session=7", 0).Messages();
+            Assert.Equal(new[] { (byte)PlaybackCommands.ReportIndexPage, (byte)PlaybackCommands.ReportEndOfStream }, index.Select(m => m.Key));
+            var indexPage = new IndexPage(index[0].Value, PageHeader.Length);
+            Assert.Equal(ixroTor.Media.MediaTypes.guidMediaSubType_VideoMJPEG, indexPage.StreamDescriptions[0].Secondary);
+            Assert.True(indexPage.NumberOfDataPages >= 1);
+
+            var last = indexPage.NumberOfDataPages;
+            var data = Server.Handle("Dramevan.Web.Feed.Playback.PlaybackSource", "Feed/Playback/PlaybackSource.ashx",
+                "action=request_data&pages=1," + (last + 1) + "&file=" + file + "&size=" + indexPage.FileDescription.PageSize + "&id=r1&session=7", 0).Messages();
+            Assert.Equal(new[] { (byte)PlaybackCommands.ReportDataPage, (byte)PlaybackCommands.ReportNoMoreData, (byte)PlaybackCommands.ReportEndOfStream }, data.Select(m => m.Key));
+            var page = new DataPage(data[0].Value, PageHeader.Length);
+            Assert.Equal(1, page.Header.PageId);
+            Assert.Equal(7, page.Header.SessionId);
+            Assert.True(page.FindIndexForFirstDataBlock(false) >= 0);
+
+            var unknown = Server.Handle("Dramevan.Web.Feed.Playback.PlaybackSource", "Feed/Playback/PlaybackSource.ashx", "action=request_index&pages=0&file=" + Guid.NewGuid() + "&id=r1&session=7", 0).Messages();
+            Assert.Equal(new[] { (byte)PlaybackCommands.ReportEndOfStream }, unknown.Select(m => m.Key));
+        }
+    }
+}
