@@ -16,6 +16,7 @@ using Xunit;
 namespace NetworkDevices.Tests
 {
     // The server's device finder (DeviceFinderController) and Bonjour discovery, and the creators of the devices it finds
+    [Collection("Background discovery")] // BackgroundServiceManager is one for the process
     public class DeviceFinderTests : IDisposable
     {
         readonly IpCamera.Camera axis = new IpCamera.Camera("AXIS Q6035-E", "root", "pass");

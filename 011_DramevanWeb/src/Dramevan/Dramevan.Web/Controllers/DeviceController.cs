@@ -56,7 +56,7 @@ namespace Dramevan.Web.Controllers
                 }
                 else
                 {
-                    if (!(Roles.IsUserInRole("Administrator") || Roles.IsUserInRole("Instructor")))
+                    if (!(System.Web.Security.Roles.IsUserInRole("Administrator") || System.Web.Security.Roles.IsUserInRole("Instructor")))
                     {
                         ElmahController.Log("Redirecting to Home from Device");
                         return Redirect("~/");
