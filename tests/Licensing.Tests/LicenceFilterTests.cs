@@ -31,6 +31,8 @@ namespace Licensing.Tests
         [Fact]
         public void AcceptingTheAgreementStoresIt() { HostedSite.Run(nameof(LicenceJobs.AcceptAgreement)); }
 
+        [Fact]
+        public void LicenseLogInListsAdministratorsAndMakesAnAccountWithTheDefaultPassword() { HostedSite.Run(nameof(LicenceJobs.LicenseLogIn)); }
     }
 
     // The jobs, run in the server's application domain (see HostedSite).
@@ -75,6 +77,24 @@ namespace Licensing.Tests
 
             Assert.Equal("Simulation", result.RouteValues["controller"]);
             Assert.True(LicenseHelper.AcceptedLicenseAgreement);
+        }
+
+        public static void LicenseLogIn()
+        {
+            FirstStart();
+            Membership.CreateUser("nurse", "secret2");
+            Roles.AddUserToRole("nurse", Dramevan.Poco.Roles.Instructor);
+            var controller = new LicenseLogInController();
+            controller.ControllerContext = new ControllerContext(new ClientContext(true), new RouteData(), controller);
+
+            var view = Assert.IsType<ViewResult>(controller.Index());
+            Assert.Equal(new[] { "admin" }, ((List<Dramevan.Web.ViewModel.User>)view.Model).Select(u => u.Name));
+
+            // an administrator account that is not there is made, with the default password
+            controller.ControllerContext = new ControllerContext(new ClientContext(true, "username=service"), new RouteData(), controller);
+            var redirect = Assert.IsType<RedirectToRouteResult>(controller.ResetPassword());
+            Assert.Equal("Account", redirect.RouteValues["controller"]);
+            Assert.True(Membership.ValidateUser("service", "sim1234"));
         }
     }
 }
