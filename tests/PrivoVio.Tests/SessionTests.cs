@@ -112,6 +112,46 @@ namespace PrivoVio.Tests
         }
 
         [Fact]
+        public void SavingSendsTheFilesWithTheDateTheyWereLoadedAtAndIsRefusedWhenTheSessionChangedSince()
+        {
+            string received = null;
+            var serverDate = ChangeDate;
+            using (var server = new TestServer(context =>
+            {
+                var query = context.Request.QueryString;
+                received = new StreamReader(context.Request.InputStream).ReadToEnd();
+                var sent = DateTime.ParseExact(query["changedate"], DateHelper.DramevanDateFormat, System.Globalization.CultureInfo.InvariantCulture);
+                if (!DateHelper.AreTimesEqual(sent, serverDate))
+                {
+                    context.Response.StatusCode = 409;
+                    TestServer.Write(context, System.Text.Encoding.UTF8.GetBytes("<WebFaultExceptionMessage><Id>1</Id><Message>Changed by another user</Message></WebFaultExceptionMessage>"), "application/xml");
+                    return;
+                }
+                serverDate = DateTime.ParseExact(query["newdate"], DateHelper.DramevanDateFormat, System.Globalization.CultureInfo.InvariantCulture);
+                TestServer.Write(context, ((MemoryStream)SimulationFileStreamHelper.AppendStreamMetadata(new MemoryStream(), serverDate)).ToArray(), "application/octet-stream");
+            }))
+            {
+                App.Configure(App.ParseInitParams("rootUri=" + server.Root));
+                var service = new DramevanService(App.SilverlightRootURI);
+                var log = File.ReadAllBytes(TestServer.DataPath("Session", "EventLog.xml"));
+                var newDate = ChangeDate.AddMinutes(5);
+
+                var saved = Wait<DramevanServiceResult>(cb => service.PutSimulationFiles(Guid.NewGuid(), null, new List<string> { "EventLog.xml" },
+                    ChangeDate, newDate, new List<Stream> { new MemoryStream(log) }, cb));
+                Assert.Equal(200, saved.ResponseCode);
+                Assert.True(DateHelper.AreTimesEqual(newDate, saved.ChangeDate));
+                Assert.Contains("filename=\"EventLog.xml\"", received);
+                Assert.Contains("<ScenarioName>Collapse in ward</ScenarioName>", received);
+
+                // a second save from the date loaded before: the session has changed on the server since
+                var refused = Wait<DramevanServiceResult>(cb => service.PutSimulationFiles(Guid.NewGuid(), null, new List<string> { "EventLog.xml" },
+                    ChangeDate, newDate.AddMinutes(1), new List<Stream> { new MemoryStream(log) }, cb));
+                Assert.Equal(409, refused.ResponseCode);
+                Assert.Equal("Changed by another user", refused.ResponseMessage);
+            }
+        }
+
+        [Fact]
         public void AFileTheServerLacksComesBackAsItsErrorWithoutContent()
         {
             using (var server = new TestServer(DebriefService))

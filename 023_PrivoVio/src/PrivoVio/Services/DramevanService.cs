@@ -662,7 +662,8 @@ namespace PrivoVio.Services
                         var result = (HttpWebRequest)asyncPostResult.AsyncState;
 
                         dramevanServerResponse = (HttpWebResponse)result.EndGetResponse(asyncPostResult);
-                        responseStream = dramevanServerResponse.GetResponseStream();
+                        responseStream = new MemoryStream();
+                        using (var body = dramevanServerResponse.GetResponseStream()) body.CopyTo(responseStream); responseStream.Position = 0;
 
                         if (SimulationFileStreamHelper.ContainsMetaData(responseStream))
                         {
