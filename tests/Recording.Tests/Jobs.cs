@@ -135,5 +135,13 @@ namespace Recording.Tests
             result["devices"] = status.Devices.Select(d => d.Name).ToList();
             return result;
         }
+
+        /// <summary>A user's layouts through the service: one chosen, the other never chosen.</summary>
+        public static Guid[] Layouts(string username, Guid live)
+        {
+            var service = new DramevanWebservice();
+            service.PutSelectedLayout(username, live.ToString(), "Viewer");
+            return new[] { service.GetSelectedLayout(username, "Viewer"), service.GetSelectedLayout(username, "Debrief") };
+        }
     }
 }

@@ -75,6 +75,14 @@ namespace Recording.Tests
         }
 
         [Fact]
+        public void Service_KeepsEachUsersLayout()
+        {
+            var live = Guid.NewGuid();
+            var layouts = (Guid[])Server.Run("Layouts", "instructor", live);
+            Assert.Equal(new[] { live, Guid.Empty }, layouts);
+        }
+
+        [Fact]
         public void LiveFeed_StreamsTheCamerasFrames()
         {
             var response = Server.Handle("Dramevan.Web.Feed.LiveSource", "Feed/LiveSource.ashx", "source=" + CameraId, 64 * 1024);
