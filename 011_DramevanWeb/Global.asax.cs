@@ -5,6 +5,7 @@ using System.Web.Mvc;
 using System.Web.Routing;
 using Dramevan.Web.Controllers;
 using Dramevan.Web.Helpers;
+using Unity;
 
 namespace Dramevan.Web
 {
@@ -41,6 +42,7 @@ namespace Dramevan.Web
         {
             BackgroundServiceManager.StopDiscoveryService();
             _databaseHelper.Dispose();
+            Bootstrapper.Container.Resolve<ISimulationManager>().Shutdown();
         }
 
         /// <summary>

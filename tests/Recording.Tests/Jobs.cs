@@ -136,6 +136,23 @@ namespace Recording.Tests
             return result;
         }
 
+        /// <summary>What the services' error handler answers for an exception: status, content type, fault id and message.</summary>
+        public static string[] ErrorAnswer(bool webFault)
+        {
+            Exception error = webFault
+                ? new System.ServiceModel.Web.WebFaultException<Dramevan.Web.JsonModel.WebFaultExceptionMessage>(
+                    new Dramevan.Web.JsonModel.WebFaultExceptionMessage { Id = WebFaultExceptions.NoActiveSession, Message = "no session" }, System.Net.HttpStatusCode.Conflict)
+                : new ApplicationException("Unknown command.");
+            var handler = new Dramevan.Web.Service.ErrorHandler();
+            handler.HandleError(error);
+            System.ServiceModel.Channels.Message fault = null;
+            handler.ProvideFault(error, System.ServiceModel.Channels.MessageVersion.None, ref fault);
+            var response = (System.ServiceModel.Channels.HttpResponseMessageProperty)fault.Properties[System.ServiceModel.Channels.HttpResponseMessageProperty.Name];
+            var detail = fault.GetBody<Dramevan.Web.JsonModel.WebFaultExceptionMessage>(
+                new System.Runtime.Serialization.Json.DataContractJsonSerializer(typeof(Dramevan.Web.JsonModel.WebFaultExceptionMessage)));
+            return new[] { ((int)response.StatusCode).ToString(), response.Headers[System.Net.HttpResponseHeader.ContentType], detail.Id.ToString(), detail.Message };
+        }
+
         /// <summary>A user's layouts through the service: one chosen, the other never chosen.</summary>
         public static Guid[] Layouts(string username, Guid live)
         {

@@ -74,6 +74,15 @@ namespace Recording.Tests
             Assert.Contains("Bed camera", (List<string>)result["devices"]);
         }
 
+        [Theory]
+        [InlineData(true, "409", "a10767ee-61a6-11e3-bf13-d231feb1dc81", "no session")]           // the fault the code threw
+        [InlineData(false, "500", "0dec05de-623f-11e3-bf13-d231feb1dc81", "Unknown command.")]    // any other exception
+        public void Service_ErrorsAnswerAsJsonFaults(bool webFault, string status, string id, string message)
+        {
+            var answer = (string[])Server.Run("ErrorAnswer", webFault);
+            Assert.Equal(new[] { status, "application/json", id, message }, answer);
+        }
+
         [Fact]
         public void Service_KeepsEachUsersLayout()
         {
