@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Web;
@@ -37,11 +38,13 @@ namespace Recording.Tests
                     Directory.CreateDirectory(Path.Combine(site, "App_Data"));
                     Directory.CreateDirectory(Simulations);
                     var config = File.ReadAllText(Path.Combine(source, "Web.config"))
-                        .Replace("/usr/share/TelbeTra/SimViewServer/Simulations", Simulations);
+                        .Replace("/usr/share/TelbeTra/SimViewServer/Simulations", Simulations)
+                        // the native stand-ins (dramevanKeyFrames) load from bin/ itself, not from ASP.NET's shadow copies
+                        .Replace("<system.web>", "<system.web>\n    <hostingEnvironment shadowCopyBinAssemblies=\"false\" />");
                     File.WriteAllText(Path.Combine(site, "Web.config"), config);
                     foreach (var file in new[] { "Global.asax" })
                         File.Copy(Path.Combine(source, file), Path.Combine(site, file));
-                    foreach (var dll in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
+                    foreach (var dll in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll").Concat(Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.so")))
                         File.Copy(dll, Path.Combine(site, "bin", Path.GetFileName(dll)), true);
                     _server = (RecordingServer)ApplicationHost.CreateApplicationHost(typeof(RecordingServer), "/", site + "/");
                     // the first request starts the site (MvcApplication: Bootstrapper, routes)

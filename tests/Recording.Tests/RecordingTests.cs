@@ -48,6 +48,7 @@ namespace Recording.Tests
             Assert.Contains(files, f => f[0] == "SimulationActivity.xml.cy9" && File.Exists(f[1]));
             Assert.Contains(files, f => f[0] == "ScenarioNotes.txt" && File.Exists(f[1]));
             Assert.Contains(files, f => f[0] == "EventLog.xml.cy9" && File.Exists(f[1]));
+            Assert.Contains(files, f => f[0] == "Snapshot.jpeg" && File.Exists(f[1]));
         }
 
         private const int DramevanPageSize = 512 * 1024;
