@@ -22,11 +22,18 @@ namespace Dramevan.Web.Service
             return true;
         }
 
-        public void ProvideFault(Exception error, MessageVersion version, ref Message fault)
+        /// <summary>The fault's detail and HTTP status for an exception.</summary>
+        public static WebFaultExceptionMessage Detail(Exception error, out HttpStatusCode status)
         {
             var webFault = error as WebFaultException<WebFaultExceptionMessage>;
-            var detail = webFault != null ? webFault.Detail : new WebFaultExceptionMessage { Id = WebFaultExceptions.ExceptionMessage, Message = error.Message };
-            var status = webFault != null ? webFault.StatusCode : HttpStatusCode.InternalServerError;
+            status = webFault != null ? webFault.StatusCode : HttpStatusCode.InternalServerError;
+            return webFault != null ? webFault.Detail : new WebFaultExceptionMessage { Id = WebFaultExceptions.ExceptionMessage, Message = error.Message };
+        }
+
+        public void ProvideFault(Exception error, MessageVersion version, ref Message fault)
+        {
+            HttpStatusCode status;
+            var detail = Detail(error, out status);
 
             fault = Message.CreateMessage(version, "", detail, new DataContractJsonSerializer(typeof(WebFaultExceptionMessage)));
             fault.Properties.Add(WebBodyFormatMessageProperty.Name, new WebBodyFormatMessageProperty(WebContentFormat.Json));

@@ -42,7 +42,7 @@ namespace Recording.Tests
                         // the native stand-ins (dramevanKeyFrames) load from bin/ itself, not from ASP.NET's shadow copies
                         .Replace("<system.web>", "<system.web>\n    <hostingEnvironment shadowCopyBinAssemblies=\"false\" />");
                     File.WriteAllText(Path.Combine(site, "Web.config"), config);
-                    foreach (var file in new[] { "Global.asax" })
+                    foreach (var file in new[] { "Global.asax", "DramevanWebService.svc" })
                         File.Copy(Path.Combine(source, file), Path.Combine(site, file));
                     foreach (var dll in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll").Concat(Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.so")))
                         File.Copy(dll, Path.Combine(site, "bin", Path.GetFileName(dll)), true);
@@ -88,9 +88,9 @@ namespace Recording.Tests
         /// A request handed to one of the site's feed handlers (the class its .ashx names) in a context of its own; with
         /// maxBytes &gt; 0 the client goes away once it has received that much (a live feed never ends by itself).
         /// </summary>
-        public Response Handle(string handlerType, string page, string query, int maxBytes)
+        public Response Handle(string handlerType, string page, string query, int maxBytes, string method = "GET", string rawUrl = null)
         {
-            var request = new WorkerRequest("GET", page, query, null, maxBytes);
+            var request = new WorkerRequest(method, page, query, null, maxBytes) { RawUrl = rawUrl };
             var context = new HttpContext(request);
             HttpContext.Current = context;
             try
@@ -123,7 +123,10 @@ namespace Recording.Tests
                 _maxBytes = maxBytes;
             }
 
+            public string RawUrl;
+
             public override string GetHttpVerbName() { return _method; }
+            public override string GetRawUrl() { return RawUrl ?? base.GetRawUrl(); }
             public override void SendStatus(int statusCode, string statusDescription) { Status = statusCode; }
             public override string GetKnownRequestHeader(int index)
             {

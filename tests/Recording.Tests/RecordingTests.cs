@@ -84,6 +84,37 @@ namespace Recording.Tests
             Assert.Equal(new[] { status, "application/json", id, message }, answer);
         }
 
+        // a call of the REST service at the address its clients use (DramevanWebService/..., rewritten to the .svc file)
+        private static Response Call(string method, string operation)
+        {
+            var query = operation.Contains("?") ? operation.Substring(operation.IndexOf('?') + 1) : "";
+            return Server.Handle("Dramevan.Web.Service.WebServiceHandler", "DramevanWebService.svc", query, 0, method, "/DramevanWebService/" + operation);
+        }
+
+        [Fact]
+        public void Service_AnswersItsOperationsOverHttpAsJson()
+        {
+            var about = Call("GET", "about");
+            Assert.Equal(200, about.Status);
+            Assert.Equal("{\"BuildVersion\":", about.Text.Substring(0, 16));
+            Assert.Contains("\"SimViewerName\":\"" + Environment.MachineName + "\"", about.Text);
+
+            var keepAlive = Call("POST", "keepalive");
+            Assert.Equal(200, keepAlive.Status);
+            Assert.Empty(keepAlive.Body);
+
+            var status = Call("GET", "getstatus?filter=ErrorsOnly");
+            Assert.Equal(200, status.Status);
+            Assert.Contains("\"Devices\":[]", status.Text);
+
+            // a fault of the code: its status and message; an unknown operation: not found
+            var close = Call("POST", "session_close?id=" + Guid.NewGuid());
+            Assert.Equal(409, close.Status);
+            Assert.Contains("a10767ee-61a6-11e3-bf13-d231feb1dc81", close.Text);
+            Assert.Equal(404, Call("GET", "no_such_operation").Status);
+            Assert.Equal(404, Call("GET", "keepalive").Status);
+        }
+
         [Fact]
         public void Service_KeepsEachUsersLayout()
         {
