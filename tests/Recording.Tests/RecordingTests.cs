@@ -141,6 +141,21 @@ namespace Recording.Tests
         }
 
         [Fact]
+        public void LiveFeed_StreamsThePcAudio()
+        {
+            var audioId = CameraId + 1;
+            var messages = Server.Handle("Dramevan.Web.Feed.LiveSource", "Feed/LiveSource.ashx", "source=" + audioId + "&devicetype=audiocapture", 32 * 1024).Messages();
+            Assert.Equal((byte)LiveCommands.ReportOpenMediaCompleted, messages[0].Key);
+            Assert.Equal(ixroTor.Media.MediaTypes.guidMediaType_Audio, new Guid(messages[0].Value.Take(16).ToArray()));
+            var samples = messages.Skip(1).ToList();
+            Assert.True(samples.Count >= 2);
+            Assert.All(samples, m => Assert.Equal((byte)LiveCommands.ReportAudioSample, m.Key));
+            // each sample carries its own time
+            var times = samples.Select(m => BitConverter.ToInt64(m.Value, 8)).ToList();
+            Assert.Equal(times.Count, times.Distinct().Count());
+        }
+
+        [Fact]
         public void PlaybackFeed_ServesTheIndexAndDataPagesOfARecording()
         {
             var file = CameraRecording[0];
