@@ -71,6 +71,13 @@ namespace Recording.Tests
             var status = service.GetStatus(null);
             result["statusWhileRecording"] = status.IsRecording && status.IsSimulationRunning && status.SimulationId == id && status.CallerId == caller;
             Thread.Sleep(TimeSpan.FromSeconds(seconds));
+            // a comment of an instructor during the recording (as CommentsHub.Send stores it)
+            SimulationManager.AddCommentToSimulation(new Comment
+            {
+                ClientId = Guid.NewGuid(), ClientName = "Instructor", Created = DateTime.UtcNow, SimulationId = id, Status = "good",
+                Text = "Compressions started", CommentSubmittedMilliseconds = 1500
+            });
+            result["comments"] = SimulationManager.GetSimulationComments().Select(c => c.Text).ToList();
             using (var log = new MemoryStream(System.Text.Encoding.UTF8.GetBytes("<Log GeneratedBy=\"test\" />")))
                 service.SessionAddFile(id, "ScenarioNotes.txt", log);
             service.SessionRecord(id, "stop", -1);
@@ -82,6 +89,8 @@ namespace Recording.Tests
             result["active"] = simulation.Active;
             result["recordings"] = simulation.Recordings.Select(r => new[] { r.Id.ToString(), r.Type, r.PathAndFilename, r.EndTime.HasValue.ToString() }).ToList();
             result["files"] = simulation.Files.Select(f => new[] { f.OrgPath, f.ServerPath }).ToList();
+            using (var log = new StreamReader(Protect.ReadSimulationFileFromFile(simulation.Files.Single(f => f.OrgPath == "EventLog.xml.cy9").ServerPath)))
+                result["eventLog"] = log.ReadToEnd();
             return result;
         }
 

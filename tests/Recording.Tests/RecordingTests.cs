@@ -49,6 +49,10 @@ namespace Recording.Tests
             Assert.Contains(files, f => f[0] == "ScenarioNotes.txt" && File.Exists(f[1]));
             Assert.Contains(files, f => f[0] == "EventLog.xml.cy9" && File.Exists(f[1]));
             Assert.Contains(files, f => f[0] == "Snapshot.jpeg" && File.Exists(f[1]));
+
+            // the comment made during the recording is in the session's event log
+            Assert.Equal(new[] { "Compressions started" }, (List<string>)session["comments"]);
+            Assert.Contains("Compressions started", (string)session["eventLog"]);
         }
 
         private const int DramevanPageSize = 512 * 1024;
