@@ -124,6 +124,12 @@ namespace Recording.Tests
             }
         }
 
+        /// <summary>The files of a simulation: name and place on disk.</summary>
+        public static List<string[]> Files(Guid id)
+        {
+            return UnitOfWork.Simulation.Get(x => x.Id == id, null, "Files").Single().Files.Select(f => new[] { f.OrgPath, f.ServerPath }).ToList();
+        }
+
         public static Guid CurrentSession()
         {
             return SimulationManager.CurrentOrCreateSimulation();

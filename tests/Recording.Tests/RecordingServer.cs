@@ -88,9 +88,9 @@ namespace Recording.Tests
         /// A request handed to one of the site's feed handlers (the class its .ashx names) in a context of its own; with
         /// maxBytes &gt; 0 the client goes away once it has received that much (a live feed never ends by itself).
         /// </summary>
-        public Response Handle(string handlerType, string page, string query, int maxBytes, string method = "GET", string rawUrl = null)
+        public Response Handle(string handlerType, string page, string query, int maxBytes, string method = "GET", string rawUrl = null, byte[] body = null)
         {
-            var request = new WorkerRequest(method, page, query, null, maxBytes) { RawUrl = rawUrl };
+            var request = new WorkerRequest(method, page, query, body, maxBytes) { RawUrl = rawUrl };
             var context = new HttpContext(request);
             HttpContext.Current = context;
             try

@@ -89,10 +89,25 @@ namespace Recording.Tests
         }
 
         // a call of the REST service at the address its clients use (DramevanWebService/..., rewritten to the .svc file)
-        private static Response Call(string method, string operation)
+        private static Response Call(string method, string operation, byte[] body = null)
         {
             var query = operation.Contains("?") ? operation.Substring(operation.IndexOf('?') + 1) : "";
-            return Server.Handle("Dramevan.Web.Service.WebServiceHandler", "DramevanWebService.svc", query, 0, method, "/DramevanWebService/" + operation);
+            return Server.Handle("Dramevan.Web.Service.WebServiceHandler", "DramevanWebService.svc", query, 0, method, "/DramevanWebService/" + operation, body);
+        }
+
+        [Fact]
+        public void Service_SessionWithAFileOverHttp()
+        {
+            var created = Call("POST", "session_create?caller_id=" + Guid.NewGuid() + "&clientTime=0&checkDiskSpace=false&hostname=simulator&username=instructor&command=");
+            Assert.Equal(200, created.Status);
+            var id = Guid.Parse(created.Text.Trim('"'));
+            Assert.Equal(200, Call("PUT", "session_add_file?id=" + id + "&file_name=Notes.txt", System.Text.Encoding.UTF8.GetBytes("bed 1")).Status);
+            Assert.Equal(200, Call("POST", "session_close?id=" + id).Status);
+
+            var files = (List<string[]>)Server.Run("Files", id);
+            var notes = files.Single(f => f[0] == "Notes.txt");
+            Assert.Equal("bed 1", File.ReadAllText(notes[1]));
+            Assert.StartsWith(Path.Combine(RecordingServer.Simulations, id.ToString()), notes[1]);
         }
 
         [Fact]
