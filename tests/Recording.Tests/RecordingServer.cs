@@ -47,6 +47,8 @@ namespace Recording.Tests
                     foreach (var dll in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll").Concat(Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.so")))
                         File.Copy(dll, Path.Combine(site, "bin", Path.GetFileName(dll)), true);
                     _server = (RecordingServer)ApplicationHost.CreateApplicationHost(typeof(RecordingServer), "/", site + "/");
+                    var root = Root;
+                    AppDomain.CurrentDomain.DomainUnload += (sender, e) => { try { Directory.Delete(root, true); } catch (IOException) { } };
                     // the first request starts the site (MvcApplication: Bootstrapper, routes)
                     _server.Request("GET", "License/ReInstall", "", null, 0);
                 }
