@@ -67,6 +67,8 @@ namespace Dramevan.Web
         protected void Application_Error(object sender, EventArgs e)
         {
             var exception = Server.GetLastError();
+            // Response.End ends a request by aborting its thread; Mono reports that abort here as an error
+            if (exception is System.Threading.ThreadAbortException) { Server.ClearError(); return; }
             var httpException = exception as HttpException;
             var statusCode = httpException != null ? httpException.GetHttpCode() : 500;
 

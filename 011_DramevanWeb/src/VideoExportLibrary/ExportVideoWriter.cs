@@ -7,7 +7,6 @@ using Dramevan.Web.Helpers.h264;
 using Dramevan.Web.Helpers.MJpeg;
 using System.Web;
 using MediaParsers.Mp4Parser;
-using MediaParsers.Mp4Parser.Mp4Boxer;
 
 
 

@@ -6,7 +6,7 @@ using Dramevan.Storage;
 
 namespace Dramevan.Web.Helpers.VideoWriter
 {
-    public class DramevanReader
+    public partial class DramevanReader
     {
         private String[] paths;
 

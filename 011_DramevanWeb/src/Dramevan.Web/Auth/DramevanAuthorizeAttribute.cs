@@ -5,7 +5,7 @@ using System.Web.Security;
 
 using Dramevan.Web.Helpers;
 using Dramevan.Repositories.Interfaces;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Dramevan.Web.Auth
 {

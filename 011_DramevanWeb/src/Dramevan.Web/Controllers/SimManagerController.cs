@@ -8,7 +8,6 @@ using Dramevan.Shared;
 using Dramevan.Web.JsonModel;
 using Dramevan.Web.Helpers;
 using Dramevan.Web.ViewModel;
-using Dramevan.Common;
 
 namespace Dramevan.Web.Controllers
 {

@@ -383,8 +383,8 @@ namespace PrivoVio.Model {
 
         public static bool IsInfusion(this DrugAdminType a) {
             if (a != null) {
-                var route = Enumerations.AdminTypeEnumFromString(a.RouteEnumId);
-                return route == Enumerations.AdminTypeEnum.IVDrip || route == Enumerations.AdminTypeEnum.Infusion;
+                var route = Zalrevel.DrugFileLib.Enumerations.AdminTypeEnumFromString(a.RouteEnumId);
+                return route == Zalrevel.DrugFileLib.Enumerations.AdminTypeEnum.FLUID || route == Zalrevel.DrugFileLib.Enumerations.AdminTypeEnum.MEDICINE_INFUSION;
             }
             return false;
         }

@@ -54,7 +54,7 @@ namespace Dramevan.Web.Helpers.DramevanFileParser
             simulation.Participants = xmlDoc.Root.Element("Students").Elements("Person").Select(x => new Poco.Participant()
             {
                 Name = x.Attribute("Name").Value,
-                ParticipantRoleId = 0
+                ParticipantRoleId = _unitOfWork.ParticipantRole.GetAll().First().Id
             }).ToList();
             
             if (xmlDoc.Root.Element("ScenarioName") != null)

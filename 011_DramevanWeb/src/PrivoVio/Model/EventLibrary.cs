@@ -208,7 +208,7 @@ namespace PrivoVio.Model
             {
                 UnitValue prevPatientWeight = null;
                 // Drug week used in closed loop simulator 
-                UnitValue patientWeight = new UnitValue(1.0, new Unit(new UnitElement(UnitEnum.kg, UnitPrefixEnum.kG, 1)));
+                UnitValue patientWeight = new UnitValue(1.0, new Unit(new UnitElement(UnitEnum.UNIT_G, UnitPrefixEnum.KILO, 1)));
                 Drug drug = FindDrug(drugEvent.Id);
                 if (drug != null)
                 {
@@ -233,7 +233,7 @@ namespace PrivoVio.Model
                             if (IdPrefix.IsDrugInfusionStopEvent(drugEvent.Id))
                             {
                                 // We want to make sure Ivpb is always displayed when dealing with stops events.
-                                if(route == AdminTypeEnum.IVpb)
+                                if(route == AdminTypeEnum.MEDICINE_INFUSION)
                                 {
                                     admin.IncludeInView = admin.PreselectInView = true;
                                     admin.StopAdmin = true;
@@ -311,11 +311,11 @@ namespace PrivoVio.Model
             {
                 if (conc.getDefaultAdjustDividend())
                 {
-                    sliders.Add(DoseAdjustEnum.RelDividend);
+                    sliders.Add(DoseAdjustEnum.ADJUST_DIVIDEND_PER_PATIENT_WEIGHT);
                 }
                 else
                 {
-                    sliders.Add(DoseAdjustEnum.RelShare);
+                    sliders.Add(DoseAdjustEnum.ADJUST_DIVISOR_PER_PATIENT_WEIGHT);
                 }
 
                 admin.ShowPatientWeight = true;
@@ -323,13 +323,13 @@ namespace PrivoVio.Model
 
             if (conc.getDefaultAdjustDividend())
             {
-                sliders.Add(DoseAdjustEnum.Dividend);
-                sliders.Add(DoseAdjustEnum.Time);
+                sliders.Add(DoseAdjustEnum.ADJUST_DIVIDEND);
+                sliders.Add(DoseAdjustEnum.ADJUST_DIVISOR);
             }
             else
             {
-                sliders.Add(DoseAdjustEnum.Time);
-                sliders.Add(DoseAdjustEnum.Dividend);
+                sliders.Add(DoseAdjustEnum.ADJUST_DIVISOR);
+                sliders.Add(DoseAdjustEnum.ADJUST_DIVIDEND);
             }
             // Add sliders to adminSettings
           

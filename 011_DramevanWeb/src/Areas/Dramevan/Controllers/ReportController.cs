@@ -35,8 +35,8 @@ namespace Dramevan.Web.Controllers
             var logFilterLevel = SimulationReport.LogFilterLevel.Basic;
             Enum.TryParse(filterLevel, out logFilterLevel);
             SimulationReport report = new SimulationReport(simulationStream, eventLogStream, scenarioFileStream, originalEventLogFileStream, clientUTCOffset, logFilterLevel);
-            MigraDoc.DocumentObjectModel.Document doc = report.CreateDocument();
-            MigraDoc.Rendering.PdfDocumentRenderer renderer = new MigraDoc.Rendering.PdfDocumentRenderer(true) { Document = doc };
+            MigraDocCore.DocumentObjectModel.Document doc = report.CreateDocument();
+            MigraDocCore.Rendering.PdfDocumentRenderer renderer = new MigraDocCore.Rendering.PdfDocumentRenderer(true) { Document = doc };
             renderer.RenderDocument();
 
             System.IO.MemoryStream stream = new System.IO.MemoryStream();
@@ -63,8 +63,8 @@ namespace Dramevan.Web.Controllers
                                                            ssxPath.ReadSimulationFileFromZip("OriginalEventLog.xml"),
                                                            clientUTCOffset,
                                                            filterLevel);
-            MigraDoc.DocumentObjectModel.Document doc = report.CreateDocument();
-            MigraDoc.Rendering.PdfDocumentRenderer renderer = new MigraDoc.Rendering.PdfDocumentRenderer(true) { Document = doc };
+            MigraDocCore.DocumentObjectModel.Document doc = report.CreateDocument();
+            MigraDocCore.Rendering.PdfDocumentRenderer renderer = new MigraDocCore.Rendering.PdfDocumentRenderer(true) { Document = doc };
             renderer.RenderDocument();
 
             System.IO.MemoryStream stream = new System.IO.MemoryStream();

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Web;
 using Dramevan.Poco;
 using Dramevan.Repositories;
-using Microsoft.Practices.Unity;
+using Unity;
 using Dramevan.Repositories.Migrations;
 using Dramevan.Repositories.Interfaces;
 using Dramevan.Web.Helpers;

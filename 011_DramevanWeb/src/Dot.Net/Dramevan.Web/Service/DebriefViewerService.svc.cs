@@ -312,7 +312,7 @@ namespace Dramevan.Web
 
                 sessionsFilePath = EcoHubHelper.CreateSsxFileIForEcoHubUpload(ssxpath, sessionName);
 
-                result = EcoHubHelper.UploadSsxFileToEcoHub(sessionsFilePath, update);
+                result &= EcoHubHelper.UploadSsxFileToEcoHub(sessionsFilePath, update);
 
                 if (string.IsNullOrEmpty(sessionid) == false && Directory.Exists(ssxpath))
                 {

@@ -8,7 +8,6 @@ using System.Security.Principal;
 using System.Web;
 using Dramevan.Storage;
 using Dramevan.Utilities;
-using Dramevan.Web.Helpers.Extensions;
 using Dramevan.Web.Helpers.VideoWriter;
 using CSharp.Library.Enums;
 using MediaParsers.Mp4Parser;

@@ -4,7 +4,7 @@ using System.Text;
 using Dramevan.Shared;
 using Zalrevel.ScenarioFileLib;
 using Zalrevel.UnifiedLogLib;
-using Zalrevel.UnifiedLogLib.Enumerations;
+using static Zalrevel.UnifiedLogLib.Enumerations;
 using LiquidTechnologies.Runtime.Net40;
 using PrivoVio.Model;
 

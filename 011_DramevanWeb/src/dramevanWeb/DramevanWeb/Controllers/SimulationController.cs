@@ -1,16 +1,14 @@
 using Dramevan.Poco;
 using Dramevan.Repositories.Interfaces;
-using Dramevan.Web.Attributes;
 using Dramevan.Web.Auth;
 using Dramevan.Web.Cleanup;
 using Dramevan.Web.Filters;
 using Dramevan.Web.Helpers;
-using Dramevan.Web.Helpers.h264;
+using Dramevan.Web.Helpers.VideoWriter;
 using Dramevan.Web.Helpers.Zip;
-using Dramevan.Web.Models.Dto;
 using Dramevan.Web.ViewModel;
 using ICSharpCode.SharpZipLib.Zip;
-using Microsoft.Practices.Unity;
+using Unity;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -36,7 +34,7 @@ namespace Dramevan.Web.Controllers
         {
             public string exportSelect;
             public Guid id;
-            public Mp4Writer writer;
+            public ExportVideoWriter writer;
         }
 
         protected static Dictionary<Guid, ResponseWorker> _workers = new Dictionary<Guid, ResponseWorker>();
@@ -90,7 +88,7 @@ namespace Dramevan.Web.Controllers
         [HttpPost]
         public ActionResult AdvancedSearch(int? id, SimulationForm simulationForm)
         {
-            SearchQuery.SearchQueryBuilder queryBuilder = new SearchQuery.SearchQueryBuilder(simulationForm);
+            Helpers.SearchQuery.SearchQueryBuilder queryBuilder = new Helpers.SearchQuery.SearchQueryBuilder(simulationForm);
             simulationForm.Simulations = queryBuilder.DoSearch(_unitOfWork.Simulation.Get(x => x.Active == true, null, "Participants", "Instructors").OrderByDescending(x => x.Created)).ToPagedList(id ?? PageStart, PageSize);
             return View(simulationForm);
         }
@@ -218,7 +216,7 @@ namespace Dramevan.Web.Controllers
         }
 
 
-        public Mp4Writer ExportMov(Guid id, int deviceId, string deviceName)
+        public ExportVideoWriter ExportMov(Guid id, int deviceId, string deviceName)
         {
             Poco.Simulation simulation = _unitOfWork.Simulation.Get(x => x.Id == id, null, "Recordings").SingleOrDefault();
 
@@ -227,8 +225,8 @@ namespace Dramevan.Web.Controllers
                 .ToArray();
             string[] audioFiles = simulation.Recordings.OrderBy(rec => rec.StartTime).Where(rec => rec.Type == "audio")
                 .Select(rec => rec.PathAndFilename).ToArray();
-            var writer = new Mp4Writer();
-            writer.Write(videoFiles, audioFiles, Mp4Writer.VideoOutputFormat.MOV);
+            var writer = new ExportVideoWriter();
+            writer.Write(videoFiles, audioFiles, ExportVideoWriter.VideoOutputFormat.MOV);
             return writer;
         }
 
@@ -383,7 +381,7 @@ namespace Dramevan.Web.Controllers
                 }
                 else
                 {
-                    simulation.Favorite = !favorite.Value; // Invert the favorite value
+                    simulation.Favorite = favorite.Value;
                 }
 
                 _unitOfWork.Simulation.Update(simulation);

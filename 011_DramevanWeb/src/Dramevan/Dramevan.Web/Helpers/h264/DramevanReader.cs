@@ -3,7 +3,6 @@ using System.IO;
 using MediaParsers;
 using System.Collections.Generic;
 using Dramevan.Storage;
-using mParsers.Parsers;
 using System.Text;
 
 namespace Dramevan.Web.Helpers.h264

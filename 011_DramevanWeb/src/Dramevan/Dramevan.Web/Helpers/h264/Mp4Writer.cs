@@ -50,7 +50,7 @@ namespace Dramevan.Web.Helpers.h264
 
         public void Write(string[] videoPaths, string[] audioPaths, VideoOutputFormat format)
         {
-            Logger.Instance.LogTrace(Dramevan.Web.Helpers.LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : started @ {0}", DateTime.Now.ToString()));
+            Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : started @ {0}", DateTime.Now.ToString()));
 
             _videoPaths = videoPaths;
 
@@ -120,24 +120,24 @@ namespace Dramevan.Web.Helpers.h264
                         tempFile = tempMux + Guid.NewGuid().ToString() + "_silent.mov";
                         using (FileStream fs = new FileStream(tempFile, FileMode.Create))
                         {
-                            Logger.Instance.LogTrace(Dramevan.Web.Helpers.LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Started writing silent mov to temp folder @ {0}", DateTime.Now.ToString()));
+                            Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Started writing silent mov to temp folder @ {0}", DateTime.Now.ToString()));
 
                             Mp4Stream mp4Stream = new Mp4Stream(fs);
                             foreach (Mp4Box box in _silentMp4File.Boxes)
                                 box.Write(mp4Stream);
 
-                            Logger.Instance.LogTrace(Dramevan.Web.Helpers.LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Finished writing silent mov to temp folder ({0} bytes), begin writing WAV @ {1}", new FileInfo(tempFile).Length, DateTime.Now.ToString()));
+                            Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Finished writing silent mov to temp folder ({0} bytes), begin writing WAV @ {1}", new FileInfo(tempFile).Length, DateTime.Now.ToString()));
                         }
 
                         audioFile = tempMux + Guid.NewGuid().ToString() + ".wav";
                         SaveAudioFilesAsSingleWav(_audioPaths, _audioPaths.Length, audioFile);
 
-                        Logger.Instance.LogTrace(Dramevan.Web.Helpers.LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Finish writing temp WAV ({0} bytes), begin muxing @ {1}", new FileInfo(audioFile).Length, DateTime.Now.ToString()));
+                        Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Finish writing temp WAV ({0} bytes), begin muxing @ {1}", new FileInfo(audioFile).Length, DateTime.Now.ToString()));
 
                         _tempMovWithAudio = MuxSilentMovAndWav(tempFile, audioFile, tempMux);
 
-                        Logger.Instance.LogTrace(Dramevan.Web.Helpers.LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Finish writing temp mux'd file ({0} bytes), begin streaming @ {1}", new FileInfo(_tempMovWithAudio).Length, DateTime.Now.ToString()));
-                        Logger.Instance.LogTrace(Dramevan.Web.Helpers.LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Finished streaming @ {0}", DateTime.Now.ToString()));
+                        Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Finish writing temp mux'd file ({0} bytes), begin streaming @ {1}", new FileInfo(_tempMovWithAudio).Length, DateTime.Now.ToString()));
+                        Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Finished streaming @ {0}", DateTime.Now.ToString()));
 
                         File.Delete(tempFile);
                         File.Delete(audioFile);
@@ -163,18 +163,18 @@ namespace Dramevan.Web.Helpers.h264
                     StreamFileToClient(_tempMovWithAudio);
                     System.IO.File.Delete(_tempMovWithAudio);
                 }
-                Logger.Instance.LogTrace(Dramevan.Web.Helpers.LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Finished streaming @ {0}", DateTime.Now.ToString()));
+                Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Finished streaming @ {0}", DateTime.Now.ToString()));
                 return;
             }
 
-            Logger.Instance.LogTrace(Dramevan.Web.Helpers.LogFilter.LOGFILTER_PLAYBACK, "Export : No audio file detected or failed to mux audio");
-            Logger.Instance.LogTrace(Dramevan.Web.Helpers.LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Begin streaming @ {0}", DateTime.Now.ToString()));
+            Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, "Export : No audio file detected or failed to mux audio");
+            Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Begin streaming @ {0}", DateTime.Now.ToString()));
 
             Mp4Stream mp4MovieStream = new Mp4Stream(_response.OutputStream);
             foreach (Mp4Box box in _silentMp4File.Boxes)
                 box.Write(mp4MovieStream);
 
-            Logger.Instance.LogTrace(Dramevan.Web.Helpers.LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Finished streaming @ {0}", DateTime.Now.ToString()));
+            Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Finished streaming @ {0}", DateTime.Now.ToString()));
         }
 
         private string AssemblyCompany
@@ -192,7 +192,7 @@ namespace Dramevan.Web.Helpers.h264
 
         private Mp4File GetSilentMp4VideoFile(List<byte[]> sequenceParameters, List<byte[]> pictureParameters)
         {
-            Logger.Instance.LogTrace(Dramevan.Web.Helpers.LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : DramevanReader delivered all samples @ {0}", DateTime.Now.ToString()));
+            Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : DramevanReader delivered all samples @ {0}", DateTime.Now.ToString()));
 
             Mp4File mp4File = new Mp4File(new Mp4Movie());
             mp4File.Movie.MvhdBox.NextTrackId = 2;
@@ -313,7 +313,7 @@ namespace Dramevan.Web.Helpers.h264
                     {
                         break;
                     }
-                    Logger.Instance.LogTrace(Dramevan.Web.Helpers.LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Audio file {0} detected", _audioPaths[i]));
+                    Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Audio file {0} detected", _audioPaths[i]));
                 }
             }
 
@@ -377,11 +377,11 @@ namespace Dramevan.Web.Helpers.h264
             }
             if (File.Exists(movFile))
             {
-                Logger.Instance.LogTrace(Dramevan.Web.Helpers.LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Pre-created export file {0}", movFile));
+                Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Pre-created export file {0}", movFile));
             }
             else
             {
-                Logger.Instance.LogTrace(Dramevan.Web.Helpers.LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Failed to pre-created export file {0} ( {1} )", movFile, exceptionMessage));
+                Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Failed to pre-created export file {0} ( {1} )", movFile, exceptionMessage));
             }
 
             // Build parameters for process
@@ -392,7 +392,7 @@ namespace Dramevan.Web.Helpers.h264
             startInfo.RedirectStandardError = true;
             startInfo.WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory + "bin";
             startInfo.FileName = startInfo.WorkingDirectory + "\\ffmpeg.exe";
-            Logger.Instance.LogTrace(Dramevan.Web.Helpers.LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Starting {0}", startInfo.FileName));
+            Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Starting {0}", startInfo.FileName));
 
             // Find how many seconds the audio begins before the video ( -ve --> audio begins later )
             double seconds = GetFirstSampleTimestampDiff(_videoPaths[0], _audioPaths[0]) * -1;
@@ -403,7 +403,7 @@ namespace Dramevan.Web.Helpers.h264
                 wavFile,
                 movFile
             );
-            Logger.Instance.LogTrace(Dramevan.Web.Helpers.LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Arguments : {0}", startInfo.Arguments));
+            Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Arguments : {0}", startInfo.Arguments));
 
 
             // Start process
@@ -415,22 +415,22 @@ namespace Dramevan.Web.Helpers.h264
                 string stdout = exeProcess.StandardError.ReadToEnd();
                 if (stdout != null)
                 {
-                    Logger.Instance.LogTrace(Dramevan.Web.Helpers.LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Output from ffmpeg.exe ({0})", stdout));
+                    Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Output from ffmpeg.exe ({0})", stdout));
                 }
 
                 exeProcess.WaitForExit();
-                Logger.Instance.LogTrace(Dramevan.Web.Helpers.LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Mux process completed"));
+                Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Mux process completed"));
             }
             catch (Exception ex)
             {
-                Logger.Instance.LogTrace(Dramevan.Web.Helpers.LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Process exception ! ({0})", ex.Message));
+                Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Process exception ! ({0})", ex.Message));
             }
 
             // Pass back if muxed file exists
             string movFileToStreamToClient = File.Exists(movFile) ? movFile : silentMovFile;
             if (movFileToStreamToClient.CompareTo(movFile) != 0)
             {
-                Logger.Instance.LogTrace(Dramevan.Web.Helpers.LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Failed to mux audio and video"));
+                Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Failed to mux audio and video"));
             }
             return movFileToStreamToClient;
         }
@@ -453,15 +453,15 @@ namespace Dramevan.Web.Helpers.h264
 
                         if ((totalBytes % (5000 * bytesPerIteration)) == 0)
                         {
-                            Logger.Instance.LogTrace(Dramevan.Web.Helpers.LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : wrote {0} bytes to output stream", totalBytes));
+                            Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : wrote {0} bytes to output stream", totalBytes));
                         }
                     }
-                    Logger.Instance.LogTrace(Dramevan.Web.Helpers.LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : wrote {0} bytes to output stream", totalBytes));
+                    Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : wrote {0} bytes to output stream", totalBytes));
                 }
             }
             catch (Exception ex)
             {
-                Logger.Instance.LogTrace(Dramevan.Web.Helpers.LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : exception whilst streaming mov to client ({0})", ex.Message));
+                Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : exception whilst streaming mov to client ({0})", ex.Message));
             }
         }
 

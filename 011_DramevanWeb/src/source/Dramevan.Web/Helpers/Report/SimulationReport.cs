@@ -2,10 +2,11 @@ using PrivoVio.Helpers;
 using Zalrevel.ScenarioFileLib;
 using Zalrevel.SimulationLib;
 using Zalrevel.UnifiedLogLib;
-using Zalrevel.UnifiedLogLib.Enumerations;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
+using static Zalrevel.UnifiedLogLib.Enumerations;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -41,6 +42,7 @@ namespace Dramevan.Web.Helpers.Report
         public SimulationReport(Stream fsSimulation, Stream fsEventLog, Stream fsScenarioFile, Stream fsOriginalEventLog, TimeSpan clientUTCOffset, LogFilterLevel filterLevel = LogFilterLevel.Basic)
         {
             logFilterLevel = filterLevel;
+            ImageSource.ImageSourceImpl = ImageSource.ImageSourceImpl ?? new PdfSharpCore.Utils.ImageSharpImageSource<SixLabors.ImageSharp.PixelFormats.Rgba32>();
             ClientUTCOffset = clientUTCOffset;
 
             LogFile = new Log();
@@ -132,7 +134,7 @@ namespace Dramevan.Web.Helpers.Report
             section.PageSetup.RightMargin = 25;
             section.PageSetup.PageFormat = PageFormat.Letter;
             
-            var img = section.Headers.Primary.AddImage(AppDomain.CurrentDomain.BaseDirectory + "/Content/Images/Print/" + (DramevanSiteConfig.SiteConfiguration.IsSimViewer ? "SimViewer_logo.png" : "SimView_logo.png"));
+            var img = section.Headers.Primary.AddImage(ImageSource.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/Content/Images/Print/" + (SiteConfiguration.IsSimViewer ? "SimViewer_logo.png" : "SimView_logo.png")));
             img.Height = "1cm";
             img.LockAspectRatio = true;
             img.RelativeVertical = RelativeVertical.Page;
@@ -252,7 +254,7 @@ namespace Dramevan.Web.Helpers.Report
                 var image = GetCommentImagePath(log);
                 if (image != null)
                 {
-                    var img = paragraph.AddImage(image);
+                    var img = paragraph.AddImage(ImageSource.FromFile(image));
                     img.Height = Unit.FromPoint(9);
                     img.LockAspectRatio = true;
                     img.RelativeVertical = RelativeVertical.Line;
@@ -299,11 +301,11 @@ namespace Dramevan.Web.Helpers.Report
             if (logElement.LogItem.ChoiceSelectedElement == "Comment")
                 switch (logElement.LogItem.Comment.CommentTypeA)
                 {
-                    case CorrectnessEnum.None:
+                    case CorrectnessEnum.NOT_APPLICABLE:
                         return null;
-                    case CorrectnessEnum.Correct:
+                    case CorrectnessEnum.CORRECT:
                         return AppDomain.CurrentDomain.BaseDirectory + "/Content/Images/LogMarks/LogCorrectMark.png";
-                    case CorrectnessEnum.Incorrect:
+                    case CorrectnessEnum.WRONG:
                         return AppDomain.CurrentDomain.BaseDirectory + "/Content/Images/LogMarks/LogNotCorrectMark.png";
                 }
             return null;
@@ -358,7 +360,7 @@ namespace Dramevan.Web.Helpers.Report
                 return filteredLog.OrderBy(x => x.When_msec).ToList();
             }
         
-        private string JoinCol(XmlObjectCollection<ParticipantType> xmlObjectCollection)
+        private string JoinCol(Zalrevel.UnifiedLogLib.XmlObjectCollection<ParticipantType> xmlObjectCollection)
         {
             var str = new StringBuilder();
 

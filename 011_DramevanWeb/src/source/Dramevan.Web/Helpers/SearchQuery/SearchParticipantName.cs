@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 
 using Dramevan.Poco;
-using Dramevan.Poco.Enums;
 using Dramevan.Web.ViewModel;
 
 namespace Dramevan.Web.Helpers.SearchQuery
