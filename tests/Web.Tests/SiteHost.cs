@@ -41,12 +41,18 @@ namespace Web.Tests
             var body = new StringWriter();
             var request = new Request(page, query, body);
             HttpRuntime.ProcessRequest(request);
+            // the runtime answers on its own threads: wait for the end of the request. Mono's runtime now and then
+            // leaves a request in its queue until another one comes, as one always does on a live server: send one.
+            if (!request.Done.WaitOne(TimeSpan.FromSeconds(10)))
+                HttpRuntime.ProcessRequest(new Request("Content/Site.css", "", new StringWriter()));
+            if (!request.Done.WaitOne(TimeSpan.FromMinutes(2))) throw new TimeoutException(page);
             return new SiteResponse { Status = request.Status, Headers = request.Headers, Body = body.ToString() };
         }
 
         private class Request : SimpleWorkerRequest
         {
             public int Status;
+            public readonly System.Threading.ManualResetEvent Done = new System.Threading.ManualResetEvent(false);
             public readonly Dictionary<string, string> Headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
             public Request(string page, string query, TextWriter output) : base(page, query, output) { }
@@ -54,6 +60,7 @@ namespace Web.Tests
             public override void SendStatus(int statusCode, string statusDescription) { Status = statusCode; }
             public override void SendKnownResponseHeader(int index, string value) { Headers[GetKnownResponseHeaderName(index)] = value; }
             public override void SendUnknownResponseHeader(string name, string value) { Headers[name] = value; }
+            public override void EndOfRequest() { base.EndOfRequest(); Done.Set(); }
         }
     }
 
