@@ -48,7 +48,9 @@ namespace Cassini
                 UseShellExecute = false,
                 WorkingDirectory = _physicalPath,
                 RedirectStandardOutput = true,
-                RedirectStandardError = true
+                RedirectStandardError = true,
+                // as run-server.sh: the native stand-ins of bin/ (psapi...) load from there, not from ASP.NET's shadow copies
+                EnvironmentVariables = { ["LD_LIBRARY_PATH"] = Path.Combine(_physicalPath, "bin") }
             });
             _fastCgi.OutputDataReceived += (s, e) => { };
             _fastCgi.ErrorDataReceived += (s, e) => { };

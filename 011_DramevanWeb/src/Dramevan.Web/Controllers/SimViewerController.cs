@@ -55,12 +55,14 @@ namespace Dramevan.Web.Controllers
     public ActionResult OpenCPRCardData(string[] cprCardDataEpisodeTimeStamps)
     {
       CardData cprCardData = _cprCardReader.Import();
+      if (cprCardData.ErrorCode != ErrorCode.OK)
+        return Json(new {ErrorMessage = cprCardData.ErrorCode.ToString()});
 
       Guid newSessionId = _simulationManager.SessionCreate(Guid.Empty,
                                                             default(DateTime),
-                                                            isremote: false,
-                                                            host: string.Empty,
-                                                            ssxfile: string.Empty
+                                                            checkDiskSpace: false,
+                                                            hostname: string.Empty,
+                                                            username: string.Empty
                                                             );
 
       List<Episode> sessionEpisodes = cprCardData.Episodes.Where(x => cprCardDataEpisodeTimeStamps.Contains(x.TimeStamp)).ToList();
@@ -92,7 +94,7 @@ namespace Dramevan.Web.Controllers
       
       _simulationManager.AddFile(newSessionId, "CPRCardData.xml", stream, false);
 
-      _simulationManager.SessionClose(newSessionId, isError: false, ismediaerror: false,abort:false);
+      _simulationManager.SessionClose(newSessionId, forced: false, setActive: false,maxRecordingTime:false);
 
       return Json(new {SimulationID = newSessionId});
     }
