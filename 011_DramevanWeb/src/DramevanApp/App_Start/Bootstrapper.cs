@@ -33,9 +33,7 @@ namespace Dramevan.Web {
             var section = (UnityConfigurationSection)ConfigurationManager.GetSection("unity");
             section.Configure(container);
 
-#if COMMENTS_HUB // CommentsHub (ISimulationManager) joins with the recording issue: it needs 002's graphs
             container.RegisterType<CommentsHub>(new PerResolveLifetimeManager(), new InjectionFactory(CommentsHub.CreateCommentsHub));
-#endif
             container.RegisterType<DirectoryHub>(new PerResolveLifetimeManager(), new InjectionFactory(DirectoryHub.CreateDirectoryHub));
             container.RegisterType<ServerStatusHub>(new PerResolveLifetimeManager(), new InjectionFactory(ServerStatusHub.CreateServerStatusHub));
 
