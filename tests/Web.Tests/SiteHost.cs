@@ -14,11 +14,6 @@ namespace Web.Tests
     {
         private static SiteHost _site;
 
-        public static string SiteRoot
-        {
-            get { return Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../011_DramevanWeb/")); }
-        }
-
         /// <summary>The site, started once for all tests.</summary>
         public static SiteHost Site
         {
@@ -26,9 +21,28 @@ namespace Web.Tests
             {
                 if (_site == null)
                 {
-                    // the host class must load from the site's bin, like the site's own assemblies
-                    File.Copy(typeof(SiteHost).Assembly.Location, Path.Combine(SiteRoot, "bin", "Web.Tests.dll"), true);
-                    _site = (SiteHost)ApplicationHost.CreateApplicationHost(typeof(SiteHost), "/", SiteRoot);
+                    // a copy of 011_DramevanWeb in a folder of its own (its database, its files), the bin being this
+                    // test's output, where the host class loads from like the site's own assemblies
+                    var root = Path.Combine(Path.GetTempPath(), "dramevan-web-" + Guid.NewGuid().ToString("N"));
+                    var site = Path.Combine(root, "site");
+                    var source = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../011_DramevanWeb/"));
+                    foreach (var folder in new[] { "Views", "Scripts", "Content" })
+                        foreach (var file in Directory.GetFiles(Path.Combine(source, folder), "*", SearchOption.AllDirectories))
+                        {
+                            var target = Path.Combine(site, file.Substring(source.Length));
+                            Directory.CreateDirectory(Path.GetDirectoryName(target));
+                            File.Copy(file, target);
+                        }
+                    Directory.CreateDirectory(Path.Combine(site, "bin"));
+                    Directory.CreateDirectory(Path.Combine(site, "App_Data"));
+                    File.Copy(Path.Combine(source, "Global.asax"), Path.Combine(site, "Global.asax"));
+                    File.WriteAllText(Path.Combine(site, "Web.config"), File.ReadAllText(Path.Combine(source, "Web.config"))
+                        .Replace("/usr/share/TelbeTra/SimViewServer/Simulations", Path.Combine(root, "Simulations")));
+                    foreach (var file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
+                        if (file.EndsWith(".dll") || file.EndsWith(".so"))
+                            File.Copy(file, Path.Combine(site, "bin", Path.GetFileName(file)));
+                    _site = (SiteHost)ApplicationHost.CreateApplicationHost(typeof(SiteHost), "/", site + "/");
+                    AppDomain.CurrentDomain.DomainUnload += (sender, e) => { try { Directory.Delete(root, true); } catch (IOException) { } };
                 }
                 return _site;
             }
