@@ -12,6 +12,9 @@ namespace Dramevan.Web
             Mapper.Reset();
             Mapper.Initialize(cfg =>
             {
+                // the server settings page (ConfigurationController)
+                cfg.CreateMap<Poco.ServerConfig, ViewModel.ServerSettings>();
+                cfg.CreateMap<ViewModel.ServerSettings, Poco.ServerConfig>();
             });
         }
     }

@@ -29,7 +29,7 @@ namespace Dramevan.Web.Controllers
     {
       if (!SiteConfiguration.IsSimViewer)
       {
-        if (!User.Identity.IsAuthenticated || !Roles.IsUserInRole("Administrator"))
+        if (!User.Identity.IsAuthenticated || !System.Web.Security.Roles.IsUserInRole("Administrator"))
         {
           ElmahController.Log("Redirecting to Home from Status");
           return Redirect("~/");

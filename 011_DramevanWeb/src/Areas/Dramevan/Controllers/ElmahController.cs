@@ -54,8 +54,8 @@ namespace Dramevan.Web.Controllers
 					HostName = id,
 					WebHostHtmlMessage = string.Format("<div>Download log</div><a href=\"{1}\">{0}</a></br><div>Show log</div><a href=\"{2}\">{0}</a>",
 						Path.GetFileName(file),
-						Url.Action("Download", "Log", new { id = Path.GetFileName(file) }),
-						Url.Action("Show", "Log", new { id = Path.GetFileName(file) })),
+						Url.Action("Download", "Log", new { file = Path.GetFileName(file) }),
+						Url.Action("Show", "Log", new { file = Path.GetFileName(file) })),
 				}
 				);
 			}

@@ -70,7 +70,7 @@ namespace Dramevan.Web.Cleanup
             var unitOfWork = Bootstrapper.Container.Resolve<IUnitOfWork>();
             if (unitOfWork == null) return;
 
-            var simulation = unitOfWork.Simulation.GetAll("Recordings", "Files", "Participants", "Instructors").Where(x => x.Id == simulationId).Single();
+            var simulation = unitOfWork.Simulation.GetAll("Recordings", "Files", "Participants", "Instructors").Where(x => x.Id == simulationId).SingleOrDefault();
 
             if (simulation != null)
             {

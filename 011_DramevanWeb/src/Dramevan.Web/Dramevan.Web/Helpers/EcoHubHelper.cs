@@ -257,7 +257,7 @@ namespace Dramevan.Web.Helpers
         {
             // We have two xml files that need to be cleaned
             string eventLogFile = Path.Combine(folderPath, "EventLog.xml");
-            string managerFile = Path.Combine(folderPath, "Manager\\ecohub.xml");
+            string managerFile = Path.Combine(folderPath, "Manager", "ecohub.xml");
             string managerFolder = Path.Combine(folderPath, "Manager");
 
             // event log file path
@@ -410,7 +410,7 @@ namespace Dramevan.Web.Helpers
             foreach (string xmlFile in xmlFiles)
             {
                 // first exclude the folder path from the file path, since we are only intersted in EventLog.xml and Manager/Ecohub.xml data file path
-                string fileName = xmlFile.Replace(folderPath + "\\", string.Empty);
+                string fileName = xmlFile.Replace(folderPath + Path.DirectorySeparatorChar, string.Empty);
                 fileName = fileName.Replace("\\", "/");
 
                 // now build the dictionary from the data xml string

@@ -8,7 +8,7 @@ using System.Web.Mvc.Html;
 using System.Threading;
 using System.Web;
 using System.Web.Routing;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Globalization;
 using Dramevan.Repositories.Interfaces;
 using Dramevan.Poco;
@@ -20,8 +20,6 @@ using System.Resources;
 using System.Reflection;
 using System.Xml.Linq;
 using System.IO;
-using Dramevan.Logger;
-using Dramevan.Web.Logger;
 using System.Collections;
 namespace Dramevan.Web.Helpers
 {

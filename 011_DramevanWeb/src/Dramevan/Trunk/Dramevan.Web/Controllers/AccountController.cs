@@ -7,7 +7,7 @@ using Dramevan.Repositories.Interfaces;
 using Dramevan.Web.Auth;
 using Dramevan.Web.Filters;
 using Dramevan.Web.ViewModel;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Dramevan.Web.Controllers
 {
@@ -319,7 +319,7 @@ namespace Dramevan.Web.Controllers
                     return Shared.AppResources.Account_InvalidPasswordErrorMessage;
 
                 case MembershipCreateStatus.InvalidEmail:
-                    return Shared.AppResources.Account_InvalidAnswerErrorMessage;
+                    return Shared.AppResources.Account_InvalidEmailErrorMessage;
 
                 case MembershipCreateStatus.InvalidAnswer:
                     return Shared.AppResources.Account_InvalidAnswerErrorMessage;
