@@ -23,7 +23,7 @@ namespace Microsoft.Web.Optimization
         public IList<FileInfo> Files { get; set; }
     }
 
-    public class Bundle
+    public partial class Bundle
     {
         private readonly List<string> _files = new List<string>();
         private BundleResponse _response;
@@ -49,7 +49,7 @@ namespace Microsoft.Web.Optimization
             var content = new StringBuilder();
             foreach (var virtualPath in _files)
             {
-                var file = new FileInfo(HostingEnvironment.MapPath(virtualPath.Replace("//", "/")));
+                var file = MapPath(virtualPath.Replace("//", "/"));
                 if (!file.Exists)
                 {
                     // a named file that is not there is left out, and said so in the bundle
@@ -62,6 +62,23 @@ namespace Microsoft.Web.Optimization
             var response = new BundleResponse { Content = content.ToString(), Files = files };
             Transform.Process(response);
             return _response = response;
+        }
+    }
+
+    public partial class Bundle
+    {
+        /// <summary>The file of a virtual path, its names matched without regard to case as on the Windows servers.</summary>
+        private static FileInfo MapPath(string virtualPath)
+        {
+            var root = HostingEnvironment.MapPath("~/");
+            var path = root;
+            foreach (var name in virtualPath.TrimStart('~', '/').Split('/'))
+            {
+                var entries = Directory.Exists(path) ? Directory.GetFileSystemEntries(path) : new string[0];
+                path = entries.FirstOrDefault(e => string.Equals(System.IO.Path.GetFileName(e), name, StringComparison.OrdinalIgnoreCase))
+                    ?? System.IO.Path.Combine(path, name);
+            }
+            return new FileInfo(path);
         }
     }
 
