@@ -1,11 +1,15 @@
-// The live viewer's link to the server's live data service (missing on both sides in the first commit): the proxy
-// types of the service reference (Device, DeviceProperty, ErrorMessage, LiveState) and ILiveServiceAgent's
-// implementation, which polls {root}LiveDataService/poll (DataContract JSON LiveState) once a second while connected
-// and pushes the device list, the recording state, the current simulation and the errors to its observers.
+// The live viewer's link to the server's live state. The first commit's agent talked to a polling-duplex LiveDataService
+// that exists on neither side (011 keeps only its contract IUniversalDuplexContract, with no implementation and no
+// message types). The state the viewer needs is what the server's DramevanWebService/getstatus answers (SimViewStatus:
+// recording, current simulation, elapsed recording time, device errors); this agent polls it once a second while
+// connected and pushes it to its observers. The proxy types of the service reference (Device, DeviceProperty,
+// ErrorMessage) stay as the viewer uses them; no server operation lists the devices with their properties, so the
+// camera list stays empty.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
@@ -38,15 +42,22 @@ namespace PrivoVio.LiveDataService
         [DataMember] public string Message { get; set; }
     }
 
-    /// <summary>What the live data service answers to a poll.</summary>
+    /// <summary>A device's status in the server's getstatus answer (SimViewStatus.Devices).</summary>
     [DataContract]
-    public class LiveState
+    public class DeviceStatus
     {
-        [DataMember] public List<Device> Devices { get; set; }
-        [DataMember] public bool IsRecording { get; set; }
+        [DataMember] public string Name { get; set; }
+        [DataMember] public string Message { get; set; }
+    }
+
+    /// <summary>What the server's getstatus answers (its SimViewStatus, the members the viewer uses).</summary>
+    [DataContract]
+    public class SimViewStatus
+    {
+        [DataMember] public List<DeviceStatus> Devices { get; set; }
         [DataMember] public Guid SimulationId { get; set; }
-        [DataMember] public long RecordingElapsedTicks { get; set; }
-        [DataMember] public List<ErrorMessage> Errors { get; set; }
+        [DataMember] public double ElapsedRecordingTimeMilliseconds { get; set; }
+        [DataMember] public bool IsRecording { get; set; }
     }
 }
 
@@ -70,9 +81,12 @@ namespace PrivoVio.Services
         public IObservable<string> ErrorMessage { get { return _errorMessage; } }
         public IObservable<TimeSpan> RecordingElapsed { get { return _recordingElapsed; } }
 
+        private readonly HashSet<string> _errors = new HashSet<string>();
+
+        /// <summary>The server's status, devices with errors only.</summary>
         public Uri PollUri
         {
-            get { return new Uri(App.SilverlightRootURI + "LiveDataService/poll"); }
+            get { return new Uri(App.SilverlightRootURI + "DramevanWebService/getstatus?filter=ErrorsOnly"); }
         }
 
         public void Connect()
@@ -97,7 +111,7 @@ namespace PrivoVio.Services
                 var request = WebRequest.Create(PollUri);
                 using (var response = request.GetResponse())
                 using (var stream = response.GetResponseStream())
-                    Apply((LiveState)new DataContractJsonSerializer(typeof(LiveState)).ReadObject(stream));
+                    Apply((SimViewStatus)new DataContractJsonSerializer(typeof(SimViewStatus)).ReadObject(stream));
             }
             catch (Exception e)
             {
@@ -105,17 +119,23 @@ namespace PrivoVio.Services
             }
         }
 
-        public void Apply(LiveState state)
+        /// <summary>Hands the status to the observers; a device's error once, until it clears.</summary>
+        public void Apply(SimViewStatus status)
         {
-            _cameras.OnNext(state.Devices ?? new List<Device>());
-            _isRecording.OnNext(state.IsRecording);
-            _currentSimulationId.OnNext(state.SimulationId);
-            _recordingElapsed.OnNext(TimeSpan.FromTicks(state.RecordingElapsedTicks));
-            if (state.Errors != null)
-                foreach (var error in state.Errors)
-                    _errorMessage.OnNext(error.DeviceId + ":" + error.Message);
+            var changed = status.IsRecording != _isRecording.Value || status.SimulationId != _currentSimulationId.Value;
+            _isRecording.OnNext(status.IsRecording);
+            _currentSimulationId.OnNext(status.SimulationId);
+            _recordingElapsed.OnNext(TimeSpan.FromMilliseconds(status.ElapsedRecordingTimeMilliseconds));
+            var errors = new HashSet<string>((status.Devices ?? new List<DeviceStatus>()).Select(d => d.Name + ": " + d.Message));
+            foreach (var error in errors.Where(e => !_errors.Contains(e)))
+            {
+                _errorMessage.OnNext(error);
+                changed = true;
+            }
+            _errors.Clear();
+            _errors.UnionWith(errors);
             var handler = UpdateHtml;
-            if (handler != null)
+            if (changed && handler != null)
                 handler(this, EventArgs.Empty);
         }
     }

@@ -341,6 +341,14 @@ namespace Dramevan.Web {
         }
 
         /// <summary>
+        /// The viewer lost the camera's live stream: the devices whose graphs failed are created again
+        /// </summary>
+        /// <param name="cameraid">The id of the camera whose stream the viewer restarts</param>
+        public void RefreshStream(int cameraid) {
+            _simulationManager.LoadGraphs(true, false);
+        }
+
+        /// <summary>
         /// Import CPR card data
         /// </summary>
         /// <returns></returns>
@@ -460,6 +468,14 @@ namespace Dramevan.Web {
                 return Guid.Empty;
 
             return new Guid(layoutIdStr);
+        }
+
+        public void PutSelectedVideoStretch(string username, string deviceName, string stretch) {
+            new AccountProfile(username).SetSelectedVideoStretch(deviceName, stretch);
+        }
+
+        public string GetSelectedVideoStretch(string username, string deviceName) {
+            return new AccountProfile(username).GetSelectedVideoStretch(deviceName);
         }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using System.Web;
 using System.Web.Profile;
 
@@ -35,6 +37,22 @@ namespace Dramevan.Web.Auth
                 _profile.SetPropertyValue("SelectedLiveLayout", value);
                 _profile.Save();
             }
+        }
+
+        // the video stretch the user chose for each device: one "device<TAB>stretch" line per device
+        public string GetSelectedVideoStretch(string deviceName)
+        {
+            var line = ((string)_profile.GetPropertyValue("SelectedVideoStretch") ?? string.Empty).Split('\n')
+                .FirstOrDefault(l => l.StartsWith(deviceName + "\t"));
+            return line == null ? string.Empty : line.Substring(deviceName.Length + 1);
+        }
+
+        public void SetSelectedVideoStretch(string deviceName, string stretch)
+        {
+            var lines = ((string)_profile.GetPropertyValue("SelectedVideoStretch") ?? string.Empty).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries)
+                .Where(l => !l.StartsWith(deviceName + "\t")).Concat(new[] { deviceName + "\t" + stretch });
+            _profile.SetPropertyValue("SelectedVideoStretch", string.Join("\n", lines));
+            _profile.Save();
         }
     }
 }

@@ -78,6 +78,10 @@ namespace Dramevan.Web
         List<string> PTZFetchCameraPositions(int cameraid);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", UriTemplate = "refreshstream?id={cameraid}")]
+        void RefreshStream(int cameraid);
+
+        [OperationContract]
         [WebInvoke(Method = "GET", UriTemplate = "importcprcarddata", BodyStyle = WebMessageBodyStyle.WrappedRequest)]
         CardDataResult ImportCPRCardData();
         
@@ -108,6 +112,14 @@ namespace Dramevan.Web
         [OperationContract]
         [WebInvoke(Method="POST", UriTemplate="getSelectedLayout?username={username}&type={type}")]
         Guid GetSelectedLayout(string username, string type);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", UriTemplate = "putSelectedVideoStretch?username={username}&deviceName={deviceName}&stretch={stretch}")]
+        void PutSelectedVideoStretch(string username, string deviceName, string stretch);
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", UriTemplate = "getSelectedVideoStretch?username={username}&deviceName={deviceName}")]
+        string GetSelectedVideoStretch(string username, string deviceName);
     }
 
     [ServiceContract(
