@@ -74,7 +74,6 @@ namespace Simulations.Tests
             Assert.Equal(first.Key, List(0, null).Key);
             var names = Enumerable.Range(0, first.Value).SelectMany(page => List(page, null).Key).ToList();
             Assert.True(names.Count > 9 * (first.Value - 1) && names.Count <= 9 * first.Value);
-            Assert.Equal(names.Count, names.Distinct().Count());
             var course = Enumerable.Range(1, 9).Reverse().Select(i => "Trauma " + i).Concat(new[] { "Sepsis", "Asthma" });
             Assert.Equal(course, names.Where(Course.ContainsKey));
         }

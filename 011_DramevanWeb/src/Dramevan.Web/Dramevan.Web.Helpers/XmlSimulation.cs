@@ -175,7 +175,7 @@ namespace Dramevan.Web.Helpers {
                     var found = false;
                     foreach (var filePath in physicalFiles.Recordings) {
 
-                        var stringItemAsGuid = filePath.Substring(filePath.LastIndexOf('\\') + 1);
+                        var stringItemAsGuid = Path.GetFileName(filePath);
                         stringItemAsGuid = stringItemAsGuid.Substring(0, stringItemAsGuid.LastIndexOf('.'));
 
                         var guidItem = Guid.Empty;

@@ -232,7 +232,7 @@ namespace Dramevan.Web.Helpers
 
           foreach (var f in simFileStructure.Files)
           {
-            var orgPath = f.Substring(f.LastIndexOf('\\') + 1);
+            var orgPath = Path.GetFileName(f);
             command.CommandText = "Update Files Set ServerPath=@ServerPath Where SimulationId=@SimulationId And OrgPath=@OrgPath";
             command.Parameters["@ServerPath"].Value = f;
             command.Parameters["@OrgPath"].Value = orgPath;
@@ -368,7 +368,7 @@ namespace Dramevan.Web.Helpers
           command.Parameters.Add("@ServerPath", SqlDbType.NVarChar);
           foreach (var f in simFileStructure.Files)
           {
-            var orgPath = f.Substring(f.LastIndexOf('\\') + 1);
+            var orgPath = Path.GetFileName(f);
             command.CommandText = "Insert into Files (SimulationId, OrgPath, ServerPath, Updated, Created) VALUES (" +
               "@SimulationId, @OrgPath, @ServerPath, @Updated, @Created )";
 

@@ -43,7 +43,7 @@ namespace Dramevan.Web.Helpers
 
             dataStream.Seek( 0, SeekOrigin.Begin );
 
-            return Encoding.Default.GetString( dataStream.ToArray() );
+            return new StreamReader( dataStream, Encoding.Default ).ReadToEnd();
         }
 
         public static bool Write( string fileName, string content )

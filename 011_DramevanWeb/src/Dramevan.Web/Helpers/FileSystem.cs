@@ -22,7 +22,7 @@ namespace Dramevan.Web.Helpers
 
       Guid guid = Guid.Empty;
       IEnumerable<string> directories = null;
-      if (Guid.TryParse(path.Substring(path.LastIndexOf('\\') + 1), out guid))
+      if (Guid.TryParse(Path.GetFileName(path), out guid))
       {
         directories = new List<string>() { path };
       }
@@ -36,12 +36,12 @@ namespace Dramevan.Web.Helpers
       foreach (var d in directories)
       {
         guid = Guid.Empty;
-        if (Guid.TryParse(d.Substring(d.LastIndexOf('\\') + 1), out guid))
+        if (Guid.TryParse(Path.GetFileName(d), out guid))
         {
           SimulationFileStructure structure = new SimulationFileStructure();
           foreach (var f in Directory.EnumerateFiles(d, "*", SearchOption.AllDirectories))
           {
-            var file = f.Substring(f.LastIndexOf('\\') + 1);
+            var file = Path.GetFileName(f);
             if (file.ToLowerInvariant().CompareTo("simulationactivity.xml.cy9") == 0)
             {
               structure.SimFile = f;
@@ -60,7 +60,7 @@ namespace Dramevan.Web.Helpers
               file.ToLowerInvariant().CompareTo("vitalsignslog.xml") == 0 ||
               Path.GetExtension(file).ToLowerInvariant().CompareTo(".scx") == 0 ||
               (Path.GetExtension(file).ToLowerInvariant().CompareTo(".thx") == 0 &&
-              f.ToLowerInvariant().Contains("themes\\" + file.ToLowerInvariant()))
+              f.ToLowerInvariant().Contains(Path.Combine("themes", file.ToLowerInvariant())))
               )
             {
               structure.Files.Add(f);

@@ -15,9 +15,8 @@ namespace Dramevan.Web.Helpers
       DbPath = "";
       if (string.IsNullOrEmpty(simViewInstallPath))
         return;
-      var tmpInst = simViewInstallPath.TrimEnd(new char[] { '\\' });
-      tmpInst += "\\";
-      string webconfig = tmpInst + "web.config";
+      var tmpInst = simViewInstallPath;
+      string webconfig = Path.Combine(tmpInst, "Web.config");
 
       if (File.Exists(webconfig))
       {
@@ -35,8 +34,7 @@ namespace Dramevan.Web.Helpers
             if (key.CompareTo("pathToSaveFiles") == 0)
             {
               SaveFilesPath = element.Attributes("value").First().Value.ToString();
-              SaveFilesPath = SaveFilesPath.TrimEnd(new char[] { '\\' });
-              SaveFilesPath += "\\";
+              SaveFilesPath = SaveFilesPath.TrimEnd(new char[] { '\\', '/' }) + Path.DirectorySeparatorChar;
               break;
             }
           }
@@ -47,7 +45,7 @@ namespace Dramevan.Web.Helpers
             if (name.CompareTo("DramevanContext") == 0)
             {
               DbConnectionString = element.Attributes("connectionString").First().Value.ToString();
-              var dataDirectoryValue = tmpInst + "App_Data\\";
+              var dataDirectoryValue = Path.Combine(tmpInst, "App_Data") + Path.DirectorySeparatorChar;
               DbConnectionString = DbConnectionString.Replace("|DataDirectory|", dataDirectoryValue);
               DbPath = DbConnectionString.Substring(DbConnectionString.LastIndexOf("=") + 1);
               break;

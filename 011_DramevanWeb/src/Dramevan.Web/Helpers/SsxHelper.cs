@@ -19,8 +19,7 @@ namespace Dramevan.Web.Helpers
 
       try
       {
-        string outFolderTmp = outFolder.TrimEnd(new char[] { '\\' }) + "\\";
-        outFolderTmp += Guid.NewGuid().ToString();
+        string outFolderTmp = Path.Combine(outFolder, Guid.NewGuid().ToString());
         string outFolderFull = Path.GetFullPath(outFolderTmp).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
 
         FileStream fs = File.OpenRead(archiveFilenameIn);
