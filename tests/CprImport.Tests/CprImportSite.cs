@@ -43,7 +43,8 @@ namespace CprImport.Tests
                         .Replace("<add key=\"IsSimViewer\" value=\"false\" />", "<add key=\"IsSimViewer\" value=\"true\" />")
                         // the native stand-ins (psapi) load from bin/ itself, not from ASP.NET's shadow copies
                         .Replace("<system.web>", "<system.web>\n    <hostingEnvironment shadowCopyBinAssemblies=\"false\" />"));
-                    File.Copy(Path.Combine(source, "Global.asax"), Path.Combine(site, "Global.asax"));
+                    foreach (var file in new[] { "Global.asax", "DramevanWebService.svc" })
+                        File.Copy(Path.Combine(source, file), Path.Combine(site, file));
                     foreach (var file in Directory.GetFiles(Path.Combine(source, "Views"), "*", SearchOption.AllDirectories))
                     {
                         var copy = Path.Combine(site, file.Substring(source.Length));
@@ -52,6 +53,7 @@ namespace CprImport.Tests
                     }
                     foreach (var file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory).Where(f => f.EndsWith(".dll") || f.EndsWith(".so")))
                         File.Copy(file, Path.Combine(site, "bin", Path.GetFileName(file)), true);
+                    AppDomain.CurrentDomain.DomainUnload += (s, e) => { try { Directory.Delete(root, true); } catch (IOException) { } };
                     _site = (CprImportSite)ApplicationHost.CreateApplicationHost(typeof(CprImportSite), "/", site + "/");
                     // the first request starts the site (MvcApplication: Bootstrapper, routes)
                     _site.Post("License/ReInstall", "");
@@ -79,6 +81,8 @@ namespace CprImport.Tests
         {
             var request = new Request("SimViewer/Open", "");
             var context = new HttpContextWrapper(HttpContext.Current = new HttpContext(request));
+            // as ASP.NET sets it for a request: an anonymous user
+            HttpContext.Current.User = new System.Security.Principal.GenericPrincipal(new System.Security.Principal.GenericIdentity(""), new string[0]);
             try
             {
                 var controller = (SimViewerController)DependencyResolver.Current.GetService(typeof(SimViewerController));
@@ -93,6 +97,23 @@ namespace CprImport.Tests
             catch (Exception e)
             {
                 throw new Exception(e.ToString()); // the site's exceptions need not cross the domain
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+        }
+
+        /// <summary>A GET of an operation of DramevanWebService at the address its clients use, served by the site's handler of the .svc.</summary>
+        public string[] Service(string operation)
+        {
+            var request = new Request("DramevanWebService.svc", "") { RawUrl = "/DramevanWebService/" + operation };
+            var context = HttpContext.Current = new HttpContext(request);
+            try
+            {
+                new Dramevan.Web.Service.WebServiceHandler().ProcessRequest(context);
+                context.Response.Flush();
+                return new[] { context.Response.StatusCode.ToString(), request.Output.ToString() };
             }
             finally
             {
@@ -115,6 +136,8 @@ namespace CprImport.Tests
                 Output = output;
             }
 
+            public string RawUrl;
+            public override string GetRawUrl() { return RawUrl ?? base.GetRawUrl(); }
             public override string GetHttpVerbName() { return _body.Length > 0 ? "POST" : "GET"; }
             public override void SendStatus(int statusCode, string statusDescription) { Status = statusCode; }
             public override string GetKnownRequestHeader(int index)

@@ -73,6 +73,22 @@ namespace CprImport.Tests
         }
 
         [Fact]
+        public void ServiceReadsTheEpisodesOfTheCardOnTheReader()
+        {
+            File.WriteAllBytes(_image, Card(1, 0, 1));
+            Environment.SetEnvironmentVariable("FEIG_CARD_IMAGE", _image);
+
+            var response = Site.Service("importcprcarddata");
+
+            Assert.Equal("200", response[0]);
+            // the card as the viewers' episode list reads it (JSON of CardDataResult), and no error
+            Assert.StartsWith("{\"cardData\":{\"CardNo1\":\"8967452301\",\"CardNo2\":\"2C02E0\",\"Episodes\":[", response[1]);
+            Assert.Contains("{\"AdqDepth\":75,\"AdqRate\":80,\"AvgDepth\":52,\"AvgRate\":110,\"Compressions\":301,\"DepthBins\":[1,2,3,4,5,6],\"Duration\":125," +
+                "\"FlowTime\":63,\"PauseBins\":[13,14,15,16,17,18],\"RateBins\":[7,8,9,10,11,12],\"SeriesTot\":10,\"TimeStamp\":\"2024-03-05T14:31:00\"}", response[1]);
+            Assert.EndsWith("\"ErrorCode\":0},\"errorMessage\":\"\"}", response[1]);
+        }
+
+        [Fact]
         public void NoReaderOrNoCardReportsItsErrorAndMakesNoSession()
         {
             var before = Sessions().Length;
