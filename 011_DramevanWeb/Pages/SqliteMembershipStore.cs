@@ -5,9 +5,10 @@ using System.Web.Security;
 namespace Dramevan.Web.Helpers
 {
     /// <summary>
-    /// Mono's SQLite membership provider (System.Web.Security.SqliteMembershipProvider, internal) with one difference:
+    /// Mono's SQLite membership provider (System.Web.Security.SqliteMembershipProvider, internal) with two differences:
     /// users are stored with an empty password answer instead of NULL, because Mono's ResetPassword reads the answer with
-    /// GetString, which fails on NULL (AccountController.ForgotPassword resets the password of users created without one).
+    /// GetString, which fails on NULL (AccountController.ForgotPassword resets the password of users created without one);
+    /// a deleted user also leaves its roles, as with ASP.NET's SQL providers (AccountController counts the administrators).
     /// </summary>
     public class SqliteMembershipStore : MembershipProvider
     {
@@ -26,6 +27,14 @@ namespace Dramevan.Web.Helpers
             return _store.CreateUser(username, password, email, passwordQuestion, passwordAnswer ?? string.Empty, isApproved, providerUserKey, out status);
         }
 
+        /// <summary>With its related data, as ASP.NET's SQL provider: the user leaves its roles (kept by Mono's role provider apart).</summary>
+        public override bool DeleteUser(string username, bool deleteAllRelatedData)
+        {
+            if (deleteAllRelatedData && Roles.Enabled && Roles.GetRolesForUser(username).Length > 0)
+                Roles.RemoveUserFromRoles(username, Roles.GetRolesForUser(username));
+            return _store.DeleteUser(username, deleteAllRelatedData);
+        }
+
         public override string ApplicationName { get { return _store.ApplicationName; } set { _store.ApplicationName = value; } }
         public override bool EnablePasswordReset { get { return _store.EnablePasswordReset; } }
         public override bool EnablePasswordRetrieval { get { return _store.EnablePasswordRetrieval; } }
@@ -40,7 +49,6 @@ namespace Dramevan.Web.Helpers
 
         public override bool ChangePassword(string username, string oldPassword, string newPassword) { return _store.ChangePassword(username, oldPassword, newPassword); }
         public override bool ChangePasswordQuestionAndAnswer(string username, string password, string newPasswordQuestion, string newPasswordAnswer) { return _store.ChangePasswordQuestionAndAnswer(username, password, newPasswordQuestion, newPasswordAnswer); }
-        public override bool DeleteUser(string username, bool deleteAllRelatedData) { return _store.DeleteUser(username, deleteAllRelatedData); }
         public override MembershipUserCollection FindUsersByEmail(string emailToMatch, int pageIndex, int pageSize, out int totalRecords) { return _store.FindUsersByEmail(emailToMatch, pageIndex, pageSize, out totalRecords); }
         public override MembershipUserCollection FindUsersByName(string usernameToMatch, int pageIndex, int pageSize, out int totalRecords) { return _store.FindUsersByName(usernameToMatch, pageIndex, pageSize, out totalRecords); }
         public override MembershipUserCollection GetAllUsers(int pageIndex, int pageSize, out int totalRecords) { return _store.GetAllUsers(pageIndex, pageSize, out totalRecords); }

@@ -21,6 +21,19 @@ namespace ServerPages.Tests
         }
 
         [Fact]
+        public void TestUser_IsMadeOnlyForLocalhost()
+        {
+            Server.Request("GET", "Account/CreateTestUser", null, "username=remote1&password=secret1&email=");
+            Assert.Equal("false", Json(Server.Post("Account/LogOn", new Browser(), "UserName=remote1&Password=secret1").Text, "IsValid") ?? "false");
+            Server.Request("GET", "Account/CreateTestUser", null, "username=tester&password=secret1&email=", host: "localhost");
+            var list = Server.Get("Account", Admin).Text;
+            Assert.Matches(new Regex(@"<td>tester</td>\s*<td>Administrator</td>"), list);
+            // deleted again, admin is the one administrator left
+            Server.Post("Account/DeleteUser", Admin, "username=tester");
+            Assert.Equal("false", Json(Server.Get("Account/CanDeleteUser", Admin, "username=admin").Text, "CanDeleteUser"));
+        }
+
+        [Fact]
         public void LogOnAndOff()
         {
             var browser = new Browser();

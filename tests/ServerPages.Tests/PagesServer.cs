@@ -87,9 +87,9 @@ namespace ServerPages.Tests
         }
 
         /// <summary>One request through the site, sending the browser's cookies and keeping those the answer sets.</summary>
-        public Response Request(string method, string page, Browser browser, string query = "", byte[] body = null, string contentType = null)
+        public Response Request(string method, string page, Browser browser, string query = "", byte[] body = null, string contentType = null, string host = "127.0.0.1")
         {
-            var request = new WorkerRequest(method, page, query, body, contentType, browser);
+            var request = new WorkerRequest(method, page, query, body, contentType, browser, host);
             HttpRuntime.ProcessRequest(request);
             request.Done.WaitOne(TimeSpan.FromSeconds(120));
             return new Response { Status = request.Status, Headers = request.Headers, Body = request.Output.ToArray() };
@@ -112,14 +112,16 @@ namespace ServerPages.Tests
             private readonly byte[] _body;
             private readonly string _contentType;
             private readonly Browser _browser;
+            private readonly string _host;
             public readonly MemoryStream Output = new MemoryStream();
             public readonly Dictionary<string, string> Headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             public readonly System.Threading.ManualResetEvent Done = new System.Threading.ManualResetEvent(false);
             public int Status;
 
-            public WorkerRequest(string method, string page, string query, byte[] body, string contentType, Browser browser)
+            public WorkerRequest(string method, string page, string query, byte[] body, string contentType, Browser browser, string host)
                 : base(page, query, new StringWriter())
             {
+                _host = host;
                 _method = method;
                 _body = body ?? new byte[0];
                 _contentType = contentType;
@@ -130,6 +132,7 @@ namespace ServerPages.Tests
             // the whole path is the file path, as under fastcgi-mono-server4 (SimpleWorkerRequest splits off a path info)
             public override string GetFilePath() { return GetUriPath(); }
             public override string GetPathInfo() { return ""; }
+            public override string GetServerName() { return _host; }
             public override void SendStatus(int statusCode, string statusDescription) { Status = statusCode; }
             public override void SendKnownResponseHeader(int index, string value)
             {
@@ -150,7 +153,7 @@ namespace ServerPages.Tests
                 if (index == HeaderContentType)
                     return _contentType;
                 if (index == HeaderHost)
-                    return "127.0.0.1";
+                    return _host;
                 if (index == HeaderCookie && _browser != null)
                     return _browser.CookieHeader;
                 return base.GetKnownRequestHeader(index);
