@@ -35,18 +35,22 @@ namespace Simulations.Tests
             var camera = uow.Device.Find(x => x.Name == "Bed camera").FirstOrDefault();
             if (camera == null)
             {
-                camera = new Device
-                {
-                    Name = "Bed camera",
-                    Active = true,
-                    DeviceProperties = new[] { "type=ipcamera", "brand_name=ipcamera", "mediatype=video", "ip=127.0.0.1" }
-                        .Select(p => p.Split('=')).Select(p => new DeviceProperty { Tag = p[0], Value = p[1], Visible = true }).ToList()
-                };
+                camera = Device("Bed camera", "type=ipcamera", "brand_name=ipcamera", "mediatype=video", "ip=127.0.0.1");
                 uow.Device.Insert(camera);
                 uow.Save();
                 SimulationManager.LoadGraphs(false);
             }
             return camera.Id;
+        }
+
+        private static Device Device(string name, params string[] properties)
+        {
+            return new Device
+            {
+                Name = name,
+                Active = true,
+                DeviceProperties = properties.Select(p => p.Split('=')).Select(p => new DeviceProperty { Tag = p[0], Value = p[1], Visible = true }).ToList()
+            };
         }
 
         /// <summary>
@@ -98,7 +102,7 @@ namespace Simulations.Tests
                 { "name", simulation.Name },
                 { "favorite", simulation.Favorite },
                 { "participants", simulation.Participants.Select(p => p.Name + "/" + p.ParticipantRole.RoleName).ToList() },
-                { "files", simulation.Files.ToDictionary(f => f.OrgPath, f => f.ServerPath) },
+                { "files", simulation.Files.GroupBy(f => f.OrgPath).ToDictionary(g => g.Key, g => g.First().ServerPath) },
                 { "recordings", simulation.Recordings.Select(r => r.PathAndFilename).ToList() },
                 { "cameraRecordings", simulation.Recordings.Count(r => r.Type == "video") }
             };
