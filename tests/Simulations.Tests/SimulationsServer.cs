@@ -36,6 +36,8 @@ namespace Simulations.Tests
                 if (_server == null)
                 {
                     Root = Path.Combine(Path.GetTempPath(), "dramevan-simulations-" + Guid.NewGuid().ToString("N"));
+                    var root = Root;
+                    AppDomain.CurrentDomain.DomainUnload += (sender, e) => { try { Directory.Delete(root, true); } catch (IOException) { } };
                     var source = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../011_DramevanWeb/"));
                     Directory.CreateDirectory(Path.Combine(Site, "bin"));
                     Directory.CreateDirectory(Path.Combine(Site, "App_Data"));
