@@ -31,7 +31,7 @@ namespace Simulations.Tests
                 if (_recorded == null)
                 {
                     Server.Run("AddCamera");
-                    _recorded = Create("Recorded sepsis", "Rita Recorded", recordSeconds: 3, snapshot: Snapshot);
+                    _recorded = Create("Recorded sepsis", "Rita Recorded", recordSeconds: 3);
                 }
                 return _recorded.Value;
             }

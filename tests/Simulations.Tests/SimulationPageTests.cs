@@ -49,7 +49,9 @@ namespace Simulations.Tests
         {
             var recorded = Server.Request("GET", "Simulation/GetSimulationSnapShot/" + Made.Recorded);
             Assert.Equal("image/jpeg", recorded.Headers["Content-Type"]);
-            Assert.Equal(Made.Snapshot, recorded.Body);
+            // made from the camera's recording when the session closed
+            Assert.Equal(File.ReadAllBytes(((Dictionary<string, string>)Made.Row(Made.Recorded)["files"])["Snapshot.jpeg"]), recorded.Body);
+            Assert.Equal(new byte[] { 0xFF, 0xD8 }, recorded.Body.Take(2));
 
             var none = Server.Request("GET", "Simulation/GetSimulationSnapShot/" + Made.Create("Seizure", "Kim King"));
             Assert.Equal("image/png", none.Headers["Content-Type"]);

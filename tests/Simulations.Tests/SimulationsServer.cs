@@ -57,8 +57,10 @@ namespace Simulations.Tests
                         if (file.EndsWith(".so") || file.EndsWith(".dll") && IsAssembly(file))
                             File.Copy(file, Path.Combine(Site, "bin", Path.GetFileName(file)), true);
                     // ASP.NET runs shadow copies of bin/: the server's DllImports find the native stand-ins there through a map
-                    File.WriteAllText(Path.Combine(Site, "bin", "Dramevan.Web.dll.config"), "<configuration><dllmap dll=\"psapi.dll\" target=\""
-                        + Path.Combine(Site, "bin", "libpsapi.so") + "\" /></configuration>");
+                    var map = "";
+                    foreach (var library in new[] { "psapi", "dramevanKeyFrames" })
+                        map += "<dllmap dll=\"" + library + ".dll\" target=\"" + Path.Combine(Site, "bin", "lib" + library + ".so") + "\" />";
+                    File.WriteAllText(Path.Combine(Site, "bin", "Dramevan.Web.dll.config"), "<configuration>" + map + "</configuration>");
                     _server = (SimulationsServer)ApplicationHost.CreateApplicationHost(typeof(SimulationsServer), "/", Site);
                     // the first request starts the site (MvcApplication: Bootstrapper, routes)
                     _server.Request("GET", "License/ReInstall");
