@@ -1,10 +1,9 @@
-// The live viewer's link to the server's live state. The first commit's agent talked to a polling-duplex LiveDataService
-// that exists on neither side (011 keeps only its contract IUniversalDuplexContract, with no implementation and no
-// message types). The state the viewer needs is what the server's DramevanWebService/getstatus answers (SimViewStatus:
-// recording, current simulation, elapsed recording time, device errors); this agent polls it once a second while
-// connected and pushes it to its observers. The proxy types of the service reference (Device, DeviceProperty,
-// ErrorMessage) stay as the viewer uses them; no server operation lists the devices with their properties, so the
-// camera list stays empty.
+// The live viewer's link to the server's live state: a client of the server's polling-duplex DuplexService (011
+// IUniversalDuplexContract, served over plain HTTP at DuplexService.svc). Once a second while connected the agent sends
+// the service a message (its poll) and reads what the service sends back: the active devices with their properties
+// (DevicesMessage, the cameras) and the server's status (StatusMessage: SimViewStatus, as DramevanWebService/getstatus
+// answers it: recording, current simulation, elapsed recording time, device errors), and pushes them to its observers.
+// The proxy types of the service reference (Device, DeviceProperty, ErrorMessage, the messages) stay as the viewer uses them.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
@@ -40,6 +39,27 @@ namespace PrivoVio.LiveDataService
     {
         [DataMember] public int DeviceId { get; set; }
         [DataMember] public string Message { get; set; }
+    }
+
+    /// <summary>The duplex service's messages (011 Dramevan.Web.Service.Messages), typed by their data contract names.</summary>
+    [DataContract(Namespace = Namespace)]
+    [KnownType(typeof(DevicesMessage))]
+    [KnownType(typeof(StatusMessage))]
+    public class DuplexMessage
+    {
+        public const string Namespace = "http://schemas.datacontract.org/2004/07/Dramevan.Web.Service.Messages";
+    }
+
+    [DataContract(Namespace = Namespace)]
+    public class DevicesMessage : DuplexMessage
+    {
+        [DataMember] public List<Device> Devices { get; set; }
+    }
+
+    [DataContract(Namespace = Namespace)]
+    public class StatusMessage : DuplexMessage
+    {
+        [DataMember] public SimViewStatus Status { get; set; }
     }
 
     /// <summary>A device's status in the server's getstatus answer (SimViewStatus.Devices).</summary>
@@ -83,10 +103,12 @@ namespace PrivoVio.Services
 
         private readonly HashSet<string> _errors = new HashSet<string>();
 
-        /// <summary>The server's status, devices with errors only.</summary>
+        private string _devices = "";
+
+        /// <summary>The server's duplex service.</summary>
         public Uri PollUri
         {
-            get { return new Uri(App.SilverlightRootURI + "DramevanWebService/getstatus?filter=ErrorsOnly"); }
+            get { return new Uri(App.SilverlightRootURI + "DuplexService.svc"); }
         }
 
         public void Connect()
@@ -109,14 +131,33 @@ namespace PrivoVio.Services
             try
             {
                 var request = WebRequest.Create(PollUri);
+                request.Method = "POST";
+                using (var body = request.GetRequestStream())
+                    new DataContractJsonSerializer(typeof(DuplexMessage)).WriteObject(body, new DuplexMessage());
                 using (var response = request.GetResponse())
                 using (var stream = response.GetResponseStream())
-                    Apply((SimViewStatus)new DataContractJsonSerializer(typeof(SimViewStatus)).ReadObject(stream));
+                    foreach (var message in (List<DuplexMessage>)new DataContractJsonSerializer(typeof(List<DuplexMessage>)).ReadObject(stream))
+                        Receive(message);
             }
             catch (Exception e)
             {
                 _errorMessage.OnNext(e.Message);
             }
+        }
+
+        /// <summary>A message of the service: the devices, when they changed, or the status.</summary>
+        public void Receive(DuplexMessage message)
+        {
+            var devices = message as DevicesMessage;
+            var list = devices != null ? string.Join(";", devices.Devices.Select(d => d.Id + "," + d.Name + "," + string.Join(",", d.DeviceProperties.Select(p => p.Tag + "=" + p.Value)))) : _devices;
+            if (list != _devices)
+            {
+                _devices = list;
+                _cameras.OnNext(devices.Devices);
+            }
+            var status = message as StatusMessage;
+            if (status != null)
+                Apply(status.Status);
         }
 
         /// <summary>Hands the status to the observers; a device's error once, until it clears.</summary>

@@ -45,8 +45,9 @@ namespace Recording.Tests
                     var request = context.Request;
                     var body = new System.IO.MemoryStream();
                     request.InputStream.CopyTo(body);
-                    var answer = Server.Handle("Dramevan.Web.Service.WebServiceHandler", "DramevanWebService.svc", request.Url.Query.TrimStart('?'), 0,
-                        request.HttpMethod, request.RawUrl, body.ToArray());
+                    var duplex = request.Url.AbsolutePath.EndsWith("/DuplexService.svc");
+                    var answer = Server.Handle(duplex ? "Dramevan.Web.Service.DuplexServiceHandler" : "Dramevan.Web.Service.WebServiceHandler",
+                        duplex ? "DuplexService.svc" : "DramevanWebService.svc", request.Url.Query.TrimStart('?'), 0, request.HttpMethod, request.RawUrl, body.ToArray());
                     context.Response.StatusCode = answer.Status;
                     context.Response.OutputStream.Write(answer.Body, 0, answer.Body.Length);
                     context.Response.Close();
@@ -95,6 +96,23 @@ namespace Recording.Tests
             Assert.Equal(HttpStatusCode.OK, status.StatusCode);
             var devices = (List<string>)((Dictionary<string, object>)Server.Run("ServiceCalls"))["devices"];
             Assert.Contains("Bed camera", devices);
+        }
+
+        [Fact]
+        public void LiveAgent_YieldsTheServersActiveCameras()
+        {
+            var agent = new LiveServiceAgent();
+            var lists = new List<List<Viewer::PrivoVio.LiveDataService.Device>>();
+            agent.Cameras.Subscribe(lists.Add);
+            agent.Poll();
+            agent.Poll();
+
+            // the empty list the agent starts with, then the server's devices once: they did not change
+            Assert.Equal(2, lists.Count);
+            var camera = lists[1].Single(d => d.Name == "Bed camera");
+            Assert.Equal(CameraId, camera.Id);
+            Assert.Equal("127.0.0.1", camera.DeviceProperties.Single(p => p.Tag == "ip").Value);
+            Assert.Equal("audio", lists[1].Single(d => d.Name == "PC audio").DeviceProperties.Single(p => p.Tag == "mediatype").Value);
         }
 
         [Fact]
