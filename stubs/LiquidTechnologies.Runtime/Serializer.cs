@@ -546,7 +546,7 @@ namespace LiquidTechnologies.Runtime.Net40
 
         private static string Alias(XmlSerializationContext context, string ns)
         {
-            return context.NamespaceAliases.Where(kv => kv.Value == ns).Select(kv => kv.Key).FirstOrDefault();
+            return context.NamespaceAliases.PrefixOf(ns);
         }
 
         private static XmlWriterSettings Settings(bool indent, Encoding encoding, EOLType eol)

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Xml;
 using System.Xml.Linq;
 
@@ -25,9 +26,15 @@ namespace LiquidTechnologies.Runtime.Net40
     /// (several generated libraries share the default context).</summary>
     public class NamespaceAliasCollection : Dictionary<string, string>
     {
+        // the libraries register their aliases from their static constructors, which may run on several threads at once
         public new void Add(string prefix, string ns)
         {
-            if (!ContainsKey(prefix)) base.Add(prefix, ns);
+            lock (this) if (!ContainsKey(prefix)) base.Add(prefix, ns);
+        }
+
+        public string PrefixOf(string ns)
+        {
+            lock (this) return this.Where(kv => kv.Value == ns).Select(kv => kv.Key).FirstOrDefault();
         }
     }
 
