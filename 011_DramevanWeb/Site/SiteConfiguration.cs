@@ -4,15 +4,10 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using Dramevan.Repositories.Interfaces;
+using Dramevan.Web.Model;
 
 namespace Dramevan.Web.Helpers
 {
-    public enum SimViewerType
-    {
-        Default,
-        Mobile
-    }
-
     /// <summary>
     /// The site's settings: the appSettings of Web.config, with the defaults the product ships with.
     /// </summary>

@@ -128,7 +128,7 @@ namespace Dramevan.Web.Controllers
 			var allowedNumberOfCameras = 1;
 			if (SiteConfiguration.IsSimViewer)
 			{
-				if (SiteConfiguration.SimViewerType == Helpers.SimViewerType.Mobile)
+				if (SiteConfiguration.SimViewerType == SimViewerType.Mobile)
 				{
 					allowedNumberOfCameras = 3;
 				}
