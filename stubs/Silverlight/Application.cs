@@ -1,10 +1,12 @@
 // Stand-in for Silverlight's application members that WPF lacks: Deployment.Current.Dispatcher, Application.Host
 // (plug-in content, full screen, source of the XAP), RootVisual, HasElevatedPermissions, GetResourceStream over the
-// program's embedded resources, the application's startup arguments with InitParams.
+// program's embedded resources, the application's startup arguments with InitParams, UnhandledException over WPF's
+// DispatcherUnhandledException, Dispatcher.BeginInvoke(Action).
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Windows.Resources;
 using System.Windows.Threading;
 
@@ -107,6 +109,21 @@ namespace System.Windows
     {
         private static readonly Interop.SilverlightHost host = new Interop.SilverlightHost { Source = new Uri("http://127.0.0.1/ClientBin/PrivoVio.xap") };
 
+        private class UnhandledHandlers
+        {
+            public EventHandler<ApplicationUnhandledExceptionEventArgs> Handler;
+        }
+
+        private static readonly ConditionalWeakTable<Application, UnhandledHandlers> unhandled = new ConditionalWeakTable<Application, UnhandledHandlers>();
+
+        extension(Threading.Dispatcher dispatcher)
+        {
+            public Threading.DispatcherOperation BeginInvoke(Action action)
+            {
+                return dispatcher.BeginInvoke(action, Threading.DispatcherPriority.Normal);
+            }
+        }
+
         extension(Application application)
         {
             public Interop.SilverlightHost Host
@@ -114,7 +131,7 @@ namespace System.Windows
                 get { return host; }
             }
 
-            /// <summary>The root element of the plug-in: the main window's content.</summary>
+            /// <summary>The root element of the plug-in: the main window's content, shown when set.</summary>
             public UIElement RootVisual
             {
                 get
@@ -127,6 +144,34 @@ namespace System.Windows
                     if (application.MainWindow == null)
                         application.MainWindow = new Window();
                     application.MainWindow.Content = value;
+                    application.MainWindow.Show();
+                }
+            }
+
+            /// <summary>Exceptions that the UI thread did not handle; a handler may mark them handled.</summary>
+            public EventHandler<ApplicationUnhandledExceptionEventArgs> UnhandledException
+            {
+                get
+                {
+                    UnhandledHandlers handlers;
+                    return unhandled.TryGetValue(application, out handlers) ? handlers.Handler : null;
+                }
+                set
+                {
+                    unhandled.GetValue(application, app =>
+                    {
+                        var handlers = new UnhandledHandlers();
+                        app.DispatcherUnhandledException += (sender, e) =>
+                        {
+                            var handler = handlers.Handler;
+                            if (handler == null)
+                                return;
+                            var args = new ApplicationUnhandledExceptionEventArgs(e.Exception, e.Handled);
+                            handler(sender, args);
+                            e.Handled = args.Handled;
+                        };
+                        return handlers;
+                    }).Handler = value;
                 }
             }
 

@@ -47,7 +47,7 @@ namespace ScoreFileLib
             try
             {
 				// Deserialize the results using ScoreFileLib.
-				LiquidTechnologies.Runtime.Silverlight50.XmlObjectBase file = ClassFactory.FromXmlStream(e.Result);
+				LiquidTechnologies.Runtime.Net40.XmlObjectBase file = ClassFactory.FromXmlStream(e.Result);
 
 				//Display the results in the text block
 				String xmlString = file.ToXml();
