@@ -2,13 +2,11 @@ using System.Web;
 using Dramevan.Repositories.Interfaces;
 using Dramevan.Poco;
 using System.Data.Entity;
-using Dramevan.Repositories.Exceptions;
 using System.Web.Security;
 using System.Web.Mvc;
 using CSharp.Library.Log;
 using System.Runtime.Serialization.Json;
 using Dramevan.Shared;
-using Dramevan.Common;
 
 namespace Dramevan.Web.Auth
 {
