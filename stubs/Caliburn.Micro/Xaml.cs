@@ -1,5 +1,5 @@
 // Stand-in for Caliburn.Micro (not served): the WPF side - view location by naming convention, binding a view to its
-// model, the window manager and the bootstrapper that fills IoC.
+// model by the naming conventions the viewers' views use, the window manager and the bootstrapper that fills IoC.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
+using System.Windows.Data;
 
 namespace Caliburn.Micro
 {
@@ -43,8 +44,20 @@ namespace Caliburn.Micro
         }
     }
 
+    /// <summary>
+    /// Binds a view to its model: DataContext, the attached view, and the naming conventions the views use: a named
+    /// button calls the model's method of that name (enabled by Can&lt;Name&gt; where the model has it); another named
+    /// element is bound to the model's property of that name (a content control shows the value's located view, a
+    /// list its items and the Selected&lt;Name&gt; item, a text block its text, a check box its checked state).
+    /// </summary>
     public static partial class ViewModelBinder
     {
+        private static readonly DependencyProperty ConventionsAppliedProperty =
+            DependencyProperty.RegisterAttached("ConventionsApplied", typeof(bool), typeof(ViewModelBinder));
+
+        private static readonly DependencyProperty ModelProperty =
+            DependencyProperty.RegisterAttached("Model", typeof(object), typeof(ViewModelBinder), new PropertyMetadata(OnModelChanged));
+
         public static void Bind(object viewModel, DependencyObject view, object context)
         {
             var element = view as FrameworkElement;
@@ -53,6 +66,78 @@ namespace Caliburn.Micro
             var viewAware = viewModel as IViewAware;
             if (viewAware != null)
                 viewAware.AttachView(view, context);
+            if (element == null || (bool)element.GetValue(ConventionsAppliedProperty))
+                return;
+            element.SetValue(ConventionsAppliedProperty, true);
+            // a window the window manager made around the located view: the names are the view's
+            var scope = NameScope.GetNameScope(element) ?? (element is Window && ((Window)element).Content is DependencyObject
+                ? NameScope.GetNameScope((DependencyObject)((Window)element).Content) : null);
+            var names = scope as IEnumerable<KeyValuePair<string, object>>;
+            if (names != null)
+                foreach (var pair in names.ToList())
+                    ApplyConvention(viewModel, pair.Key, pair.Value as FrameworkElement);
+        }
+
+        private static void ApplyConvention(object viewModel, string name, FrameworkElement element)
+        {
+            var type = viewModel.GetType();
+            var button = element as ButtonBase;
+            var method = button == null ? null : type.GetMethod(name, BindingFlags.Public | BindingFlags.Instance, null, Type.EmptyTypes, null);
+            if (method != null)
+            {
+                button.Click += (s, e) => method.Invoke(viewModel, null);
+                if (type.GetProperty("Can" + name) != null)
+                    button.SetBinding(UIElement.IsEnabledProperty, new Binding("Can" + name) { Source = viewModel });
+                return;
+            }
+            var property = element == null ? null : type.GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
+            if (property == null)
+                return;
+            if (element is ContentControl && !(element is ButtonBase))
+                SetBinding(element, ModelProperty, viewModel, property);
+            else if (element is ItemsControl)
+            {
+                SetBinding(element, ItemsControl.ItemsSourceProperty, viewModel, property);
+                var singular = name.EndsWith("ies") ? name.Substring(0, name.Length - 3) + "y" : name.TrimEnd('s');
+                var selected = new[] { "Active", "Selected", "Current" }.Select(p => type.GetProperty(p + singular)).FirstOrDefault(p => p != null);
+                if (element is Selector && selected != null)
+                    SetBinding(element, Selector.SelectedItemProperty, viewModel, selected);
+            }
+            else if (element is TextBlock)
+                SetBinding(element, TextBlock.TextProperty, viewModel, property);
+            else if (element is ToggleButton)
+                SetBinding(element, ToggleButton.IsCheckedProperty, viewModel, property);
+        }
+
+        private static void SetBinding(FrameworkElement element, DependencyProperty target, object viewModel, PropertyInfo property)
+        {
+            if (BindingOperations.IsDataBound(element, target))
+                return;
+            var writable = property.GetSetMethod() != null;
+            element.SetBinding(target, new Binding(property.Name) { Source = viewModel, Mode = writable ? BindingMode.TwoWay : BindingMode.OneWay });
+        }
+
+        /// <summary>A content control bound to a model shows the model's view: the one it has (moved here), else the located one.</summary>
+        private static void OnModelChanged(DependencyObject host, DependencyPropertyChangedEventArgs e)
+        {
+            var contentControl = (ContentControl)host;
+            var viewAware = e.NewValue as IViewAware;
+            var view = viewAware == null ? null : viewAware.GetView() as FrameworkElement;
+            if (e.NewValue == null)
+                contentControl.Content = null;
+            else if (view != null && !(view is Window))
+            {
+                var previous = view.Parent as ContentControl;
+                if (previous != null && previous != contentControl)
+                    previous.Content = null;
+                contentControl.Content = view;
+            }
+            else
+            {
+                var located = ViewLocator.LocateForModel(e.NewValue, host, null);
+                contentControl.Content = located;
+                Bind(e.NewValue, located, null);
+            }
         }
     }
 
