@@ -25,15 +25,7 @@ namespace ServerPages.Tests
             {
                 var session = Guid.NewGuid().ToString();
                 var folder = Path.Combine(PagesServer.Simulations, session);
-                var data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
-                Directory.CreateDirectory(Path.Combine(folder, "Manager"));
-                Directory.CreateDirectory(Path.Combine(folder, "Recordings"));
-                File.Copy(Path.Combine(data, "EventLog.xml"), Path.Combine(folder, "EventLog.xml"));
-                File.WriteAllText(Path.Combine(folder, "Manager", "ecohub.xml"), File.ReadAllText(Path.Combine(data, "ecohub.xml"))
-                    .Replace("{started}", DateTime.UtcNow.AddHours(-1).ToString("o")).Replace("{ecohub}", ecoHub.Address));
-                File.WriteAllText(Path.Combine(folder, "Recordings", "camera.dramevan"), "frames");
-                var ssx = Path.Combine(PagesServer.Root, session + ".ssx");
-                new FastZip().CreateZip(ssx, folder, true, null);
+                var ssx = Session(folder, ecoHub);
 
                 var result = (string[])Server.Run("EcoHubUpload", ssx, session);
                 Assert.Equal("none", result[0]);
@@ -53,6 +45,54 @@ namespace ServerPages.Tests
                 // the working copy is gone, the session stays
                 Assert.False(Directory.Exists(Path.Combine(PagesServer.Simulations, "_" + session)));
                 Assert.True(File.Exists(Path.Combine(folder, "Recordings", "camera.dramevan")));
+            }
+        }
+
+        /// <summary>A session started an hour ago in the folder, with its ecohub.xml naming the stand-in; its SSX.</summary>
+        private static string Session(string folder, EcoHubServer ecoHub)
+        {
+            var data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+            Directory.CreateDirectory(Path.Combine(folder, "Manager"));
+            Directory.CreateDirectory(Path.Combine(folder, "Recordings"));
+            File.Copy(Path.Combine(data, "EventLog.xml"), Path.Combine(folder, "EventLog.xml"));
+            File.WriteAllText(Path.Combine(folder, "Manager", "ecohub.xml"), File.ReadAllText(Path.Combine(data, "ecohub.xml"))
+                .Replace("{started}", DateTime.UtcNow.AddHours(-1).ToString("o")).Replace("{ecohub}", ecoHub.Address));
+            File.WriteAllText(Path.Combine(folder, "Recordings", "camera.dramevan"), "frames");
+            var ssx = Path.Combine(PagesServer.Root, Path.GetFileName(folder) + ".ssx");
+            new FastZip().CreateZip(ssx, folder, true, null);
+            return ssx;
+        }
+
+        [Fact]
+        public void UsersCatalogueUploadsAndDataCall_AllAnswer_InOneLifeOfTheSite()
+        {
+            Assert.NotNull(Server);
+            SaveSettings(PagesServer.Simulations);
+            // the debrief client's REST service, at the address it calls (DebriefViewerService/..., rewritten to its .svc file)
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../011_DramevanWeb/DebriefViewerService.svc"),
+                Path.Combine(PagesServer.Site, "DebriefViewerService.svc"), true);
+            using (var ecoHub = new EcoHubServer(18093, new Dictionary<string, string> { { "u1", "Anna Berg" } }))
+            {
+                var session = Guid.NewGuid().ToString();
+                var ssx = Uri.EscapeDataString(Session(Path.Combine(PagesServer.Simulations, session), ecoHub));
+                Func<string, string, string> call = (operation, query) =>
+                {
+                    var response = Server.Post("DebriefViewerService/" + operation, null, "", query);
+                    Assert.True(response.Status == 200, operation + ": " + response.Text);
+                    return response.Text;
+                };
+                // the debrief client's calls, in order; the host's connections are few: each call must give its own back
+                Assert.Contains("Anna Berg", call("getecohubusers", "usersurl=" + Uri.EscapeDataString(ecoHub.Address + "users")));
+                Assert.Equal("null", call("isssxuploadedtoecohub", "filepath=" + ssx));
+                Assert.Equal("true", call("uploadssxtoecohub", "filepath=&sessionid=" + session + "&overwrite=False"));
+                Assert.Contains("\"Tag\":\"json\"", call("isssxuploadedtoecohub", "filepath=" + ssx));
+                Assert.Equal("true", call("uploadssxtoecohub", "filepath=&sessionid=" + session + "&overwrite=True"));
+                Assert.Equal("true", call("updatedatacalltoecohub", "passed=True&sessionTime=600"));
+
+                // the overwrite replaced the upload that the catalogue check found
+                Assert.Equal(new[] { "ssx", "ssx", "json" }, ecoHub.Uploads.Select(u => u.Tag));
+                Assert.Contains("application/zip", Encoding.ASCII.GetString(ecoHub.Uploads[0].Data));
+                Assert.Equal(600, (int)ecoHub.ResultData.Values.Single()["_elapsed"]);
             }
         }
 

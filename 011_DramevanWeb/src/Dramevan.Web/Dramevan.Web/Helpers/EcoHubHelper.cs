@@ -540,6 +540,7 @@ namespace Dramevan.Web.Helpers
 
                 var httpResponse = (HttpWebResponse)request.GetResponse();
                 contents = new StreamReader(httpResponse.GetResponseStream()).ReadToEnd();
+                httpResponse.Close();
             }
             catch (Exception)
             { }
@@ -948,6 +949,7 @@ namespace Dramevan.Web.Helpers
 
                 var httpResponse = (HttpWebResponse)request.GetResponse();
                 contents = new StreamReader(httpResponse.GetResponseStream()).ReadToEnd();
+                httpResponse.Close();
             }
             catch (Exception ex)
             {
