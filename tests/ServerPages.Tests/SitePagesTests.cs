@@ -21,5 +21,18 @@ namespace ServerPages.Tests
                 Assert.DoesNotContain("Scripts/Account/Account.js", Server.Get(parts[0], Admin, parts.Length > 1 ? parts[1] : "").Text);
             }
         }
+
+        [Fact]
+        public void SimViewerPage_IsTheControllersAsTheSiteRunsFromItsFolder()
+        {
+            // the site runs from 011_DramevanWeb: a folder of it named as a controller would take that controller's address
+            var source = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../011_DramevanWeb/"));
+            foreach (var folder in Directory.GetDirectories(source))
+                Directory.CreateDirectory(Path.Combine(PagesServer.Site, Path.GetFileName(folder)));
+            // SimViewerController.Index answers through its licence filter
+            var answer = Server.Get("SimViewer", Admin);
+            Assert.Equal(302, answer.Status);
+            Assert.StartsWith("/License/", answer.Headers["Location"]);
+        }
     }
 }
