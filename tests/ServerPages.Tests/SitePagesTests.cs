@@ -34,5 +34,27 @@ namespace ServerPages.Tests
             Assert.Equal(302, answer.Status);
             Assert.StartsWith("/License/", answer.Headers["Location"]);
         }
+
+        [Fact]
+        public void ShareLink_LogsTheLoggedOffVisitorOnWithItsToken()
+        {
+            var id = ((List<Guid>)Server.Run("AddSimulations", new[] { 1.0 }, new[] { true }, new[] { false }))[0];
+            // the Details page's link: its address with the token GetSimulationShortcut gives
+            var shortcut = Server.Get("Simulation/GetSimulationShortcut/" + id, Admin).Text;
+            var link = new Uri(Json(shortcut, "host") + "/Simulation/Details/" + id + Json(shortcut, "token"));
+            var visitor = new Browser();
+            var logOn = Server.Get(link.AbsolutePath.TrimStart('/'), visitor, link.Query.TrimStart('?')).Headers["Location"];
+            Assert.StartsWith("/Account/LogOn?", logOn);
+            var returnUrl = HttpUtility.ParseQueryString(logOn.Substring(logOn.IndexOf('?')))["ReturnUrl"];
+            Assert.EndsWith(id + link.Query, returnUrl);
+
+            // the log-on page logs on with the token (as its script does), then opens the simulation
+            var page = Server.Get("Account/LogOn", visitor, "ReturnUrl=" + Uri.EscapeDataString(returnUrl)).Text;
+            Assert.Contains("var returnUrl = \"" + returnUrl + "\";", page);
+            Assert.Contains("$.getJSON('/Account/LogOnWithToken', { returnUrl: returnUrl }", page);
+            Assert.Equal("true", Json(Server.Get("Account/LogOnWithToken", visitor, "returnUrl=" + Uri.EscapeDataString(returnUrl)).Text, "LoggedOff"));
+            // the token's user may see the simulation: past the log on, the page waits only behind the licence filter
+            Assert.StartsWith("/License/", Server.Get(link.AbsolutePath.TrimStart('/'), visitor, link.Query.TrimStart('?')).Headers["Location"]);
+        }
     }
 }
