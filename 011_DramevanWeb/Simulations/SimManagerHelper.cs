@@ -2,7 +2,9 @@ using System;
 using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Threading.Tasks;
+using System.Web;
 using CSharp.Library.Enums;
 using CSharp.Library.Log;
 using Dramevan.Repositories;
@@ -20,10 +22,26 @@ namespace Dramevan.Web.Helpers
     {
         private static readonly ConcurrentDictionary<Guid, UploadInfo> _uploads = new ConcurrentDictionary<Guid, UploadInfo>();
 
-        /// <summary>Announces the server to the SimMan beacon before an export (no beacon on this network: only traced).</summary>
+        /// <summary>
+        /// Announces the server to the SimView beacon before an export: its id (the hardware id its simulations carry as
+        /// ServerId; empty without one) and its address, which the viewer under SimMan asks the beacon for to play the recordings.
+        /// </summary>
         public static void AdvertizeToBeacon()
         {
             Logger.Instance.LogTrace(LogFilter.LOG_TYPE_MAIN, "SimManager: advertizing " + SiteConfiguration.ServerName);
+            var address = HttpContext.Current.Request.Url.GetLeftPart(UriPartial.Authority) + VirtualPathUtility.ToAbsolute("~/");
+            try
+            {
+                using (var client = new WebClient())
+                {
+                    client.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
+                    client.UploadString(SiteConfiguration.SimViewBeaconLink, "ServerId=" + LicenseHelper.GetHardwareId() + "&Address=" + Uri.EscapeDataString(address));
+                }
+            }
+            catch (WebException e)
+            {
+                LoggerManager.LogException(e);
+            }
         }
 
         public static void ExportSsx(Guid id, Guid uploadId, IUnitOfWork unitOfWork, ISimulationManager simulationManager)

@@ -56,6 +56,12 @@ namespace Dramevan.Web.Helpers
             get { return Setting("ActivationServer", "127.0.0.1:8090"); }
         }
 
+        /// <summary>The SimView beacon (PrivoVio's simViewBeaconLink under SimMan), which keeps the address of each server id's server.</summary>
+        public static string SimViewBeaconLink
+        {
+            get { return Setting("SimViewBeaconLink", "http://127.0.0.1:8092/beacon"); }
+        }
+
         /// <summary>The server's log folder (the one LogFilesCleanupHandler cleans).</summary>
         public static string LogFilePath
         {
