@@ -3,7 +3,8 @@
 // they change: the VAPIX parameter tree (param.cgi, admin/getparam.cgi), the ONVIF device, media and PTZ services
 // (profiles and their configurations, encoder settings, stream URIs, continuous moves, presets), the Axis PTZ CGIs
 // (ptz.cgi moves, zoom and presets, ptzconfig.cgi) and its UPnP description document (rootdesc.xml). Users authenticate with HTTP Basic or a WS-Security UsernameToken.
-// Run it alone: IpCamera.exe [port] [model] [user] [password]
+// Run it alone: IpCamera.exe [port] [model] [user] [password]; it then announces itself over UPnP (the ManagedUPnP
+// stand-in) with its description document until it ends.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -104,6 +105,7 @@ namespace IpCamera
         {
             var camera = new Camera(args.Length > 1 ? args[1] : "AXIS Q6035-E", args.Length > 2 ? args[2] : "root", args.Length > 3 ? args[3] : "pass");
             camera.Start(args.Length > 0 ? int.Parse(args[0]) : 0);
+            ManagedUPnP.Discovery.Announce("http://" + camera.Address + "/rootdesc.xml");
             Console.WriteLine("IP camera on http://{0}/", camera.Address);
             Thread.Sleep(Timeout.Infinite);
         }

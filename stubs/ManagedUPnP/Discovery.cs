@@ -1,9 +1,12 @@
 // Stand-in for ManagedUPnP's Discovery (a UPnP device search over the Windows UPnP COM API, SSDP on the LAN).
-// The network is an in-process list of the description URLs that devices announce (Announce stands for a device's
-// SSDP NOTIFY; nothing is multicast). A search fetches each announced description document over HTTP and reports
-// the devices that answer (modelName, description URL), then completes.
+// The network is this machine: the description URLs that devices announce are files in <temp>/ManagedUPnP, one per
+// announcement, named after the announcing process (Announce stands for a device's SSDP NOTIFY; nothing is
+// multicast); the announcements of a process that has ended are gone. A search fetches each announced description
+// document over HTTP and reports the devices that answer (modelName, description URL), then completes.
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Threading;
@@ -38,6 +41,7 @@ namespace ManagedUPnP
     {
         static readonly XNamespace Upnp = "urn:schemas-upnp-org:device-1-0";
         static readonly List<string> announced = new List<string>();
+        static readonly string Folder = Path.Combine(Path.GetTempPath(), "ManagedUPnP");
 
         readonly AddressFamilyFlags addressFamily;
         volatile bool stopped;
@@ -50,7 +54,34 @@ namespace ManagedUPnP
         {
             lock (announced)
                 if (!announced.Contains(descriptionUrl))
+                {
                     announced.Add(descriptionUrl);
+                    Directory.CreateDirectory(Folder);
+                    var file = Path.Combine(Folder, Process.GetCurrentProcess().Id + "-" + announced.Count);
+                    File.WriteAllText(file + ".new", descriptionUrl);
+                    File.Delete(file); // of an ended process that had this id
+                    File.Move(file + ".new", file);
+                }
+        }
+
+        // The description URLs announced by the processes on this machine that still run
+        static List<string> Announced()
+        {
+            var locations = new List<string>();
+            Directory.CreateDirectory(Folder);
+            foreach (var file in Directory.GetFiles(Folder).Where(f => !f.EndsWith(".new")))
+            {
+                try
+                {
+                    Process.GetProcessById(int.Parse(Path.GetFileName(file).Split('-')[0]));
+                    locations.Add(File.ReadAllText(file));
+                }
+                catch (ArgumentException)
+                {
+                    File.Delete(file); // its process has ended
+                }
+            }
+            return locations.Distinct().ToList();
         }
 
         public Discovery(string searchUSN, AddressFamilyFlags addressFamily, bool autoStart)
@@ -63,9 +94,7 @@ namespace ManagedUPnP
         public void Start()
         {
             stopped = false;
-            List<string> locations;
-            lock (announced)
-                locations = announced.ToList();
+            var locations = Announced();
             ThreadPool.QueueUserWorkItem(_ =>
             {
                 foreach (var location in locations.Where(l => (addressFamily & Family(l)) != 0))

@@ -1,10 +1,14 @@
 // Stand-in for Apple's dnssd.NET (namespace Apple.DNSSD, Bonjour SDK) and the Bonjour daemon (mDNSResponder) behind it.
-// The daemon is an in-process registry: Register announces a service to every Browse of its type in this process,
-// Resolve answers its host, port and TXT record, QueryRecord answers the A record of a registered host (127.0.0.1:
-// every registrant lives in this process). Replies arrive on a thread-pool thread, as the daemon's do. Nothing is sent
-// on the network.
+// The daemon is a registry of this machine: Register announces a service to every Browse of its type, Resolve answers
+// its host, port and TXT record, QueryRecord answers the A record of a registered host (127.0.0.1: every registrant
+// lives on this machine). Replies arrive on a thread-pool thread, as the daemon's do. Nothing is sent on the network.
+// Other processes' registrations are files in <temp>/dnssd.NET (one per registration, named after the registering
+// process, which deletes it on withdrawal); one whose process has ended is gone. A browse hears of them as it starts;
+// the registrations of its own process it hears of as they come and go.
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
@@ -62,11 +66,14 @@ namespace Apple.DNSSD
         private static readonly List<Registration> registrations = new List<Registration>();
         private static readonly List<Browser> browsers = new List<Browser>();
         private static readonly List<Resolver> resolvers = new List<Resolver>();
+        private static readonly string Folder = Path.Combine(Path.GetTempPath(), "dnssd.NET");
+        private static readonly string Pid = Process.GetCurrentProcess().Id.ToString();
+        private static int files;
 
         private class Registration
         {
             public ServiceRef Ref;
-            public string Name, Type, Domain, Host;
+            public string Name, Type, Domain, Host, File;
             public int Port;
             public byte[] Txt;
         }
@@ -92,7 +99,7 @@ namespace Apple.DNSSD
             {
                 browsers.Add(browser);
                 browser.Ref.Cancel = () => browsers.Remove(browser);
-                var found = registrations.Where(r => r.Type == browser.Type && r.Domain == browser.Domain).ToList();
+                var found = Announced().Where(r => r.Type == browser.Type && r.Domain == browser.Domain).ToList();
                 Post(browser.Ref, () =>
                 {
                     for (int i = 0; i < found.Count; i++)
@@ -110,7 +117,7 @@ namespace Apple.DNSSD
             {
                 resolvers.Add(resolver);
                 resolver.Ref.Cancel = () => resolvers.Remove(resolver);
-                var found = registrations.FirstOrDefault(r => Matches(resolver, r));
+                var found = Announced().FirstOrDefault(r => Matches(resolver, r));
                 if (found != null)
                     PostResolve(resolver, found);
             }
@@ -122,7 +129,7 @@ namespace Apple.DNSSD
             var sref = new ServiceRef();
             lock (Sync)
             {
-                bool known = registrations.Any(r => string.Equals(r.Host, fullname, StringComparison.OrdinalIgnoreCase));
+                bool known = Announced().Any(r => string.Equals(r.Host, fullname, StringComparison.OrdinalIgnoreCase));
                 if (known && rrtype == TypeA && rrclass == ClassIN)
                     Post(sref, () => callback(sref, ServiceFlags.Add, interfaceIndex, ErrorCode.NoError, fullname, rrtype, rrclass,
                         IPAddress.Loopback.GetAddressBytes(), 120));
@@ -140,14 +147,17 @@ namespace Apple.DNSSD
                 Domain = Normalize(domain ?? "local"),
                 Host = string.IsNullOrEmpty(host) ? Dns.GetHostName() + ".local." : Normalize(host),
                 Port = port,
-                Txt = txtRecord
+                Txt = txtRecord,
+                File = Path.Combine(Folder, Pid + "-" + ++files)
             };
             lock (Sync)
             {
                 registrations.Add(reg);
+                Save(reg);
                 reg.Ref.Cancel = () =>
                 {
                     registrations.Remove(reg);
+                    System.IO.File.Delete(reg.File);
                     foreach (var b in browsers.Where(b => b.Type == reg.Type && b.Domain == reg.Domain).ToList())
                         Post(b.Ref, () => b.Reply(b.Ref, ServiceFlags.None, LocalInterfaceIndex, ErrorCode.NoError, reg.Name, reg.Type, reg.Domain));
                 };
@@ -170,9 +180,47 @@ namespace Apple.DNSSD
                 if (reg == null)
                     return;
                 reg.Txt = rdata;
+                Save(reg);
                 foreach (var r in resolvers.Where(r => Matches(r, reg)).ToList())
                     PostResolve(r, reg);
             }
+        }
+
+        private static void Save(Registration reg)
+        {
+            Directory.CreateDirectory(Folder);
+            System.IO.File.WriteAllLines(reg.File + ".new", new[] { reg.Name, reg.Type, reg.Domain, reg.Host, reg.Port.ToString(), Convert.ToBase64String(reg.Txt ?? new byte[0]) });
+            if (System.IO.File.Exists(reg.File))
+                System.IO.File.Delete(reg.File);
+            System.IO.File.Move(reg.File + ".new", reg.File);
+        }
+
+        // The registrations of this process and of the other processes on this machine that still run
+        private static List<Registration> Announced()
+        {
+            var all = new List<Registration>(registrations);
+            Directory.CreateDirectory(Folder);
+            foreach (var file in Directory.GetFiles(Folder).Where(f => !f.EndsWith(".new")))
+            {
+                var pid = Path.GetFileName(file).Split('-')[0];
+                if (pid == Pid)
+                    continue;
+                try
+                {
+                    Process.GetProcessById(int.Parse(pid));
+                    var lines = System.IO.File.ReadAllLines(file);
+                    all.Add(new Registration { Name = lines[0], Type = lines[1], Domain = lines[2], Host = lines[3], Port = int.Parse(lines[4]), Txt = Convert.FromBase64String(lines[5]) });
+                }
+                catch (ArgumentException)
+                {
+                    System.IO.File.Delete(file); // its process has ended
+                }
+                catch (IOException)
+                {
+                    // withdrawn meanwhile
+                }
+            }
+            return all;
         }
 
         private static bool Matches(Resolver resolver, Registration reg)

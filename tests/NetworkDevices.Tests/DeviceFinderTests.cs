@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -124,6 +125,54 @@ namespace NetworkDevices.Tests
             finally
             {
                 monitor.UnPublish();
+            }
+        }
+
+        // a stand-in program of the test's folder, started as its users start it; it answers a line once it has announced itself
+        static Process Program(string exe, string arguments)
+        {
+            var program = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, exe) + "\" " + arguments)
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            Assert.NotNull(program.StandardOutput.ReadLine());
+            return program;
+        }
+
+        static int FreePort()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        [Fact]
+        public void The_searches_list_the_camera_and_the_patient_monitor_that_other_programs_announce()
+        {
+            var monitorPort = FreePort().ToString();
+            var camera = Program("IpCamera.exe", FreePort() + " \"AXIS P1435-LE\" root pass");
+            var monitor = Program("PatientMonitor.exe", monitorPort + " \"PatientMonitor Bed 4\"");
+            try
+            {
+                var controller = new DeviceFinderController(unitOfWork);
+                controller.FindUpnpDevicesAsync();
+                var cameras = (List<UpnpDeviceModel>)((PartialViewResult)controller.FindUpnpDevicesCompleted(Completed<List<UpnpDeviceModel>>(controller))).Model;
+                Assert.Contains(cameras, d => d.ModelName == "AXIS P1435-LE" && d.IpAddress == "127.0.0.1");
+
+                controller = new DeviceFinderController(unitOfWork);
+                controller.FindBonjourDevicesAsync(null);
+                var monitors = (List<BonjourDeviceModel>)((PartialViewResult)controller.FindBonjourDevicesCompleted(Completed<List<BonjourDeviceModel>>(controller))).Model;
+                var found = Assert.Single(monitors, d => d.Port == monitorPort);
+                Assert.Equal("127.0.0.1", found.IpAddress);
+                Assert.Equal(System.Net.Dns.GetHostName(), found.ModelName);
+            }
+            finally
+            {
+                foreach (var program in new[] { camera, monitor })
+                {
+                    program.Kill();
+                    program.WaitForExit();
+                }
             }
         }
 
