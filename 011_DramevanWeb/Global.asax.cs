@@ -64,6 +64,12 @@ namespace Dramevan.Web
             }
         }
 
+        // Mono's System.Web runs the handlers under no synchronization context of the request (see RequestSynchronizationContext)
+        protected void Application_PreRequestHandlerExecute()
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new RequestSynchronizationContext(Context));
+        }
+
         protected void Application_Error(object sender, EventArgs e)
         {
             var exception = Server.GetLastError();
