@@ -1,4 +1,3 @@
-var jQuery = require('jquery');
 
 /*! jQuery UI - v1.10.3 - 2013-05-03
 * http://jqueryui.com
