@@ -153,7 +153,7 @@ namespace Dramevan.Web.Helpers
                     SessionCreateServerTime = now,
                     ClientTimeOffset = clientTime == new DateTime() ? TimeSpan.Zero : now - clientTime.ToUniversalTime()
                 };
-                session.RecordingPath = Path.Combine(SiteConfiguration.WorkingDirectory(uow), session.SimulationGuid.ToString());
+                session.RecordingPath = Path.Combine(SiteConfiguration.WorkingDirectory(uow), session.SimulationGuid.ToString(), "Recordings");
                 Directory.CreateDirectory(session.RecordingPath);
 
                 _fileHandler = new SimulationFileHandler(session);

@@ -41,7 +41,8 @@ namespace Recording.Tests
             var recordings = (List<string[]>)session["recordings"];
             Assert.Equal(new[] { "audio", "video" }, recordings.Select(r => r[1]).OrderBy(x => x));
             Assert.All(recordings, r => Assert.Equal("True", r[3]));
-            Assert.All(recordings, r => Assert.StartsWith(Path.Combine(RecordingServer.Simulations, id), r[2]));
+            // in the simulation's Recordings folder, where the .ssx import, the debrief service and the cleanup look for them
+            Assert.All(recordings, r => Assert.Equal(Path.Combine(RecordingServer.Simulations, id, "Recordings"), Path.GetDirectoryName(r[2])));
             Assert.True(new FileInfo(CameraRecording[2]).Length > DramevanPageSize);
 
             var files = (List<string[]>)session["files"];
