@@ -380,6 +380,8 @@ namespace Dramevan.Web.Helpers
                         RaiseError(string.Format("The recording of {0} did not stop cleanly.", cameraAndRecording.Key.getCSharpProperty("display_name")));
                     var recording = uow.Recordings.SingleOrDefault(x => x.Id == cameraAndRecording.Value.Id);
                     recording.EndTime = DateTime.UtcNow;
+                    if (graph != null && cameraAndRecording.Key.getCSharpProperty("type") == "audiocapture")
+                        recording.PathAndFilename = MakeMp3(cameraAndRecording.Key, graph, recording.PathAndFilename);
                     uow.Recordings.Update(recording);
                 }
                 uow.Save();
@@ -388,6 +390,19 @@ namespace Dramevan.Web.Helpers
                 RecordingNotify = true;
             }
             UpdateHtml();
+        }
+
+        // The PC audio capture (CaptureGraph) records <id>.wav and makes <id>.mp3 of it when its graph shuts down: the graph
+        // shuts down, the recording is the MP3 (the WAV goes), and the graph starts again when the graphs are next used.
+        private string MakeMp3(Camera camera, IGraph graph, string pathAndFile)
+        {
+            var done = new ManualResetEvent(false);
+            graph.Shutdown(() => done.Set());
+            if (done.WaitOne(GraphTimeout))
+                System.IO.File.Delete(Path.ChangeExtension(pathAndFile, ".wav"));
+            _devicesAndGraphs.Remove(camera);
+            _graphsLoaded = false;
+            return Path.ChangeExtension(pathAndFile, ".mp3");
         }
 
         // Starts or stops one graph's recording and waits for its answer.

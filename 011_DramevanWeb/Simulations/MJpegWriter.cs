@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Web;
 using CSharp.Library.Enums;
 using CSharp.Library.Log;
@@ -14,7 +15,7 @@ namespace Dramevan.Web.Helpers.MJpeg
     /// <summary>
     /// Export of MJPEG recordings (ExportVideoWriter's writer for them): the JPEG frames that the DramevanReader delivers are
     /// gathered in a temporary file, then ffmpeg puts them unchanged (-c:v copy) into a .mov/.mp4 at the frame rate of their
-    /// timestamps, which Download streams to the client.
+    /// timestamps, with the PC audio's MP3s as its sound, which Download streams to the client.
     /// </summary>
     public class MJpegWriter
     {
@@ -52,6 +53,7 @@ namespace Dramevan.Web.Helpers.MJpeg
         public void DeliverSample(Sample sample, FileStream fs, List<long> offsets, List<int> sizes)
         {
             var buffer = new byte[64 * 1024];
+            var position = fs.Position; // where the reader goes on reading its pages
             for (int i = 0; i < offsets.Count; i++)
             {
                 fs.Seek(offsets[i], SeekOrigin.Begin);
@@ -64,6 +66,7 @@ namespace Dramevan.Web.Helpers.MJpeg
                     left -= read;
                 }
             }
+            fs.Position = position;
             _starts.Add(sample.Start);
         }
 
@@ -81,8 +84,12 @@ namespace Dramevan.Web.Helpers.MJpeg
                 double fps = _starts.Count > 1 && seconds > 0 ? (_starts.Count - 1) / seconds : 25;
                 _movFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + (_format == ExportVideoWriter.VideoOutputFormat.MOV ? ".mov" : ".mp4"));
                 var ffmpeg = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bin", "ffmpeg.exe");
+                // the sound: the PC audio's MP3s one after the other (ffmpeg reads no .dramevan)
+                var audio = _audioPaths.Where(p => p.EndsWith(".mp3") && File.Exists(p)).ToArray();
+                var sound = audio.Length == 0 ? "" : string.Concat(audio.Select(p => " -i \"" + p + "\"")) + " -filter_complex \"" +
+                    string.Concat(audio.Select((p, i) => "[" + (i + 1) + ":a]")) + "concat=n=" + audio.Length + ":v=0:a=1[a]\" -map 0:v -map \"[a]\" -c:a aac";
                 var startInfo = new ProcessStartInfo(File.Exists(ffmpeg) ? ffmpeg : "ffmpeg",
-                    string.Format(CultureInfo.InvariantCulture, "-y -loglevel error -f mjpeg -framerate {0:0.###} -i \"{1}\" -c:v copy \"{2}\"", fps, _framesFile, _movFile))
+                    string.Format(CultureInfo.InvariantCulture, "-y -loglevel error -f mjpeg -framerate {0:0.###} -i \"{1}\"{3} -c:v copy \"{2}\"", fps, _framesFile, _movFile, sound))
                 {
                     UseShellExecute = false,
                     CreateNoWindow = true,

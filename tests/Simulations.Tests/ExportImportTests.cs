@@ -45,11 +45,20 @@ namespace Simulations.Tests
             Assert.Contains("EventLog.xml.cy9", entries);
             Assert.Contains("SimulationActivity.xml.cy9", entries);
             Assert.Contains("Snapshot.jpeg", entries);
-            Assert.Single(entries, e => e.StartsWith("Recordings/") && e.EndsWith(".dramevan"));
+            // the camera's recording and the PC audio's (the MP3 the session made)
+            Assert.Equal(2, entries.Count(e => e.StartsWith("Recordings/") && e.EndsWith(".dramevan")));
+            var audio = ((string)Made.Row(id)["audio"]).Split(' ');
+            using (var file = new ZipFile(new MemoryStream(ssx.Body)))
+            using (var entry = file.GetInputStream(file.GetEntry("Recordings/" + audio[0] + ".dramevan")))
+            {
+                var data = new MemoryStream();
+                entry.CopyTo(data);
+                Assert.Equal(File.ReadAllBytes(audio[1]), data.ToArray());
+            }
         }
 
         [Fact]
-        public void ExportMov_IsAQuickTimeMovieOfTheCamera()
+        public void ExportMov_IsAQuickTimeMovieOfTheCameraWithThePcAudio()
         {
             var camera = (int)Server.Run("AddCamera");
             var mov = Export(Made.Recorded, camera.ToString());
@@ -58,6 +67,8 @@ namespace Simulations.Tests
             Assert.Equal("ftyp", Encoding.ASCII.GetString(mov.Body, 4, 4));
             Assert.Contains("moov", Encoding.ASCII.GetString(mov.Body));
             Assert.True(mov.Body.Length > 10000);
+            // a sound track (AAC) of the PC audio
+            Assert.Contains("mp4a", Encoding.ASCII.GetString(mov.Body));
         }
 
         [Fact]

@@ -21,7 +21,9 @@ namespace Simulations.Tests
         [Fact]
         public void ImportSsx_RegistersTheSimulationAgain()
         {
-            var id = Made.Create("Tamponade", "Rob Reed", snapshot: Made.Snapshot);
+            // a session with the camera and the PC audio
+            Server.Run("AddCamera");
+            var id = Made.Create("Tamponade", "Rob Reed", recordSeconds: 2);
             var ssx = Export(id, "ssx").Body;
             Server.Request("GET", "Simulation/Delete/" + id);
             Assert.Empty(((KeyValuePair<List<string>, int>)Server.Run("List", null, "Tamponade")).Key);

@@ -28,7 +28,7 @@ namespace Simulations.Tests
             get { return Bootstrapper.Container.Resolve<ISimulationManager>(); }
         }
 
-        /// <summary>The stand-in camera, active, its graph loaded; its device id.</summary>
+        /// <summary>The stand-in camera and the PC audio capture (as the device page adds it), active, their graphs loaded; the camera's device id.</summary>
         public static int AddCamera()
         {
             var uow = UnitOfWork;
@@ -38,6 +38,7 @@ namespace Simulations.Tests
                 camera = Device("Bed camera", "type=ipcamera", "brand_name=ipcamera", "mediatype=video", "ip=127.0.0.1");
                 uow.Device.Insert(camera);
                 uow.Save();
+                new Dramevan.Web.Helpers.DeviceCreator.AudioCaptureCreator(uow, new Dramevan.Web.ViewModel.SelectedDeviceModel { DeviceType = "audiocapture" }).CreateDevice();
                 SimulationManager.LoadGraphs(false);
             }
             return camera.Id;
@@ -104,6 +105,7 @@ namespace Simulations.Tests
                 { "participants", simulation.Participants.Select(p => p.Name + "/" + p.ParticipantRole.RoleName).ToList() },
                 { "files", simulation.Files.GroupBy(f => f.OrgPath).ToDictionary(g => g.Key, g => g.First().ServerPath) },
                 { "recordings", simulation.Recordings.Select(r => r.PathAndFilename).ToList() },
+                { "audio", simulation.Recordings.Where(r => r.Type == "Audio").Select(r => r.Id + " " + r.PathAndFilename).SingleOrDefault() },
                 { "cameraRecordings", simulation.Recordings.Count(r => r.Type == "video") }
             };
         }

@@ -59,9 +59,23 @@ namespace Simulations.Tests
         }
 
         [Fact]
+        public void AudioCaptureStream_IsTheSessionsMp3()
+        {
+            // made when the session closed
+            var audio = ((string)Made.Row(Made.Recorded)["audio"]).Split(' ');
+            var mp3 = Server.Request("GET", "Simulation/GetAudioCaptureStream", "mp3File=" + audio[0] + ".mp3");
+            Assert.Equal("audio/mp3", mp3.Headers["Content-Type"]);
+            Assert.Equal("ID3", Encoding.ASCII.GetString(mp3.Body, 0, 3));
+            Assert.Equal(File.ReadAllBytes(audio[1]), mp3.Body);
+        }
+
+        [Fact]
         public void Delete_RemovesTheRowsAndTheFiles()
         {
-            var id = Made.Create("Overdose", "Lou Long");
+            // the camera's and the PC audio's recordings in the simulation's Recordings folder, beside its files
+            Server.Run("AddCamera");
+            var id = Made.Create("Overdose", "Lou Long", recordSeconds: 2);
+            Assert.True(File.Exists(((string)Made.Row(id)["audio"]).Split(' ')[1]));
             var response = Server.Request("GET", "Simulation/Delete/" + id);
             Assert.Equal(302, response.Status);
             Assert.Equal("/", response.Headers["Location"]);

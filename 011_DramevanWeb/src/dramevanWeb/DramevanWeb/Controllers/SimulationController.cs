@@ -223,7 +223,7 @@ namespace Dramevan.Web.Controllers
             string[] videoFiles = simulation.Recordings
                 .OrderBy(rec => rec.StartTime).Where(rec => rec.DeviceId == deviceId).Select(rec => rec.PathAndFilename)
                 .ToArray();
-            string[] audioFiles = simulation.Recordings.OrderBy(rec => rec.StartTime).Where(rec => rec.Type == "audio")
+            string[] audioFiles = simulation.Recordings.OrderBy(rec => rec.StartTime).Where(rec => rec.Type == "Audio")
                 .Select(rec => rec.PathAndFilename).ToArray();
             var writer = new ExportVideoWriter();
             writer.Write(videoFiles, audioFiles, ExportVideoWriter.VideoOutputFormat.MOV);
