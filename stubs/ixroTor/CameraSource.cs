@@ -1,10 +1,11 @@
 // Part of the ixroTor.dll stand-in: a media source opened from a Camera's properties. It stands in for
 // the engine's capture graph: a camera that yields MJPEG frames (a moving bar drawn per frame) at the
-// chosen resolution and rate, status messages, and the .dramevan recorder.
+// chosen resolution and rate (a USB camera's format, an IP camera's resolution and fps), status messages, and the .dramevan recorder.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 
 internal class Frame
@@ -61,6 +62,13 @@ internal class CameraSource : IDisposable
             if (Properties.TryGetValue("usb_device_id", out id))
             {
                 error = DeviceDatabase.SelectVideoFormat(id, Properties.ContainsKey("resolution_fps") ? Properties["resolution_fps"] : null, this);
+            }
+            else if (Properties.TryGetValue("resolution", out id) && Regex.IsMatch(id, @"^\d+x\d+$"))
+            {
+                // an IP camera streams at the resolution and frame rate that its properties choose ({resolution}, {fps} of its url)
+                Width = int.Parse(id.Split('x')[0]);
+                Height = int.Parse(id.Split('x')[1]);
+                Fps = Properties.ContainsKey("fps") ? int.Parse(Properties["fps"]) : Fps;
             }
             PrivateData = MediaTypeBlob.ForVideo(Width, Height, Fps);
             Status(error != null, error ?? "Running");

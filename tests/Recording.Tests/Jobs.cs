@@ -31,7 +31,7 @@ namespace Recording.Tests
             var existing = uow.Device.Find(x => x.Name == "Bed camera").FirstOrDefault();
             if (existing != null)
                 return existing.Id;
-            var camera = Device("Bed camera", "type=ipcamera", "brand_name=ipcamera", "mediatype=video", "ip=127.0.0.1");
+            var camera = Device("Bed camera", "type=ipcamera", "brand_name=ipcamera", "mediatype=video", "ip=127.0.0.1", "resolution=800x450", "fps=25");
             uow.Device.Insert(camera);
             uow.Device.Insert(Device("PC audio", "type=audiocapture", "brand_name=audiocapture", "mediatype=audio",
                 "audio_capture_device=Audio output", "stereo_mode=stereo"));
@@ -92,6 +92,19 @@ namespace Recording.Tests
             using (var log = new StreamReader(Protect.ReadSimulationFileFromFile(simulation.Files.Single(f => f.OrgPath == "EventLog.xml.cy9").ServerPath)))
                 result["eventLog"] = log.ReadToEnd();
             return result;
+        }
+
+        /// <summary>A session created through the service with its recording started; its id.</summary>
+        public static Guid StartRecording()
+        {
+            var id = new DramevanWebservice().SessionCreate(Guid.NewGuid(), DateTime.UtcNow.ToFileTimeUtc(), false, "simulator", "instructor", "");
+            SimulationManager.StartRecording(id);
+            return id;
+        }
+
+        public static void CloseSession(Guid id)
+        {
+            new DramevanWebservice().SessionClose(id);
         }
 
         /// <summary>The first error a call raises (its type and message), or null.</summary>

@@ -12,7 +12,8 @@ namespace Recording.Tests
     /// <summary>
     /// The server's site in an ASP.NET application domain of this process, as fastcgi-mono-server4 runs it: a copy of
     /// 011_DramevanWeb's Web.config and Global.asax over the test's assemblies, with an empty App_Data and
-    /// its own folder of simulations. Jobs run inside the domain (Run), requests go through HttpRuntime (Request) or straight to a feed handler (Handle).
+    /// its own folder of simulations, with the feeds' .ashx files. Jobs run inside the domain (Run), requests go through HttpRuntime (Request) or
+    /// straight to a service handler (Handle).
     /// </summary>
     public class RecordingServer : MarshalByRefObject
     {
@@ -42,8 +43,11 @@ namespace Recording.Tests
                         // the native stand-ins (dramevanKeyFrames) load from bin/ itself, not from ASP.NET's shadow copies
                         .Replace("<system.web>", "<system.web>\n    <hostingEnvironment shadowCopyBinAssemblies=\"false\" />");
                     File.WriteAllText(Path.Combine(site, "Web.config"), config);
-                    foreach (var file in new[] { "Global.asax", "DramevanWebService.svc" })
+                    foreach (var file in new[] { "Global.asax", "DramevanWebService.svc", "Feed/LiveSource.ashx", "Feed/Playback/PlaybackSource.ashx" })
+                    {
+                        Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(site, file)));
                         File.Copy(Path.Combine(source, file), Path.Combine(site, file));
+                    }
                     foreach (var dll in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll").Concat(Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.so")))
                         File.Copy(dll, Path.Combine(site, "bin", Path.GetFileName(dll)), true);
                     _server = (RecordingServer)ApplicationHost.CreateApplicationHost(typeof(RecordingServer), "/", site + "/");
@@ -77,7 +81,10 @@ namespace Recording.Tests
             }
         }
 
-        /// <summary>One request through the site; the response's body as bytes.</summary>
+        /// <summary>
+        /// One request through the site; the response's body as bytes. With maxBytes &gt; 0 the client goes away once it has
+        /// received that much (a live feed never ends by itself).
+        /// </summary>
         public Response Request(string method, string page, string query, byte[] body, int maxBytes)
         {
             var request = new WorkerRequest(method, page, query, body, maxBytes);
@@ -86,10 +93,7 @@ namespace Recording.Tests
             return new Response { Status = request.Status, Body = request.Output.ToArray() };
         }
 
-        /// <summary>
-        /// A request handed to one of the site's feed handlers (the class its .ashx names) in a context of its own; with
-        /// maxBytes &gt; 0 the client goes away once it has received that much (a live feed never ends by itself).
-        /// </summary>
+        /// <summary>A request handed to one of the site's service handlers (the class Web.config names) in a context of its own.</summary>
         public Response Handle(string handlerType, string page, string query, int maxBytes, string method = "GET", string rawUrl = null, byte[] body = null)
         {
             var request = new WorkerRequest(method, page, query, body, maxBytes) { RawUrl = rawUrl };
@@ -123,12 +127,19 @@ namespace Recording.Tests
                 _method = method;
                 _body = body ?? new byte[0];
                 _maxBytes = maxBytes;
+                _path = "/" + page;
             }
 
             public string RawUrl;
+            // the page's path (Mono's SimpleWorkerRequest makes all after a page's first folder its path info)
+            private readonly string _path;
 
             public override string GetHttpVerbName() { return _method; }
-            public override string GetRawUrl() { return RawUrl ?? base.GetRawUrl(); }
+            public override string GetRawUrl() { return RawUrl ?? _path + "?" + GetQueryString(); }
+            public override string GetUriPath() { return _path; }
+            public override string GetFilePath() { return _path; }
+            public override string GetPathInfo() { return ""; }
+            public override string GetFilePathTranslated() { return Path.Combine(GetAppPathTranslated(), _path.Substring(1)); }
             public override void SendStatus(int statusCode, string statusDescription) { Status = statusCode; }
             public override string GetKnownRequestHeader(int index)
             {

@@ -144,27 +144,36 @@ namespace Recording.Tests
         }
 
         [Fact]
-        public void LiveFeed_StreamsTheCamerasFrames()
+        public void LiveFeeds_OverHttpDuringARecording_YieldTheCamerasPicturesAndThePcAudio()
         {
-            var response = Server.Handle("Dramevan.Web.Feed.LiveSource", "Feed/LiveSource.ashx", "source=" + CameraId, 64 * 1024);
-            var messages = response.Messages();
+            var id = (Guid)Server.Run("StartRecording");
+            Response camera, audio;
+            try
+            {
+                camera = Server.Request("GET", "Feed/LiveSource.ashx", "source=" + CameraId, null, 64 * 1024);
+                audio = Server.Request("GET", "Feed/LiveSource.ashx", "source=" + (CameraId + 1) + "&devicetype=audiocapture", null, 32 * 1024);
+            }
+            finally
+            {
+                Server.Run("CloseSession", id);
+            }
+
+            Assert.True(200 == camera.Status, camera.Text);
+            var messages = camera.Messages();
             Assert.Equal((byte)LiveCommands.ReportOpenMediaCompleted, messages[0].Key);
             Assert.Equal(ixroTor.Media.MediaTypes.guidMediaType_Video, new Guid(messages[0].Value.Take(16).ToArray()));
             var frames = messages.Skip(1).ToList();
             Assert.True(frames.Count >= 2);
             Assert.All(frames, m => Assert.Equal((byte)LiveCommands.ReportVideoSample, m.Key));
-            // length, time, type, index, then the JPEG
+            // length, time, type, index, then a JPEG picture of the camera's resolution
             var frame = frames[1].Value;
             Assert.Equal(frame.Length - 24, BitConverter.ToInt64(frame, 0));
-            Assert.Equal(new byte[] { 0xFF, 0xD8 }, frame.Skip(24).Take(2).ToArray());
             Assert.Equal(BitConverter.ToUInt32(frames[0].Value, 20) + 1, BitConverter.ToUInt32(frame, 20));
-        }
+            using (var picture = System.Drawing.Image.FromStream(new MemoryStream(frame, 24, frame.Length - 24)))
+                Assert.Equal(new System.Drawing.Size(800, 450), picture.Size);
 
-        [Fact]
-        public void LiveFeed_StreamsThePcAudio()
-        {
-            var audioId = CameraId + 1;
-            var messages = Server.Handle("Dramevan.Web.Feed.LiveSource", "Feed/LiveSource.ashx", "source=" + audioId + "&devicetype=audiocapture", 32 * 1024).Messages();
+            Assert.True(200 == audio.Status, audio.Text);
+            messages = audio.Messages();
             Assert.Equal((byte)LiveCommands.ReportOpenMediaCompleted, messages[0].Key);
             Assert.Equal(ixroTor.Media.MediaTypes.guidMediaType_Audio, new Guid(messages[0].Value.Take(16).ToArray()));
             var samples = messages.Skip(1).ToList();
@@ -175,26 +184,47 @@ namespace Recording.Tests
             Assert.Equal(times.Count, times.Distinct().Count());
         }
 
+        private static List<KeyValuePair<byte, byte[]>> Playback(string query)
+        {
+            var response = Server.Request("GET", "Feed/Playback/PlaybackSource.ashx", query + "&id=r1&session=7", null, 0);
+            Assert.True(200 == response.Status, response.Text);
+            return response.Messages();
+        }
+
         [Fact]
-        public void PlaybackFeed_ServesTheIndexAndDataPagesOfARecording()
+        public void PlaybackFeed_OverHttp_ServesTheIndexAndDataPagesFromTheStartAndAfterASeek()
         {
             var file = CameraRecording[0];
-            var index = Server.Handle("Dramevan.Web.Feed.Playback.PlaybackSource", "Feed/Playback/PlaybackSource.ashx", "action=request_index&pages=0&file=" + file + "&id=r1&session=7", 0).Messages();
+            var index = Playback("action=request_index&pages=0&file=" + file);
             Assert.Equal(new[] { (byte)PlaybackCommands.ReportIndexPage, (byte)PlaybackCommands.ReportEndOfStream }, index.Select(m => m.Key));
             var indexPage = new IndexPage(index[0].Value, PageHeader.Length);
             Assert.Equal(ixroTor.Media.MediaTypes.guidMediaSubType_VideoMJPEG, indexPage.StreamDescriptions[0].Secondary);
-            Assert.True(indexPage.NumberOfDataPages >= 1);
+            var size = "&size=" + indexPage.FileDescription.PageSize;
 
-            var last = indexPage.NumberOfDataPages;
-            var data = Server.Handle("Dramevan.Web.Feed.Playback.PlaybackSource", "Feed/Playback/PlaybackSource.ashx",
-                "action=request_data&pages=1," + (last + 1) + "&file=" + file + "&size=" + indexPage.FileDescription.PageSize + "&id=r1&session=7", 0).Messages();
+            // from the start: the first page, then past the recording's end
+            var pages = new FileInfo(CameraRecording[2]).Length / indexPage.FileDescription.PageSize;
+            var data = Playback("action=request_data&pages=1," + pages + "&file=" + file + size);
             Assert.Equal(new[] { (byte)PlaybackCommands.ReportDataPage, (byte)PlaybackCommands.ReportNoMoreData, (byte)PlaybackCommands.ReportEndOfStream }, data.Select(m => m.Key));
             var page = new DataPage(data[0].Value, PageHeader.Length);
             Assert.Equal(1, page.Header.PageId);
             Assert.Equal(7, page.Header.SessionId);
             Assert.True(page.FindIndexForFirstDataBlock(false) >= 0);
 
-            var unknown = Server.Handle("Dramevan.Web.Feed.Playback.PlaybackSource", "Feed/Playback/PlaybackSource.ashx", "action=request_index&pages=0&file=" + Guid.NewGuid() + "&id=r1&session=7", 0).Messages();
+            // a seek to the recording's last time: the page that the index names for it, as the recording holds it
+            var seek = indexPage.FindPagenumberFromTimestamp(indexPage.LastTimeStamp);
+            Assert.True(seek >= 2);
+            data = Playback("action=request_data&pages=" + seek + "&file=" + file + size);
+            Assert.Equal(new[] { (byte)PlaybackCommands.ReportDataPage, (byte)PlaybackCommands.ReportEndOfStream }, data.Select(m => m.Key));
+            Assert.Equal(seek, new PageHeader(data[0].Value, 0).PageId);
+            var recorded = new byte[indexPage.FileDescription.PageSize];
+            using (var stream = File.OpenRead(CameraRecording[2]))
+            {
+                stream.Position = seek * recorded.LongLength;
+                stream.Read(recorded, 0, recorded.Length);
+            }
+            Assert.Equal(recorded, data[0].Value.Skip(PageHeader.Length));
+
+            var unknown = Playback("action=request_index&pages=0&file=" + Guid.NewGuid());
             Assert.Equal(new[] { (byte)PlaybackCommands.ReportEndOfStream }, unknown.Select(m => m.Key));
         }
     }
