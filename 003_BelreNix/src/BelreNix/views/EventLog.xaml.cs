@@ -72,18 +72,8 @@ namespace BelreNix.Views
         {
             var viewModel = this.DataContext as LogViewModel;
 
-            var logItemDialogViewModel = viewModel.EditLogItem((sender as ListViewItem).Content);
-
-            var logItemDialog = new LogItemDialogView();
-            var owningWindow = Window.GetWindow(this);
-            logItemDialog.Owner = owningWindow;
-            logItemDialog.DataContext = logItemDialogViewModel;
-            var result = logItemDialog.ShowDialog();
-
-            if (result == true)
-            {
-                viewModel.RefreshLog();
-            }
+            // EditLogItem shows the dialog itself (ShowDialogAction: ShowDialog below)
+            viewModel.EditLogItem((sender as ListViewItem).Content);
         }
 
         /// <summary>
