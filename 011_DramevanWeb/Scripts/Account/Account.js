@@ -3,7 +3,8 @@ $(function () {
     function postForm(form, done) {
         $.post(form.attr('action'), form.serialize(), function (result) {
             if (typeof result === 'object') done(result);
-            else form.closest('section, div').first().html(result);
+            // a whole page (CreateUser, Edit answer their view): only its main part, without the scripts of its head
+            else form.closest('section, div').first().html($(result).find('#main').html() || result);
         });
     }
 
