@@ -5,10 +5,10 @@ using System.Web.Security;
 namespace Dramevan.Web.Helpers
 {
     /// <summary>
-    /// Mono's SQLite membership provider (System.Web.Security.SqliteMembershipProvider, internal) with two differences:
+    /// Mono's SQLite membership provider (System.Web.Security.SqliteMembershipProvider, internal) with three differences:
     /// users are stored with an empty password answer instead of NULL, because Mono's ResetPassword reads the answer with
     /// GetString, which fails on NULL (AccountController.ForgotPassword resets the password of users created without one);
-    /// a deleted user also leaves its roles, as with ASP.NET's SQL providers (AccountController counts the administrators).
+    /// a new user's password has at least the settings' length; a deleted user also leaves its roles, as with ASP.NET's SQL providers (AccountController counts the administrators).
     /// </summary>
     public class SqliteMembershipStore : MembershipProvider
     {
@@ -24,6 +24,8 @@ namespace Dramevan.Web.Helpers
         public override MembershipUser CreateUser(string username, string password, string email, string passwordQuestion, string passwordAnswer,
             bool isApproved, object providerUserKey, out MembershipCreateStatus status)
         {
+            // Mono's provider does not check the length that the settings ask (minRequiredPasswordLength), as ASP.NET's providers do
+            if (password == null || password.Length < MinRequiredPasswordLength) { status = MembershipCreateStatus.InvalidPassword; return null; }
             return _store.CreateUser(username, password, email, passwordQuestion, passwordAnswer ?? string.Empty, isApproved, providerUserKey, out status);
         }
 

@@ -82,6 +82,15 @@ namespace ServerPages.Tests
         }
 
         [Fact]
+        public void CreateUser_RefusesAPasswordShorterThanTheSettingsAsk()
+        {
+            // Web.config: minRequiredPasswordLength="4"
+            var refused = Server.Post("Account/CreateUser", Admin, "UserName=brief&Password=abc&Email=&Role=User");
+            Assert.Contains("The password provided is invalid.", refused.Text);
+            Assert.DoesNotContain("<td>brief</td>", Server.Get("Account", Admin).Text);
+        }
+
+        [Fact]
         public void CreateUser_InvalidEmailHasItsOwnMessage()
         {
             var message = typeof(Dramevan.Web.Controllers.AccountController)
