@@ -23,6 +23,15 @@ namespace ServerPages.Tests
         }
 
         [Fact]
+        public void ManualActivation_WithoutAKey_ShowsItsForm()
+        {
+            // its licence key refused (LicenseHelper.Validate: none given), not a null licence read
+            var page = Server.Get("License/ManualActivation", Admin);
+            Assert.Equal(200, page.Status);
+            Assert.Contains("name=\"ActivationResult\"", page.Text);
+        }
+
+        [Fact]
         public void SimViewerPage_IsTheControllersAsTheSiteRunsFromItsFolder()
         {
             // the site runs from 011_DramevanWeb: a folder of it named as a controller would take that controller's address

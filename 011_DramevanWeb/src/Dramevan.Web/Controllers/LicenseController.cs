@@ -83,7 +83,7 @@ namespace Dramevan.Web.Controllers
         ManualActivationModel model = new ManualActivationModel
         {
             LicenseKey = licenseKey,
-            ActivationCode = licenseInfo.ActivationCode
+            ActivationCode = licenseInfo == null ? null : licenseInfo.ActivationCode
         };
 
         try
