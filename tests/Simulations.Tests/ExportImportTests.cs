@@ -32,6 +32,8 @@ namespace Simulations.Tests
         {
             var page = Server.Request("GET", "Simulation/Export/" + Made.Recorded);
             Assert.Contains(">Bed camera (.mov)</option>", page.Text);
+            // the PC audio makes no movie
+            Assert.DoesNotContain(">Audio output (.mov)</option>", page.Text);
         }
 
         [Fact]

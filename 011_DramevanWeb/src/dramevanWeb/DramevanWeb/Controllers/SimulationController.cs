@@ -141,7 +141,7 @@ namespace Dramevan.Web.Controllers
                 if (!devices.ContainsKey(recording.Device.Id))
                 {
                     //do not add mic devices
-                    if (recording.Device.DeviceProperties.Where(x => x.Tag == "type").FirstOrDefault().Value != "mic")
+                    if (!new[] { "mic", "audiocapture" }.Contains(recording.Device.DeviceProperties.Where(x => x.Tag == "type").FirstOrDefault().Value))
                     {
                         devices.Add(recording.Device.Id, recording.Device.Name);
                     }
