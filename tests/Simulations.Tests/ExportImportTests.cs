@@ -48,15 +48,15 @@ namespace Simulations.Tests
             Assert.Contains("SimulationActivity.xml.cy9", entries);
             Assert.Contains("Snapshot.jpeg", entries);
             // the camera's recording and the PC audio's (the MP3 the session made)
-            Assert.Equal(2, entries.Count(e => e.StartsWith("Recordings/") && e.EndsWith(".dramevan")));
+            Assert.Single(entries, e => e.StartsWith("Recordings/") && e.EndsWith(".dramevan"));
             var audio = ((string)Made.Row(id)["audio"]).Split(' ');
-            using (var file = new ZipFile(new MemoryStream(ssx.Body)))
-            using (var entry = file.GetInputStream(file.GetEntry("Recordings/" + audio[0] + ".dramevan")))
-            {
-                var data = new MemoryStream();
-                entry.CopyTo(data);
-                Assert.Equal(File.ReadAllBytes(audio[1]), data.ToArray());
-            }
+            Assert.Contains("Recordings/" + audio[0] + ".mp3", entries);
+            // the MP3 the viewer of the opened .ssx plays
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ssx");
+            File.WriteAllBytes(path, ssx.Body);
+            var mp3 = Server.Request("GET", "Simulation/GetAudioCaptureStream", "ssxFilePath=" + Uri.EscapeDataString(path) + "&mp3File=" + audio[0] + ".mp3");
+            File.Delete(path);
+            Assert.Equal(File.ReadAllBytes(audio[1]), mp3.Body);
         }
 
         [Fact]

@@ -25,6 +25,8 @@ namespace Simulations.Tests
             Server.Run("AddCamera");
             var id = Made.Create("Tamponade", "Rob Reed", recordSeconds: 2);
             var ssx = Export(id, "ssx").Body;
+            var audio = ((string)Made.Row(id)["audio"]).Split(' ');
+            var mp3 = File.ReadAllBytes(audio[1]);
             Server.Request("GET", "Simulation/Delete/" + id);
             Assert.Empty(((KeyValuePair<List<string>, int>)Server.Run("List", null, "Tamponade")).Key);
             // the name the simulation file of the .ssx carries
@@ -40,6 +42,8 @@ namespace Simulations.Tests
             Assert.True(302 == upload.Status, upload.Text);
             // imported into a folder of its own, under a new id
             Assert.Equal(before + 1, ((KeyValuePair<List<string>, int>)Server.Run("List", null, "Standardized Patient")).Key.Count);
+            // with its PC audio
+            Assert.Equal(mp3, Server.Request("GET", "Simulation/GetAudioCaptureStream", "mp3File=" + audio[0] + ".mp3").Body);
         }
     }
 }

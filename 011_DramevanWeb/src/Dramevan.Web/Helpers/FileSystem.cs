@@ -65,7 +65,7 @@ namespace Dramevan.Web.Helpers
             {
               structure.Files.Add(f);
             }
-            else if (Path.GetExtension(file).ToLowerInvariant().CompareTo(".dramevan") == 0)
+            else if (Path.GetExtension(file).ToLowerInvariant().CompareTo(".dramevan") == 0 || Path.GetExtension(file).ToLowerInvariant().CompareTo(".mp3") == 0)
             {
               structure.Recordings.Add(f);
             }

@@ -443,9 +443,9 @@ namespace Dramevan.Web.Controllers
                 {
                     if (entry.IsFile && entry.Name.Contains(mp3File))
                     {
-                        byte[] bytes = new byte[entry.Size];
-                        zis.Read(bytes, 0, (int)entry.Size);
-                        stream = new MemoryStream(bytes);
+                        stream = new MemoryStream();
+                        zis.CopyTo(stream); // the .ssx download's entries carry their sizes after their data (entry.Size -1)
+                        stream.Position = 0;
                         break;
                     }
                     entry = zis.GetNextEntry();

@@ -198,7 +198,7 @@ namespace Dramevan.Web.Helpers.Zip
                         }
 
                         var fileInfo = new FileInfo(file.PathAndFilename);
-                        var zipEntry = new ZipEntry(ZipEntry.CleanName(Path.Combine("Recordings", file.Id + ".dramevan")));
+                        var zipEntry = new ZipEntry(ZipEntry.CleanName(Path.Combine("Recordings", file.Id + Path.GetExtension(file.PathAndFilename))));
                         zipEntry.DateTime = fileInfo.LastWriteTime;
                         zipEntry.Size = fileInfo.Length;
                         zipEntry.CompressionMethod = CompressionMethod.Stored;
