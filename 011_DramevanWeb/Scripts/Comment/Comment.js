@@ -23,7 +23,8 @@ $(function () {
         $('#commentText').val('');
     });
 
-    $.connection.hub.start().done(function () {
+    // the server's SignalR transport is long polling
+    $.connection.hub.start({ transport: 'longPolling' }).done(function () {
         hub.server.setupGroup();
     });
 });
