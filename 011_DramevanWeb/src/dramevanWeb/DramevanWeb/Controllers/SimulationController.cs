@@ -141,7 +141,7 @@ namespace Dramevan.Web.Controllers
                 if (!devices.ContainsKey(recording.Device.Id))
                 {
                     //do not add mic devices
-                    if (recording.Device.DeviceProperties.Where(x => x.Tag == "type").FirstOrDefault().Value != "mic")
+                    if (!new[] { "mic", "audiocapture" }.Contains(recording.Device.DeviceProperties.Where(x => x.Tag == "type").FirstOrDefault().Value))
                     {
                         devices.Add(recording.Device.Id, recording.Device.Name);
                     }
@@ -443,9 +443,9 @@ namespace Dramevan.Web.Controllers
                 {
                     if (entry.IsFile && entry.Name.Contains(mp3File))
                     {
-                        byte[] bytes = new byte[entry.Size];
-                        zis.Read(bytes, 0, (int)entry.Size);
-                        stream = new MemoryStream(bytes);
+                        stream = new MemoryStream();
+                        zis.CopyTo(stream); // the .ssx download's entries carry their sizes after their data (entry.Size -1)
+                        stream.Position = 0;
                         break;
                     }
                     entry = zis.GetNextEntry();
