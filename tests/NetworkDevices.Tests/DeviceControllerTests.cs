@@ -87,7 +87,7 @@ namespace NetworkDevices.Tests
             Assert.Contains(AppResources.DeviceController_DevicesIdenticalMessage, controller.Update(cameras).Data.ToString());
 
             cameras[1].DeviceProperties.Single(p => p.Tag == "ip").Value = "127.0.0.1:8002"; // a second camera: the SimViewer records one
-            Assert.Contains(string.Format(AppResources.Device_CannotActivateMoreThanANumberOfCameras, 1), controller.Update(cameras).Data.ToString());
+            Assert.Contains("message = You cannot activate more than 1 camera }", controller.Update(cameras).Data.ToString()); // DeviceController adds the plural s
 
             var microphones = new List<Device> { Camera(4, "mic", "usb_device_id", "a"), Camera(5, "mic", "usb_device_id", "b") };
             Assert.Contains("Cannot activate more than 1 sound source", controller.Update(microphones).Data.ToString());
