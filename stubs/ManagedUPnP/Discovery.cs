@@ -5,8 +5,6 @@
 // document over HTTP and reports the devices that answer (modelName, description URL), then completes.
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Threading;
@@ -41,7 +39,7 @@ namespace ManagedUPnP
     {
         static readonly XNamespace Upnp = "urn:schemas-upnp-org:device-1-0";
         static readonly List<string> announced = new List<string>();
-        static readonly string Folder = Path.Combine(Path.GetTempPath(), "ManagedUPnP");
+        static readonly MachineRegistry Machine = new MachineRegistry("ManagedUPnP");
 
         readonly AddressFamilyFlags addressFamily;
         volatile bool stopped;
@@ -56,32 +54,14 @@ namespace ManagedUPnP
                 if (!announced.Contains(descriptionUrl))
                 {
                     announced.Add(descriptionUrl);
-                    Directory.CreateDirectory(Folder);
-                    var file = Path.Combine(Folder, Process.GetCurrentProcess().Id + "-" + announced.Count);
-                    File.WriteAllText(file + ".new", descriptionUrl);
-                    File.Delete(file); // of an ended process that had this id
-                    File.Move(file + ".new", file);
+                    Machine.Save(Machine.NewFile(), descriptionUrl);
                 }
         }
 
         // The description URLs announced by the processes on this machine that still run
         static List<string> Announced()
         {
-            var locations = new List<string>();
-            Directory.CreateDirectory(Folder);
-            foreach (var file in Directory.GetFiles(Folder).Where(f => !f.EndsWith(".new")))
-            {
-                try
-                {
-                    Process.GetProcessById(int.Parse(Path.GetFileName(file).Split('-')[0]));
-                    locations.Add(File.ReadAllText(file));
-                }
-                catch (ArgumentException)
-                {
-                    File.Delete(file); // its process has ended
-                }
-            }
-            return locations.Distinct().ToList();
+            return Machine.Read(true).Select(lines => lines[0]).Distinct().ToList();
         }
 
         public Discovery(string searchUSN, AddressFamilyFlags addressFamily, bool autoStart)

@@ -7,8 +7,6 @@
 // the registrations of its own process it hears of as they come and go.
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
@@ -66,9 +64,7 @@ namespace Apple.DNSSD
         private static readonly List<Registration> registrations = new List<Registration>();
         private static readonly List<Browser> browsers = new List<Browser>();
         private static readonly List<Resolver> resolvers = new List<Resolver>();
-        private static readonly string Folder = Path.Combine(Path.GetTempPath(), "dnssd.NET");
-        private static readonly string Pid = Process.GetCurrentProcess().Id.ToString();
-        private static int files;
+        private static readonly MachineRegistry Machine = new MachineRegistry("dnssd.NET");
 
         private class Registration
         {
@@ -148,7 +144,7 @@ namespace Apple.DNSSD
                 Host = string.IsNullOrEmpty(host) ? Dns.GetHostName() + ".local." : Normalize(host),
                 Port = port,
                 Txt = txtRecord,
-                File = Path.Combine(Folder, Pid + "-" + ++files)
+                File = Machine.NewFile()
             };
             lock (Sync)
             {
@@ -188,38 +184,15 @@ namespace Apple.DNSSD
 
         private static void Save(Registration reg)
         {
-            Directory.CreateDirectory(Folder);
-            System.IO.File.WriteAllLines(reg.File + ".new", new[] { reg.Name, reg.Type, reg.Domain, reg.Host, reg.Port.ToString(), Convert.ToBase64String(reg.Txt ?? new byte[0]) });
-            if (System.IO.File.Exists(reg.File))
-                System.IO.File.Delete(reg.File);
-            System.IO.File.Move(reg.File + ".new", reg.File);
+            Machine.Save(reg.File, reg.Name, reg.Type, reg.Domain, reg.Host, reg.Port.ToString(), Convert.ToBase64String(reg.Txt ?? new byte[0]));
         }
 
         // The registrations of this process and of the other processes on this machine that still run
         private static List<Registration> Announced()
         {
             var all = new List<Registration>(registrations);
-            Directory.CreateDirectory(Folder);
-            foreach (var file in Directory.GetFiles(Folder).Where(f => !f.EndsWith(".new")))
-            {
-                var pid = Path.GetFileName(file).Split('-')[0];
-                if (pid == Pid)
-                    continue;
-                try
-                {
-                    Process.GetProcessById(int.Parse(pid));
-                    var lines = System.IO.File.ReadAllLines(file);
-                    all.Add(new Registration { Name = lines[0], Type = lines[1], Domain = lines[2], Host = lines[3], Port = int.Parse(lines[4]), Txt = Convert.FromBase64String(lines[5]) });
-                }
-                catch (ArgumentException)
-                {
-                    System.IO.File.Delete(file); // its process has ended
-                }
-                catch (IOException)
-                {
-                    // withdrawn meanwhile
-                }
-            }
+            foreach (var lines in Machine.Read(false))
+                all.Add(new Registration { Name = lines[0], Type = lines[1], Domain = lines[2], Host = lines[3], Port = int.Parse(lines[4]), Txt = Convert.FromBase64String(lines[5]) });
             return all;
         }
 
