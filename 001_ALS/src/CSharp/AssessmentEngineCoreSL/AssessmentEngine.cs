@@ -312,6 +312,7 @@ namespace AssessmentEngineCoreSL
                     scoreCat.Sum = retSum;
                     if (sumOfPercentageFactors != 100 && sumOfPercentageFactors > 0)
                         scoreCat.Sum = scoreCat.Sum * 100 / sumOfPercentageFactors;
+                    retSum = scoreCat.Sum;
                     
                     scoreCat.Max = 100;
                 }
@@ -1065,7 +1066,7 @@ namespace AssessmentEngineCoreSL
                     default:
                         // Numeric values
                         double numValLog, numValRule;
-                        if (double.TryParse(val, out numValLog) && double.TryParse(rule.StringValue, out numValRule))
+                        if (double.TryParse(val, NumberStyles.Float, CultureInfo.InvariantCulture, out numValLog) && double.TryParse(rule.StringValue, NumberStyles.Float, CultureInfo.InvariantCulture, out numValRule))
                         {
                             switch (rule.TestOperator)
                             {
