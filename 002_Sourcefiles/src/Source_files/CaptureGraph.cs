@@ -16,7 +16,7 @@ namespace dramevan
 		protected event FnCreationComplete m_eCreationComplete;
 		protected event MediaSource.tFnOnFrame m_eOnFrame;
 		protected event ixroTor.Media.MediaSource.tFnOnFrame m_eOnFrameHandler;
-		protected event ixroTor.Media.MediaSource.tFnOnStatus m_eOnStatus;
+		protected event MediaSource.tFnOnStatus m_eOnStatus;
 		protected event EventHandler m_eDisposed;
 
 
@@ -151,6 +151,11 @@ namespace dramevan
                     executingTask = true;
                     m_message = "Initializing worker process";
                 }
+            }
+            else
+            {
+                m_message = "Failed to create";
+                OnCreationComplete(false);
             }
         }
 
@@ -466,11 +471,6 @@ namespace dramevan
         {
             if (start)
             {
-                if (executingTask)
-                {
-                    AbortTasks();
-                }
-
                 EnqueueTask(delegate()
                 {
                     _StartRecording(pathAndFile, cbComplete);
@@ -634,11 +634,10 @@ namespace dramevan
         /// <param name="fnOnstatus">Event Handler for status</param>
         public void AttachEventHandlers(MediaSource.tFnOnFrame fnOnFrame, MediaSource.tFnOnStatus fnOnstatus, EventHandler fnDisposed)
         {
-            if (!m_isFrameHandlerAttached)
-            {
-                m_eOnFrame += fnOnFrame;
-                m_isFrameHandlerAttached = true;
-            }
+            m_eOnFrame += fnOnFrame;
+            m_eOnStatus += fnOnstatus;
+            m_eDisposed += fnDisposed;
+            m_isFrameHandlerAttached = true;
         }
 
         bool m_isFrameHandlerAttached = false;
@@ -656,6 +655,7 @@ namespace dramevan
                 {
 
                     m_eOnFrame -= fnOnFrame;
+                    m_eOnStatus -= fnOnstatus;
                     NextTask();
                 };
 

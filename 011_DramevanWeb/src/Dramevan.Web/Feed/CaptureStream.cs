@@ -125,6 +125,8 @@ namespace Dramevan.Web.Feed
 
         public void Close()
         {
+            if (_graph == null) return;
+            _graph.DetachEventHandlers(OnFrame, onStatusHandler);
         }
 
         protected void SubscribeSource()
