@@ -92,7 +92,14 @@ namespace dramevan
                 {
 
                     var qualityRange = this._directoryDevice.GetQualityRanges().Where(x => x.Name.ToLowerInvariant() == qualityName.ToLowerInvariant()).FirstOrDefault();
-                    this._directoryDevice._BeginSelectFormat(qualityRange.Minimum, qualityRange.Maximum, _selectFormatComplete);
+                    if (qualityRange == null)
+                    {
+                        this._directoryDevice._BeginActivate(_beginActivateComplete);
+                    }
+                    else
+                    {
+                        this._directoryDevice._BeginSelectFormat(qualityRange.Minimum, qualityRange.Maximum, _selectFormatComplete);
+                    }
                 }
 
                 ac.Detach();
@@ -128,7 +135,6 @@ namespace dramevan
 
         private void StartRecording(Guid sessionGuid, string pathAndFile, FnRecording cbComplete)
         {
-            if (_directoryDevice == null) { return; }
 
             AutoComplete<bool>.FnComplete fnComplete = (success, result) =>
             {
@@ -141,6 +147,7 @@ namespace dramevan
             using (var ac = AutoComplete<bool>.Wait(_apartment, fnComplete))
             {
                 ac.Result = false;
+                if (_directoryDevice == null) { return; }
                 System.IO.FileInfo file = new System.IO.FileInfo(pathAndFile);
                 file.Directory.Create();
 
