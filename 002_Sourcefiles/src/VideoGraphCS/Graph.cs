@@ -281,8 +281,18 @@ namespace dramevan
         private void _StartRecording(string recordingPath, FnRecording cbComplete)
         {
             // Ensure that directory exists
-            var fileInfo = new System.IO.FileInfo(recordingPath);
-            fileInfo.Directory.Create();
+            try
+            {
+                var fileInfo = new System.IO.FileInfo(recordingPath);
+                fileInfo.Directory.Create();
+            }
+            catch (System.Exception e)
+            {
+                TraceException(e);
+                if (cbComplete != null) { cbComplete(m_source, false); }
+                NextTask();
+                return;
+            }
 
             m_fnStartRecordingComplete = new ixroTor.Core.FnOnResult((result) =>
             {
