@@ -130,7 +130,6 @@ namespace dramevan
           m_source = mgr.CreateMediaSourceBegin(m_camera.GetProperties(), m_fnCoCreateComplete, m_fnCoCreateMediasourceReady);
           m_source.eOnStatus += new MediaSource.tFnOnStatus(this.OnStatus);
           m_source.eOnFrame += new MediaSource.tFnOnFrame(this.OnFrame);
-          OnCreationComplete(m_fCreateCompleteResult);
       }
       catch (Exception e)
       {
@@ -169,8 +168,8 @@ namespace dramevan
           if (!m_fCreateCompleteResult)
           {
             AbortTasks(); // no further action on the source will occur
-            Dispose();                        
             OnCreationComplete(m_fCreateCompleteResult);
+            Dispose();                        
           }
         }
       }
@@ -385,8 +384,18 @@ namespace dramevan
 
     private void _StartRecording(string recordingPath, FnRecording cbComplete)
     {
-      System.IO.FileInfo fileInf = new System.IO.FileInfo(recordingPath);
-      fileInf.Directory.Create();
+      try
+      {
+        System.IO.FileInfo fileInf = new System.IO.FileInfo(recordingPath);
+        fileInf.Directory.Create();
+      }
+      catch (Exception e)
+      {
+        TraceException(e);
+        if (cbComplete != null) cbComplete(m_source, false);
+        NextTask();
+        return;
+      }
 
       m_fnStartRecordingComplete = delegate(Base result)
       {
@@ -616,7 +625,7 @@ namespace dramevan
         delegate()
         {
           ConnectToStream();
-          NextTask();
+          if (m_source == null) NextTask();
         };
       EnqueueTask(connectStreamTask);
     } // Refresh
