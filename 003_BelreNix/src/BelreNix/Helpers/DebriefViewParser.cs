@@ -430,7 +430,7 @@ namespace BelreNix.Helpers
 
                     if (!_documents.SimulationActivity.Found)
                     {
-                        var logMinTimestamp = LogResult.LogFile.LogElements.LogElementCol.Min(x => x.IsValidTimestamp ? x.Timestamp : long.MaxValue);
+                        var logMinTimestamp = LogResult.LogFile.LogElements.LogElementCol.Select(x => x.IsValidTimestamp ? x.Timestamp : long.MaxValue).DefaultIfEmpty(long.MaxValue).Min();
                         if (logMinTimestamp == long.MaxValue)
                         {
                             logMinTimestamp = TimeHelper.GetLogElementTypeTimeStamp(LogResult.LogFile.LogElements.LogElementCol.OrderBy(x => x.When_msec).FirstOrDefault(), LogResult.LogFile, true);
