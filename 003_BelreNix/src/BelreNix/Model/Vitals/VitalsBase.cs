@@ -18,6 +18,7 @@ namespace BelreNix.Model.Vitals
         {
             dst.Time = Time;
             dst.TimeIncludingFastForwardsMs = TimeIncludingFastForwardsMs;
+            dst.InFastForward = InFastForward;
         }
     }
 }
