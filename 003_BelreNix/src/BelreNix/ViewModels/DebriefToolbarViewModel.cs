@@ -345,7 +345,8 @@ namespace BelreNix.ViewModels
                         newlayout = Layouts.Where(x => x.CameraAmount == activecameras).FirstOrDefault();
                     }
                 }
-                SelectedLayout = newlayout;
+                if (newlayout != null || SelectedLayout == null || SelectedLayout.CameraAmount != activecameras)
+                    SelectedLayout = newlayout;
             }, ViewerType.Debrief);
         }
 
@@ -476,7 +477,7 @@ namespace BelreNix.ViewModels
 
         public void ToggleFullScreen()
         {
-            _isFullScreen = false;
+            _isFullScreen = !_isFullScreen;
             NotifyOfPropertyChange(() => IsFullScreen);
         }
 
