@@ -353,6 +353,10 @@ namespace BelreNix.ViewModels
                 {
                     if (_referenceLogItem == null || _referenceLogItem.When_msec != followingLogItem.When_msec) _referenceLogItem = followingLogItem;
                 }
+                else
+                {
+                    _referenceLogItem = null;
+                }
 
                 //First remove Current LogItem
                 var index2 = _logFile.LogElements.LogElementCol.IndexOf(CurrentLogItem);
