@@ -933,7 +933,7 @@ namespace BelreNix.ViewModels
             _refresLogWorker.RunWorkerCompleted += (sender, e) =>
             {
                 _logEntries = e.Result as List<LogElementType>;
-                if (_logEntries.Any())
+                if (_logEntries != null)
                 {
                     NotifyOfPropertyChange(() => LogEntries);
                 }
@@ -1029,6 +1029,7 @@ namespace BelreNix.ViewModels
             {
                 var logEntriesAfterCompositeEventStart = filteredItems.Where(x => x.When_msec == compositeEvent.When_msec && x.LogItem.event_ != null && x.LogItem.event_.EventId != compositeEvent.LogItem.CompositeEventStart.EventId).ToList();
                 var compositeEventStart = filteredItems.Where(x => x.When_msec == compositeEvent.When_msec && x.LogItem.event_ != null && x.LogItem.event_.EventId == compositeEvent.LogItem.CompositeEventStart.EventId).FirstOrDefault();
+                if (compositeEventStart == null) continue;
                 bool isFirstTime = true;
                 var ii = 0;
                 for(var i = 0; i <filteredItems.Count; i++)
@@ -1044,7 +1045,7 @@ namespace BelreNix.ViewModels
                     }
                     else if(filteredItems[i].LogItem.event_ != null &&
                         filteredItems[i].When_msec == compositeEvent.When_msec && 
-                        !isFirstTime)
+                        !isFirstTime && ii < logEntriesAfterCompositeEventStart.Count)
                     {
                         filteredItems[i] = logEntriesAfterCompositeEventStart[ii];
                         ii++;
