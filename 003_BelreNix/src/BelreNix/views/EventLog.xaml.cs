@@ -150,6 +150,11 @@ namespace BelreNix.Views
 
                 if (itemList.Count() > 0 )
                 {
+                    if (_currentSearchPosition >= itemList.Count())
+                    {
+                        _currentSearchPosition = 0;
+                    }
+
                     AutoScrollHelper.ScrollListViewToLogElementType(logGrid, itemList[_currentSearchPosition]);
                     _currentSearchPosition++;
                     if (_currentSearchPosition == itemList.Count())
@@ -166,7 +171,7 @@ namespace BelreNix.Views
         private void txtSearch_KeyDown(object sender, KeyEventArgs e)
         {
             char sendChar = GetCharFromKey(e.Key);
-            var text = this.txtSearch.Text + sendChar;
+            var text = (char.IsControl(sendChar) || (sendChar == ' ' && e.Key != Key.Space)) ? this.txtSearch.Text : this.txtSearch.Text + sendChar;
             if (text.Length > 3)
             {
                 var itemList = new List<LogElementType>();
@@ -192,13 +197,25 @@ namespace BelreNix.Views
                     }
                 }
 
+                foreach (var row in this.logGrid.Items)
+                {
+                    var rowToReset = (ListViewItem)this.logGrid.ItemContainerGenerator.ContainerFromItem(row);
+                    if (rowToReset != null)
+                    {
+                        rowToReset.Background = new SolidColorBrush(Colors.White);
+                    }
+                }
+
                 if (itemList.Count()>0)
                 {
                     var isDone = false;
                     foreach(var item in itemList)
                     {
                         var itemToHighlight = (ListViewItem)this.logGrid.ItemContainerGenerator.ContainerFromItem(item);
-                        itemToHighlight.Background = new SolidColorBrush(Colors.Yellow);
+                        if (itemToHighlight != null)
+                        {
+                            itemToHighlight.Background = new SolidColorBrush(Colors.Yellow);
+                        }
 
                         if(!isDone)
                         {
@@ -213,7 +230,10 @@ namespace BelreNix.Views
                 foreach (var item in this.logGrid.Items)
                 {
                     var itemToResetColor = (ListViewItem)this.logGrid.ItemContainerGenerator.ContainerFromItem(item);
-                    itemToResetColor.Background = new SolidColorBrush(Colors.White);
+                    if (itemToResetColor != null)
+                    {
+                        itemToResetColor.Background = new SolidColorBrush(Colors.White);
+                    }
                 }
             }
         }
