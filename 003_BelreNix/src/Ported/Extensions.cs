@@ -308,7 +308,7 @@ namespace BelreNix.Model {
                     if (eventViewType.Categories != null) {
                         foreach (CategoryType category3 in eventViewType.Categories.CategoryCol) {
                             if (!string.IsNullOrEmpty(categorytypestring)) {
-                                retval.AddRange(FilterSupported(category3.ViewItemsCol.Where((x) => x.DisplayName.PrimitiveValue == categorytypestring).SelectMany((x) => x.ViewItemCol)));
+                                retval.AddRange(FilterSupported(category3.ViewItemsCol.Where((x) => x.DisplayName != null && x.DisplayName.PrimitiveValue == categorytypestring).SelectMany((x) => x.ViewItemCol)));
                             } else {
                                 retval.AddRange(FilterSupported(category3.ViewItemsCol.SelectMany((x) => x.ViewItemCol)));
                             }
@@ -328,11 +328,11 @@ namespace BelreNix.Model {
                         foreach (CategoryType category3 in eventViewType.Categories.CategoryCol) {
                             if (!string.IsNullOrEmpty(categorytypestring)) {
 
-                                if (category3.DisplayName.PrimitiveValue == categorytypestring) {
+                                if (category3.DisplayName != null && category3.DisplayName.PrimitiveValue == categorytypestring) {
                                     CustomEventCategory newCategory = new CustomEventCategory(category3.DisplayName.PrimitiveValue);
                                     foreach (
                                         ViewItemsType V in category3.ViewItemsCol) {
-                                        if (V.DisplayName.PrimitiveValue == categorytypestring) {
+                                        if (V.DisplayName != null && V.DisplayName.PrimitiveValue == categorytypestring) {
                                             foreach (AnyViewItemType x in V.ViewItemCol) {
                                                 newCategory.CustomEvents.Add(x);
                                             }
@@ -374,9 +374,15 @@ namespace BelreNix.Model {
             }
 
             if (category.IsValidCorrectTreatment()) {
-                category.ViewItemsCol[category.ViewItemsCol.IndexOf(category.CorrectTreatment())] = ct;
+                var index = category.ViewItemsCol.IndexOf(category.CorrectTreatment());
+                if (ct != null) {
+                    category.ViewItemsCol[index] = ct;
+                }
+                else {
+                    category.ViewItemsCol.RemoveAt(index);
+                }
             }
-            else {
+            else if (ct != null) {
                 category.ViewItemsCol.Add(ct);
             }
         }
