@@ -169,6 +169,7 @@ namespace Dramevan.UnifiedLog.Helpers
                     }
                 },
                 When_msec = whenMsec,
+                Timestamp = timestamp,
                 EditStatus = EditStatusEnum.ORIGINAL
             };
         }
