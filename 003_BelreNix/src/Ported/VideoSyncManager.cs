@@ -245,9 +245,9 @@ namespace BelreNix.Feed
                 {
                     System.Threading.Thread.Sleep(2000);
                     MainPlayer = SelectBestMainPlayer();
-                    if (MainPlayer.Media == null)
+                    if (MainPlayer.Media != null)
                     {
-                        var h = MainPlayer.Media.Position;
+                        time = MainPlayer.Media.Position;
                     }
                 }
             }
@@ -285,7 +285,7 @@ namespace BelreNix.Feed
                         var timestampmin = player.PlayerView.TimestampMin;
                         foreach (var file in player.PlayerView.Files.OrderBy(x => x.Start))
                         {
-                            var duration = (file.End - timestampmin) / TimeSpan.TicksPerSecond;
+                            var duration = (file.End - (index == 0 ? timestampmin : file.Start)) / TimeSpan.TicksPerSecond;
                             if (seekSeconds < duration)
                             {
                                 _currentAudioCaptureFileIndex = index;
@@ -430,7 +430,7 @@ namespace BelreNix.Feed
                     int index = 0;
                     foreach (var file in player.PlayerView.Files.OrderBy(x => x.Start))
                     {
-                        var duration = (file.End - player.PlayerView.TimestampMin) / TimeSpan.TicksPerSecond;
+                        var duration = (file.End - (index == 0 ? player.PlayerView.TimestampMin : file.Start)) / TimeSpan.TicksPerSecond;
                         if (seekSeconds < duration)
                         {
                             _currentAudioCaptureFileIndex = index;
@@ -774,7 +774,11 @@ namespace BelreNix.Feed
 
                         if (silverligtposition >= 0) // Should always be, but just to play safe.
                         {
-                            OnMediaPositionChangedEvent(this, new MediaPositionArgs { Time = silverligtposition });
+                            var handler = OnMediaPositionChangedEvent;
+                            if (handler != null)
+                            {
+                                handler(this, new MediaPositionArgs { Time = silverligtposition });
+                            }
                             _events.PublishOnCurrentThreadAsync(new PlayerInstructionMessage { Command = PlayerCommand.Pause });
                             Seek(0, true);
                             _currentAudioCaptureFileIndex = 0;
@@ -816,11 +820,11 @@ namespace BelreNix.Feed
             long mainplayerTimestampMax = MainPlayer.TimestampMax;
             bool biggerTimestampMax = false;
 
-            if (SlavePlayers.Count > 1)
+            if (SlavePlayers.Count > 0)
             {
                 foreach (var slaveplayer in SlavePlayers)
                 {
-                    biggerTimestampMax = mainplayerTimestampMax < slaveplayer.PlayerView.TimestampMax;
+                    biggerTimestampMax |= mainplayerTimestampMax < slaveplayer.PlayerView.TimestampMax;
                 }
             }
 
