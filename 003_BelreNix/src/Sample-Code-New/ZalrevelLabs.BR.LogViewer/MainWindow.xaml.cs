@@ -198,6 +198,15 @@ namespace BelreNix
 				string outFolder = (string)e.Result;
 				ShowTabs(outFolder);
 			}
+			else
+			{
+				this.loadingSpinnerUserControl.Visibility = Visibility.Hidden;
+				this.openSsxFileGrid.Visibility = Visibility.Visible;
+				if (e.Error != null)
+				{
+					MessageBox.Show(this, e.Error.Message);
+				}
+			}
 		}
 
 		#endregion
@@ -232,10 +241,15 @@ namespace BelreNix
 
         private void ShowSession(string fileName, bool isSsxFile)
 		{
+            if (_backgroundWorker.IsBusy)
+            {
+                return;
+            }
+
             //if data is dirty, prompt with dialog box "do you want to save it first?"
             if (!String.IsNullOrEmpty(_debriefViewParser.SsxSaveFilePath))
             {
-                if (!CloseCurrentSsxFile(_debriefViewParser.SsxSaveFilePath, isSsxFile))
+                if (!CloseCurrentSsxFile(_debriefViewParser.SsxSaveFilePath, File.Exists(_debriefViewParser.SsxSaveFilePath)))
                 {
                     return;
                 }
