@@ -342,8 +342,11 @@ namespace BelreNix.Services
                 catch (WebException webx)
                 {
                     HttpWebResponse errorResponse = (HttpWebResponse)webx.Response;
-                    statusCode = (int)errorResponse.StatusCode;
-                    statusDescription = errorResponse.StatusDescription;
+                    if (errorResponse != null)
+                    {
+                        statusCode = (int)errorResponse.StatusCode;
+                        statusDescription = errorResponse.StatusDescription;
+                    }
                 }
                 finally
                 {
@@ -360,6 +363,9 @@ namespace BelreNix.Services
 
                         callbackaction(asr);
                     }
+
+                    if (response != null)
+                        response.Close();
                 }
             }, null);
         }
@@ -563,9 +569,13 @@ namespace BelreNix.Services
                     catch (WebException webx)
                     {
                         HttpWebResponse errorResponse = (HttpWebResponse)webx.Response;
-                        statusCode = (int)errorResponse.StatusCode;
-                        statusDescription = errorResponse.StatusDescription;
+                        if (errorResponse != null)
+                        {
+                            statusCode = (int)errorResponse.StatusCode;
+                            statusDescription = errorResponse.StatusDescription;
+                        }
                         
+                        if (errorResponse != null)
                         using (XmlReader reader = XmlReader.Create(webx.Response.GetResponseStream()))
                         {
                             while (reader.Read())
@@ -626,8 +636,11 @@ namespace BelreNix.Services
                 catch (WebException webx)
                 {
                     HttpWebResponse errorResponse = (HttpWebResponse)webx.Response;
-                    statusCode = (int)errorResponse.StatusCode;
-                    statusDescription = errorResponse.StatusDescription;
+                    if (errorResponse != null)
+                    {
+                        statusCode = (int)errorResponse.StatusCode;
+                        statusDescription = errorResponse.StatusDescription;
+                    }
                 }
                 finally
                 {
@@ -685,8 +698,11 @@ namespace BelreNix.Services
                     catch (WebException webx)
                     {
                         HttpWebResponse errorResponse = (HttpWebResponse)webx.Response;
-                        statusCode = (int)errorResponse.StatusCode;
-                        statusDescription = errorResponse.StatusDescription;
+                        if (errorResponse != null)
+                        {
+                            statusCode = (int)errorResponse.StatusCode;
+                            statusDescription = errorResponse.StatusDescription;
+                        }
                     }
                     finally
                     {
