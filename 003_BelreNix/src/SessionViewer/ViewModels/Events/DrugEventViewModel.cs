@@ -77,7 +77,7 @@ namespace BelreNix.ViewModels.Events
             LogItem.DrugEvent.Reporter = "DEBRIEFVIEWER";
             LogItem.DrugEvent.Role = String.Empty;
 
-            SelectedRoute = SourceEvent.DrugEvent.DrugAdminCol.Where(x => x.RouteEnumId == LogItem.DrugEvent.RouteEnumId).FirstOrDefault();
+            SelectedRoute = SourceEvent.DrugEvent.DrugAdminCol.Where(x => x.RouteEnumId == LogItem.DrugEvent.RouteEnumId).FirstOrDefault() ?? this.Routes[0];
 
             if (LogItem.DrugEvent.IsValidDose_ISO)
             {
