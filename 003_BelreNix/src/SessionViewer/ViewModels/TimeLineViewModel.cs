@@ -215,7 +215,7 @@ namespace BelreNix.ViewModels
                 var result = new List<ChartEventMarker>();
                 foreach (LogElementType item in _logFile.LogElements.LogElementCol.ToList())
                 {
-                    if (item.LogItem.Comment != null && item.LogItem.Comment.Message.PrimitiveValue != "BOOKMARK")
+                    if (item.LogItem.Comment != null && item.LogItem.Comment.Message?.PrimitiveValue != "BOOKMARK")
                     {
                         ChartEventMarker marker = CreateChartEventMarker(item);
                         if (item.LogItem.Comment.IsValidCommentType)
