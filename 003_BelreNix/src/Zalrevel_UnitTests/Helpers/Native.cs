@@ -22,7 +22,7 @@ namespace BelreNix.Helpers
 
                 var xe = a.GetManifestResourceNames();
                 Stream rs = a.GetManifestResourceStream("BelreNix.Native." + lib);
-                using (FileStream WriteStream = File.Create(MyOutPutPath))
+                using (FileStream WriteStream = File.Create(MyOutPutPath + ".tmp"))
                 {
                     byte[] buffer = new byte[18];
 
@@ -37,12 +37,14 @@ namespace BelreNix.Helpers
                     // Don't forget to flush, in case something is left in the buffers
                     WriteStream.Flush();
                 }
+                File.Move(MyOutPutPath + ".tmp", MyOutPutPath);
 
                 return MyOutPutPath;
             }
             catch (Exception ex)
             {
                 Exception err = new Exception("Could not load native JpegDecoder", ex);
+                throw err;
             }
             return null;
         }
