@@ -34,12 +34,12 @@ namespace BelreNix.Helpers
                     }
                 case PrintFormat.Legal:
                     {
-                        Size result = new Size(816, 1248);
+                        Size result = new Size(8.5 * 96, 14.0 * 96);                    // 816, 1344
                         return result;
                     }
                 case PrintFormat.LegalLandscape:
                     {
-                        Size result = new Size(1300, 975);
+                        Size result = new Size(14.0 * 96, 8.5 * 96);                    // 1344, 816
                         return result;
                     }
                 default:
