@@ -7,8 +7,8 @@ namespace BelreNix.Helpers
     {
         public static void UpdateFile(string filePath, Stream inputStream)
         {
-            var fs = System.IO.File.OpenWrite(filePath);
-            inputStream.CopyToAsync(fs).ContinueWith(t => fs.Dispose());
+            using (var fs = System.IO.File.Create(filePath))
+                inputStream.CopyTo(fs);
         }
     }
 }
