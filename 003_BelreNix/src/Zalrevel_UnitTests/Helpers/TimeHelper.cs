@@ -164,7 +164,7 @@ namespace BelreNix.Helpers
             // Don't devide by zero!
             if (modelTimeDiff == 0)
             {
-                return (after.timelineTimeIncludingFastForwards * MillisecondTicks);
+                return (before_modelTimeRounded * MillisecondTicks) + (GetFastForwardSeconds(timelineTime) * SecondTicks);
             }
 
 
