@@ -271,6 +271,8 @@ namespace MDNSServices
         public void ClearRecords()
         {
             dataContent.Clear();
+            if (IsPublished)
+                UpdateTxtRecord();
         }
 
 
