@@ -370,6 +370,7 @@ namespace Zalrevel.UnifiedLogLib
     }
   }
 
+  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence,XmlObjectBase.XmlElementType.ReferenceType,"evt","",true,false,Conversions.ConversionType.Default,null,false)]
   public class Evt : XmlCommonBase
   {
     protected string m_Type;
