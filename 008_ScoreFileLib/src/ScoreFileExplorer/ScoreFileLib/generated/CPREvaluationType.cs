@@ -5,7 +5,7 @@ namespace Zalrevel.ScoreFileLib {
     /// <summary>
     /// Class representing the GradesType element within the Scenario.xsd document. A list of grades, e.g. A, B , C, D etc
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Group, XmlObjectBase.XmlElementType.Sequence, "GradesType", "", true, false, Conversions.ConversionType.DateTime, null, false)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "GradesType", "", true, false, default(Conversions.ConversionType), null, false)]
     public class GradesType : XmlCommonBase {
         
         protected XmlObjectCollection<GradeType> m_GradeCol;
@@ -49,7 +49,7 @@ namespace Zalrevel.ScoreFileLib {
         /// <summary>
         /// The list of Grad elements
         /// </summary>
-        [ElementInfoSeqClsCol("Grade", "", XmlObjectBase.XmlElementType.Sequence)]
+        [ElementInfoSeqClsCol("Grade", "", XmlObjectBase.XmlElementType.Element)]
         public XmlObjectCollection<GradeType> GradeCol {
             get {
                 return this.m_GradeCol;
