@@ -5,7 +5,7 @@ namespace Zalrevel.ScoreFileLib {
     /// <summary>
     /// Class representing the EventsTimeDiffMetricPerformanceType element within the Scenario.xsd document. Metrics for measuring the time difference between two users generated events
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Group, XmlObjectBase.XmlElementType.Sequence, "EventsTimeDiffMetricPerformanceType", "", true, true, Conversions.ConversionType.DateTime, null, false)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Group, XmlObjectBase.XmlElementType.Sequence, "EventsTimeDiffMetricPerformanceType", "", true, true, Conversions.ConversionType.None, null, false)]
     public class EventsTimeDiffMetricPerformanceType : XmlCommonBase, IMetricPerformanceType, XmlObjectInterface, ICloneable {
         
         protected string m_Tag;
