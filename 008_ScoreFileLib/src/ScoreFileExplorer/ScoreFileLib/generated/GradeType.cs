@@ -5,7 +5,7 @@ namespace Zalrevel.ScoreFileLib {
     /// <summary>
     /// Class representing the GradeType element within the Scenario.xsd document. Grades returned by Score.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Group, XmlObjectBase.XmlElementType.Sequence, "GradeType", "", true, false, Conversions.ConversionType.DateTime, null, false)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "GradeType", "", true, false, Conversions.ConversionType.type_none, null, false)]
     public class GradeType : XmlCommonBase {
     
         protected string m_Grade;
