@@ -27,7 +27,14 @@ namespace ScoreFileLib
 			// Download the XML file asynchronously using OpenReadAsync.
 			// Note that the XML file must be inside of the Silverlight application
 			// package (XAP) or in the ClientBin folder with the HTML page.
-			wc.OpenReadAsync(new Uri(URITextBox.Text));
+			try
+			{
+				wc.OpenReadAsync(new Uri(URITextBox.Text, UriKind.RelativeOrAbsolute));
+			}
+			catch (Exception ex)
+			{
+				DisplayError(ex);
+			}
 		}
 
 		/// <summary>
@@ -62,7 +69,7 @@ namespace ScoreFileLib
 		}
 
 		/// <summary>
-		/// DisplayError is a helper method used by wc_OpenReadCompleted to handle any exception errors
+		/// DisplayError is a helper method used by LoadXML_Click and wc_OpenReadCompleted to handle any exception errors
 		/// thrown.
 		/// </summary>
 		/// <param name="ex">the exception to be displayed</param>
