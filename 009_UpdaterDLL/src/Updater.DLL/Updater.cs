@@ -194,7 +194,7 @@ namespace UpdaterHelper
         }
         filename = filename.Replace("\"", "");
       }
-      filename = filename.Replace("vendorcdn.storage.example", "").Replace("/", "_").Replace("http:", "").Replace("Updates/", "");
+      filename = filename.Replace("vendorcdn.storage.example", "").Replace("/", "_").Replace("https:", "").Replace("http:", "").Replace("Updates/", "");
       if (filename.Contains("?"))
       {
         filename = filename.Substring(0, filename.IndexOf("?"));
@@ -371,7 +371,7 @@ namespace UpdaterHelper
                   {
                     AvailableFullVersionString = AvailableFullVersionString.Substring(0, AvailableFullVersionString.IndexOf("_"));
                   }
-                  AvailableFullVersion = new Version(AvailableFullVersionString);
+                  AvailableFullVersion = new Version(AvailableFullVersionString.Substring(AvailableFullVersionString.IndexOfAny(new char[]{'0','1','2','3','4','5','6','7','8','9'})));
                   if (sAndroVersion.Contains(";"))
                   {
                     string[] sAndroVersionParts=sAndroVersion.Split(new char[] { ';' });
