@@ -238,6 +238,8 @@ namespace DrugLib
             try
             {
                 ep = (UnitPrefixEnum)((int)prefix + change);
+                if (!Enum.IsDefined(typeof(UnitPrefixEnum), ep))
+                    ep = prefix;
             }
             catch (Exception)
             {
