@@ -116,7 +116,7 @@ namespace DrugLib
 
             Unit reduced_unit = new Unit();            
 
-            List<UnitElement> in_unit_elements = unit;
+            List<UnitElement> in_unit_elements = new List<UnitElement>(unit);
             int in_unit_elements_cnt = in_unit_elements.Count;          
 
             if (in_unit_elements_cnt > 0)
@@ -337,6 +337,7 @@ namespace DrugLib
             catch
             {
                 LogStream.Log(String.Format("Unable to compare unit {0} with {1}", this, u));
+                ret = true;
             }
             
             return !ret;
