@@ -331,7 +331,7 @@ namespace DrugLib
                 case AdminUnitTypeEnum.UNITS_GRAM:
                     return enumerations[12];
                 case AdminUnitTypeEnum.UNITS_MASS_AND_L_TIME:
-                    return enumerations[13];
+                    return enumerations[10];
                 default:
                     return enumerations[0];
             }
