@@ -477,25 +477,30 @@ namespace DrugLib
 
         public double getMaxAmount()
         {
+            init();
             return getAmountFromDose(maxValue.value);
         }
 
         public double getMaxDose()
         {
+            init();
             return maxValue.value;
         }
 
         public Unit getRateUnit()
         {
+            init();
             return defaultValue.unit;
         }
 
         public string getRateTimeUnitName()
         {
+            init();
             return defaultValue.unit.divisor().toString();
         }
 
 		public void convertToUnit(Unit unit) {
+            init();
 			defaultValue.convertTo(unit);
 		}
 
@@ -604,6 +609,7 @@ namespace DrugLib
         public void convertVolumeToWeight()
         {
             // This method was added for paediatric amiodarone to be converted to a weight
+            init();
             UnitValue weighted = new UnitValue(defaultValue.value, defaultValue.unit);
             weighted = weighted.mul(concentrationValue);
             double factor = weighted.value / defaultValue.value;
