@@ -58,7 +58,7 @@ namespace Dramevan.Web
             {
                 if (path.StartsWith("~/" + service + "/", StringComparison.OrdinalIgnoreCase))
                 {
-                    Context.RewritePath("~/" + service + ".svc", path.Substring(service.Length + 1), Request.QueryString.ToString());
+                    Context.RewritePath("~/" + service + ".svc", path.Substring(service.Length + 2), Request.QueryString.ToString());
                     return;
                 }
             }
