@@ -157,6 +157,7 @@ namespace Dramevan.Web.Helpers
                 Directory.CreateDirectory(session.RecordingPath);
 
                 _fileHandler = new SimulationFileHandler(session);
+                _lastKeepAlive = now;
                 _sessionInfo = session;
                 try
                 {
