@@ -28,6 +28,16 @@ namespace Dramevan.Web.Controllers
 
 		public ActionResult ServerConfig()
 		{
+			if (!SiteConfiguration.IsSimViewer)
+			{
+				if (!User.Identity.IsAuthenticated || !System.Web.Security.Roles.IsUserInRole("Administrator"))
+				{
+					ElmahController.Log("Redirecting to Home from Debug");
+
+					return Redirect("~/");
+				}
+			}
+
 			return View("ServerConfig");
 		}
 	}
