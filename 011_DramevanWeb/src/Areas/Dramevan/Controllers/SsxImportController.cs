@@ -107,9 +107,10 @@ namespace Dramevan.Web.Controllers
 					{
 						// We don't add files with weird or missing dramevan.ssx
 						// Remove this file and its content
-						if(!string.IsNullOrEmpty(ssxPath))
+						var simDir = Path.GetDirectoryName(simFileStructures[pair.Key].SimFile);
+						if(!string.IsNullOrEmpty(simDir) && Directory.Exists(simDir))
 						{
-							Directory.Delete(ssxPath, true);
+							Directory.Delete(simDir, true);
 							simDeleted++;
 						}
 					}
