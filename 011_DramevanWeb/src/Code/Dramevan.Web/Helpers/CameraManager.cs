@@ -124,7 +124,7 @@ namespace Dramevan.Web.Helpers
             if (camera != null && !string.IsNullOrEmpty(presetname))
             {
                 //Send the request
-                CommandCamera(camera, GetCommand(camera, "command_setpreset").Replace("{NAME}", presetname));
+                CommandCamera(camera, GetCommand(camera, "command_setpreset").Replace("{NAME}", Uri.EscapeDataString(presetname)));
             }
         }
 
@@ -140,7 +140,7 @@ namespace Dramevan.Web.Helpers
             if (camera != null && !string.IsNullOrEmpty(presetname))
             {
                 //Send the request
-                CommandCamera(camera, GetCommand(camera, "command_removepreset").Replace("{NAME}", presetname));
+                CommandCamera(camera, GetCommand(camera, "command_removepreset").Replace("{NAME}", Uri.EscapeDataString(presetname)));
             }
         }
 
@@ -156,7 +156,7 @@ namespace Dramevan.Web.Helpers
             if (camera != null && !string.IsNullOrEmpty(presetname))
             {
                 //Send the request
-                CommandCamera(camera, GetCommand(camera, "command_gotoposition").Replace("{NAME}", presetname));
+                CommandCamera(camera, GetCommand(camera, "command_gotoposition").Replace("{NAME}", Uri.EscapeDataString(presetname)));
             }
         }
 
