@@ -178,6 +178,10 @@ namespace Dramevan.Web
 						Directory.CreateDirectory(pathToSaveFiles);
 					}
 
+					if (!IsPathInside(pathToSaveFiles, Path.Combine(pathToSaveFiles, file.FileName)))
+					{
+						throw new ArgumentException("Invalid file name.");
+					}
 					using (FileStream fileStream = File.Create(Path.Combine(pathToSaveFiles, file.FileName)))
 					{
 						contentFile.CopyTo(fileStream);
@@ -636,6 +640,10 @@ namespace Dramevan.Web
         private String SaveFile(Poco.Simulation simulation, string pathToSaveFiles, String filename, byte[] content, DateTime newDate)
         {
             String fullFilename = Path.Combine(pathToSaveFiles, filename);
+            if (!IsPathInside(pathToSaveFiles, fullFilename))
+            {
+                throw new WebFaultException<WebFaultExceptionMessage>(new WebFaultExceptionMessage { Id = WebFaultExceptions.ExceptionMessage, Message = "Invalid file name." }, HttpStatusCode.BadRequest);
+            }
 
             string protectedFilename = Protect.GetProtectedFileName(filename);
             Poco.File file = (from x in simulation.Files where x.OrgPath.ToLowerInvariant().Equals(protectedFilename.ToLowerInvariant()) select x).SingleOrDefault();
@@ -735,6 +743,10 @@ namespace Dramevan.Web
 					}
 				}
 				String targetFile = System.IO.Path.Combine(targetDir, filename);
+				if (!IsPathInside(targetDir, targetFile))
+				{
+					throw new ArgumentException("Invalid file name.");
+				}
 				using (FileStream file = File.Create(Protect.GetProtectedFileName(targetFile)))
 				{
 					Protect.WriteSimulationFile(Protect.ShouldEncrypt(targetFile), s => content.CopyTo(s)).CopyTo(file);
@@ -848,6 +860,12 @@ namespace Dramevan.Web
             }
             return textkey;
 
+        }
+
+        private static bool IsPathInside(string baseDir, string path)
+        {
+            string root = Path.GetFullPath(baseDir).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            return Path.GetFullPath(path).StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }
 		private JsonModel.IsBusyResult IsBusyUpdatingSSX(Guid simulationActivityId)
 		{
