@@ -31,6 +31,8 @@ namespace Dramevan.Web.Helpers.VideoWriter
             var sequenceParameters = new List<byte[]>();
             var pictureParameters = new List<byte[]>();
 
+            try
+            {
             foreach (var filepath in paths)
             {
                 var fs = new FileStream(filepath, FileMode.Open, FileAccess.Read);
@@ -64,10 +66,11 @@ namespace Dramevan.Web.Helpers.VideoWriter
                 long bufferFileOffset = 0;
                 long shiftNeeded = 0;
                 SegmentDataBuffer segmentDataBuffer = new SegmentDataBuffer();
-                while (fs.Read(buffer, 0, PageSize) > 0)
+                int bytesRead;
+                while ((bytesRead = fs.Read(buffer, 0, PageSize)) > 0)
                 {
                     bufferFileOffset += PageSize;
-                    for (int n = 0; n < buffer.Length;)
+                    for (int n = 0; n < bytesRead;)
                     {
                         Segment segment = new Segment(buffer, n);
                         long firstSampleOffset = bufferFileOffset + n + Segment.Length;
@@ -80,11 +83,11 @@ namespace Dramevan.Web.Helpers.VideoWriter
                             n += segment.Size;
                             continue;
                         }
-                        if (segment.Size <= 0 || segment.DataSize < 0 || segment.DataSize > buffer.Length - n - Segment.Length)
+                        if (segment.Size <= 0 || segment.DataSize < 0 || segment.DataSize > bytesRead - n - Segment.Length)
                         {
                             var sb = new StringBuilder();
                             sb.AppendFormat("Segment with an invalid size: {0}, data size: {1}", segment.Size, segment.DataSize);
-                            sb.AppendFormat(" - Index={0}, Space={1}", n, buffer.Length - n);
+                            sb.AppendFormat(" - Index={0}, Space={1}", n, bytesRead - n);
                             throw new SegmentError(sb.ToString());
                         }
                         if (segmentDataBuffer.IsEmpty && segment.Sequence == 0)
@@ -103,6 +106,15 @@ namespace Dramevan.Web.Helpers.VideoWriter
                 }
             }
             Done(sequenceParameters, pictureParameters);
+            }
+            catch
+            {
+                foreach (var stream in fileStreams)
+                {
+                    stream.Dispose();
+                }
+                throw;
+            }
         }
 
         private void ExtractSPSPPS(byte[] privatedata, List<byte[]> sequenceParameters, List<byte[]> pictureParameters)
