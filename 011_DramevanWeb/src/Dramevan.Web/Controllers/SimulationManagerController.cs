@@ -72,14 +72,21 @@ namespace Dramevan.Web.Controllers
     }
 
 
+    private bool IsManagerAllowed()
+    {
+      return SiteConfiguration.IsSimViewer || (User.Identity.IsAuthenticated && Roles.IsUserInRole("Administrator"));
+    }
+
     public ActionResult ReCreateFailedDevices()
     {
+      if (!IsManagerAllowed()) return Redirect("~/");
       _simulationManager.LoadGraphs(true, false);
       return RedirectToAction("Index");
     }
 
     public ActionResult DeActivatedAllDevices()
     {
+      if (!IsManagerAllowed()) return Redirect("~/");
       _unitOfWork.Device.GetAll().ToList().ForEach(device => {device.Active = false; _unitOfWork.Device.Update(device);  });
       _unitOfWork.Save();
       _simulationManager.LoadGraphs(true, false);
@@ -88,18 +95,21 @@ namespace Dramevan.Web.Controllers
 
     public ActionResult StopSession()
     {
+      if (!IsManagerAllowed()) return Redirect("~/");
       _simulationManager.SessionClose(_simulationManager.GetSimulationId(), false,false, false);
       return RedirectToAction("Index");
     }
 
     public ActionResult StartRecording()
     {
+      if (!IsManagerAllowed()) return Redirect("~/");
       _simulationManager.StartRecording(_simulationManager.GetSimulationId());
       return RedirectToAction("Index");
     }
 
     public ActionResult StopRecording()
     {
+      if (!IsManagerAllowed()) return Redirect("~/");
       _simulationManager.StopRecording(_simulationManager.GetSimulationId(), false);
       return RedirectToAction("Index");
     }
@@ -111,6 +121,7 @@ namespace Dramevan.Web.Controllers
 
     public ActionResult StopAppPool()
     {
+      if (!IsManagerAllowed()) return Redirect("~/");
       string appPoolID = Request.ServerVariables["APP_POOL_ID"];
       string appPoolPath = "IIS://" + System.Environment.MachineName + "/W3SVC/AppPools/" + appPoolID;
 
