@@ -19,6 +19,7 @@ namespace Dramevan.Web.Controllers
     private const int PageStart = 0;
     private const int PageSize = 9;
     public static StatusViewModel Status_vm = new StatusViewModel();
+    private static readonly object Status_vm_lock = new object();
 
     public StatusController(IUnitOfWork unitOfWork)
     {
@@ -55,9 +56,15 @@ namespace Dramevan.Web.Controllers
         }
       }
 
-      UpdateModel(activeOnly);
+      StatusViewModel vm;
+      lock (Status_vm_lock)
+      {
+        Status_vm = new StatusViewModel();
+        UpdateModel(activeOnly);
+        vm = Status_vm;
+      }
 
-      return View(Status_vm);
+      return View(vm);
     }
 
     private void UpdateModel(bool inactiveOnly = false)
