@@ -41,7 +41,7 @@ namespace Dramevan.Web.Controllers
             {
                 var pending = _dbMigrator.GetPendingMigrations();
 
-                if (String.IsNullOrEmpty(migration))
+                if (String.IsNullOrEmpty(migration) || !pending.Contains(migration))
                     migration = pending.ToList().FirstOrDefault();
 
                 int todo = pending.Count();
