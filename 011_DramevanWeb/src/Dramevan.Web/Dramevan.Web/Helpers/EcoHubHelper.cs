@@ -292,8 +292,10 @@ namespace Dramevan.Web.Helpers
                 {
                     var fullNameNode = nodeList[i].SelectSingleNode("fullName");
                     var nameNode = nodeList[i].SelectSingleNode("name");
-                    nodeList[i].RemoveChild(fullNameNode);
-                    nodeList[i].RemoveChild(nameNode);
+                    if (fullNameNode != null)
+                        nodeList[i].RemoveChild(fullNameNode);
+                    if (nameNode != null)
+                        nodeList[i].RemoveChild(nameNode);
                 }
 
                 xdoc.Save(managerFile);
