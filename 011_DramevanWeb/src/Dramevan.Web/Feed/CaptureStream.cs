@@ -80,8 +80,8 @@ namespace Dramevan.Web.Feed
                 type = ixroTor.Media.MediaTypes.guidMediaType_Audio.ToByteArray();
                 subType = ixroTor.Media.MediaTypes.guidMediaSubType_PCMAudio.ToByteArray();
                 privateData = _graph.PrivateData();
-                var hex = new StringBuilder(privateData.Length * 2);
-                foreach (byte b in privateData)
+                var hex = new StringBuilder(privateData == null ? 0 : privateData.Length * 2);
+                foreach (byte b in privateData ?? new byte[0])
                     hex.AppendFormat("{0:x2}", b);
                 hex.ToString();
                 byte[] data = null;
@@ -251,6 +251,7 @@ namespace Dramevan.Web.Feed
                             if (_streamer.QueueCount > 200)
                             {
                                 Close();
+                                return;
                             }
 
                             LiveCommands lc = LiveCommands.ReportAudioSample;
