@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Web.Hosting;
 using Unity;
 using Polenter.Serialization;
 using dramevan;
@@ -143,6 +144,9 @@ namespace Dramevan.Web.Feed
             if (_streamer != null)
                 _streamer.Close();
             _graph = null;
+            IRegisteredObject registeredObserver = (object)_hostingEnvironmentLifecycleObserver as IRegisteredObject;
+            if (registeredObserver != null)
+                HostingEnvironment.UnregisterObject(registeredObserver);
 
         }
 
