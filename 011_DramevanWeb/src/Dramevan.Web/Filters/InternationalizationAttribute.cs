@@ -17,7 +17,7 @@ namespace Dramevan.Web.Filters
                 if (!String.IsNullOrEmpty(cookie.Value))
                 {
                     System.Globalization.CultureInfo c = new System.Globalization.CultureInfo(cookie.Value);
-                    AppResources.Culture = c;
+                    AppResources.Culture = null;
                     System.Threading.Thread.CurrentThread.CurrentUICulture = c;
                     System.Threading.Thread.CurrentThread.CurrentCulture = c;
                     if (cookie.Value != System.Threading.Thread.CurrentThread.CurrentUICulture.Name)
