@@ -31,7 +31,7 @@ namespace Dramevan.Web.Helpers
         tmpDbFile += "_" + _backupId.ToString() + ".sdf";
         try
         {
-          File.Copy(simView.DbPath, tmpDbFile);
+          File.Copy(simView.DbPath, tmpDbFile, true);
           if (File.Exists(tmpDbFile))
           {
             _backupFile = tmpDbFile;
@@ -264,6 +264,7 @@ namespace Dramevan.Web.Helpers
 
           transaction.Commit();
           _dbModified = true;
+          return true;
 
         }
         catch (Exception e)
