@@ -43,7 +43,7 @@ namespace Dramevan.Web.Helpers
 
             dataStream.Seek( 0, SeekOrigin.Begin );
 
-            return new StreamReader( dataStream, Encoding.Default ).ReadToEnd();
+            return new StreamReader( dataStream, Encoding.UTF8 ).ReadToEnd();
         }
 
         public static bool Write( string fileName, string content )
