@@ -379,7 +379,8 @@ namespace Dramevan.Web.Helpers.h264
             var rawH264File = string.Empty;
             foreach (var videoPath in _videoPaths)
             {
-                FileStream fileStream = new FileStream(videoPath, FileMode.Open, FileAccess.Read);
+                using (FileStream fileStream = new FileStream(videoPath, FileMode.Open, FileAccess.Read))
+                {
 
                 string tempFolder = GetMuxWorkingFolder();
 
@@ -392,8 +393,10 @@ namespace Dramevan.Web.Helpers.h264
                     Int32 sequenceStartLocation = 36;
 
 
-                    rawH264File = Path.Combine(tempFolder, Guid.NewGuid().ToString() + ".h264"); ;
-                    FileStream intermediateFile = new FileStream(rawH264File, FileMode.Create, FileAccess.Write);
+                    if (rawH264File == string.Empty)
+                        rawH264File = Path.Combine(tempFolder, Guid.NewGuid().ToString() + ".h264"); ;
+                    using (FileStream intermediateFile = new FileStream(rawH264File, FileMode.Append, FileAccess.Write))
+                    {
 
 
                     // read next block
@@ -415,6 +418,8 @@ namespace Dramevan.Web.Helpers.h264
                         bytes = fileStream.Read(buffer, 0, Dramevan.Web.Helpers.VideoWriter.DramevanReader.PageSize);
                     }
                     intermediateFile.Close();
+                    }
+                }
                 }
             }
 
@@ -446,7 +451,7 @@ namespace Dramevan.Web.Helpers.h264
                 {
                     DirectoryInfo di = System.IO.Directory.CreateDirectory(folder);
                     DirectorySecurity ds = di.GetAccessControl();
-                    ds.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.Modify,
+                    ds.AddAccessRule(new FileSystemAccessRule(WindowsIdentity.GetCurrent().User, FileSystemRights.Modify,
                                                             InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit, PropagationFlags.None, AccessControlType.Allow));
                     di.SetAccessControl(ds);
                 }
@@ -542,7 +547,7 @@ namespace Dramevan.Web.Helpers.h264
             if (_audioPaths.Count() > 0 && File.Exists(_audioPaths[0]))
             {
                 double audioOffsetMsecs = GetFirstSampleTimestampDiff(_videoPaths[0], _audioPaths[0]) * -1;
-                psi.Arguments = string.Format(culture, "-y -i \"{0}\" -itsoffset {1} -i \"{2}\" -vcodec copy \"{3}\"", silentMovFile, audioOffsetMsecs, file);
+                psi.Arguments = string.Format(culture, "-y -i \"{0}\" -vcodec copy \"{2}\"", silentMovFile, audioOffsetMsecs, file);
             }
             else
             {
