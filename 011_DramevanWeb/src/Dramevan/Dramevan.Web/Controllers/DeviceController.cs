@@ -75,6 +75,10 @@ namespace Dramevan.Web.Controllers
 		[HttpPost]
 		public ActionResult Create(SelectedDeviceModel selectedDeviceModel)
 		{
+			if (!this.IsAuthorizedUser())
+			{
+				return this.Json("");
+			}
 			if (_sessionManager.IsRecording)
 			{
 				return this.Json("");
@@ -93,6 +97,10 @@ namespace Dramevan.Web.Controllers
 
 		public JsonResult Delete(int? id)
 		{
+			if (!this.IsAuthorizedUser())
+			{
+				return this.Json(AppResources.Device_DeviceCannotBeRemovedMessage);
+			}
 			if (!id.HasValue)
 			{
 				return this.Json(AppResources.Device_DeviceCannotBeRemovedMessage);
@@ -115,6 +123,10 @@ namespace Dramevan.Web.Controllers
 
 		public JsonResult Update([Bind(Prefix = "Device")] List<Device> devices)
 		{
+			if (!this.IsAuthorizedUser())
+			{
+				return this.Json(new { success = false, message = "" });
+			}
 			if (_sessionManager.IsRecording)
 			{
 				return this.Json("");
@@ -187,6 +199,11 @@ namespace Dramevan.Web.Controllers
 			}
 
 			return this.Json(new { success = true, message = "" });
+		}
+
+		private bool IsAuthorizedUser()
+		{
+			return SiteConfiguration.IsSimViewer || (User.Identity.IsAuthenticated && (System.Web.Security.Roles.IsUserInRole("Administrator") || System.Web.Security.Roles.IsUserInRole("Instructor")));
 		}
 
 		private bool ContainsDuplicates(List<Device> devices)
