@@ -69,7 +69,7 @@ namespace Dramevan.Web.Helpers.DeviceCreator
                     Visible = true,
                     ReadOnly = false,
                     DevicePropertyOptionValues = qualities,
-                    Value = qualities.Find(x=>x.Name.ToLower().Contains("low")).OptionValue
+                    Value = qualities.Find(x=>x.Name.ToLower().Contains("low"))?.OptionValue
                 };
             
             creatingDevice.DeviceProperties.Add(qualityDeviceProp);
