@@ -732,7 +732,7 @@ namespace Dramevan.Web.Helpers
                                     new XElement("File",
                                         new XAttribute("Id", recording.Id),
                                         new XAttribute("Start", recording.StartTime.ToFileTimeUtc()),
-                                        new XAttribute("End", recording.EndTime.Value.ToFileTimeUtc())
+                                        new XAttribute("End", (recording.EndTime ?? recording.StartTime).ToFileTimeUtc())
                                     )
                                 )
                             )
@@ -746,7 +746,7 @@ namespace Dramevan.Web.Helpers
                                 new XElement("File",
                                     new XAttribute("Id", recording.Id),
                                     new XAttribute("Start", recording.StartTime.ToFileTimeUtc()),
-                                    new XAttribute("End", recording.EndTime.Value.ToFileTimeUtc())
+                                    new XAttribute("End", (recording.EndTime ?? recording.StartTime).ToFileTimeUtc())
                                 )
                             );
                     }
@@ -806,7 +806,7 @@ namespace Dramevan.Web.Helpers
                     LogHelper.AddComments(log, unitOfWork.Comments.GetAll().Where(x => x.SimulationId == simulationId).ToList());
                 }
 
-                LogHelper.UpdateMissingTimestamps(log, SessionInfo.RecordingStartedServerTime);
+                LogHelper.UpdateMissingTimestamps(log, SessionInfo?.RecordingStartedServerTime);
 
                 MemoryStream ms = new MemoryStream();
                 log.ToXmlStream(ms, true, Formatting.Indented, Encoding.UTF8, EOLType.LF);
