@@ -32,6 +32,8 @@ namespace Dramevan.Web.Helpers.h264
         public void Start()
         {
             var files = new List<FileStream>();
+            try
+            {
 
             var SPS = new List<byte[]>();
             var PPS = new List<byte[]>();
@@ -73,7 +75,7 @@ namespace Dramevan.Web.Helpers.h264
 
                             if (!segment.IsValid)
                             {
-                                return;
+                                break;
                             }
 
                             if (segmentDataBuffer.IsEmpty && segment.Sequence == 0)
@@ -95,6 +97,15 @@ namespace Dramevan.Web.Helpers.h264
                 }
             }
             Done(SPS, PPS);
+            }
+            catch
+            {
+                foreach (FileStream f in files)
+                {
+                    f.Dispose();
+                }
+                throw;
+            }
         }
 
         private void ExtractSPSPPS(byte[] privatedata, List<byte[]> sequenceParameters, List<byte[]> pictureParameters)
