@@ -135,8 +135,12 @@ namespace Dramevan.Web.Helpers.h264
                         Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Finish writing temp WAV ({0} bytes), begin muxing @ {1}", new FileInfo(audioFile).Length, DateTime.Now.ToString()));
 
                         _tempMovWithAudio = MuxSilentMovAndWav(tempFile, audioFile, tempMux);
+                        if (_tempMovWithAudio == tempFile)
+                        {
+                            _tempMovWithAudio = null;
+                        }
 
-                        Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Finish writing temp mux'd file ({0} bytes), begin streaming @ {1}", new FileInfo(_tempMovWithAudio).Length, DateTime.Now.ToString()));
+                        Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Finish writing temp mux'd file ({0} bytes), begin streaming @ {1}", _tempMovWithAudio != null ? new FileInfo(_tempMovWithAudio).Length : 0, DateTime.Now.ToString()));
                         Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Finished streaming @ {0}", DateTime.Now.ToString()));
 
                         File.Delete(tempFile);
@@ -169,6 +173,11 @@ namespace Dramevan.Web.Helpers.h264
 
             Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, "Export : No audio file detected or failed to mux audio");
             Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Begin streaming @ {0}", DateTime.Now.ToString()));
+
+            if (_silentMp4File == null)
+            {
+                return;
+            }
 
             Mp4Stream mp4MovieStream = new Mp4Stream(_response.OutputStream);
             foreach (Mp4Box box in _silentMp4File.Boxes)
@@ -427,7 +436,7 @@ namespace Dramevan.Web.Helpers.h264
             }
 
             // Pass back if muxed file exists
-            string movFileToStreamToClient = File.Exists(movFile) ? movFile : silentMovFile;
+            string movFileToStreamToClient = File.Exists(movFile) && new FileInfo(movFile).Length > 0 ? movFile : silentMovFile;
             if (movFileToStreamToClient.CompareTo(movFile) != 0)
             {
                 Logger.Instance.LogTrace(LogFilter.LOGFILTER_PLAYBACK, String.Format("Export : Failed to mux audio and video"));
