@@ -35,6 +35,7 @@ namespace Dramevan.Web.Helpers.DramevanFileParser
         {
             _simulationId = simulationId;
             _unitOfWork = unitOfWork;
+            _debriefViewerService = new DebriefViewerService(unitOfWork, (ISimulationManager)null);
 
             if (sessionInfo != null)
             {
