@@ -118,6 +118,10 @@ namespace Dramevan.Web.Controllers
         [HttpPost]
         public ActionResult CreateUser( string loginAfterCreation, CreateUserModel createUserModel )
         {
+            if ( !Dramevan.Web.Helpers.SiteConfiguration.IsSimViewer && Membership.GetAllUsers().Count > 0 && !( User.Identity.IsAuthenticated && Roles.IsUserInRole( "Administrator" ) ) )
+            {
+                return new HttpUnauthorizedResult();
+            }
             if ( ModelState.IsValid )
             {
                 // Attempt to register the user
@@ -147,7 +151,7 @@ namespace Dramevan.Web.Controllers
 
         public ActionResult CreateTestUser( string username, string password, string email )
         {
-            if ( HttpContext.Request.Url.Host.ToLowerInvariant() == "localhost" )
+            if ( HttpContext.Request.IsLocal && HttpContext.Request.Url.Host.ToLowerInvariant() == "localhost" )
             {
                 MembershipCreateStatus createStatus;
                 Membership.CreateUser( username, password, email, null, null, true, null, out createStatus );
@@ -177,6 +181,11 @@ namespace Dramevan.Web.Controllers
         [HttpPost]
         public ActionResult Edit(EditUserModel editUserModel)
         {
+            bool isAdministrator = User.Identity.IsAuthenticated && Roles.IsUserInRole("Administrator");
+            if (!Dramevan.Web.Helpers.SiteConfiguration.IsSimViewer && !isAdministrator && (!User.Identity.IsAuthenticated || editUserModel.UserName != User.Identity.Name || Roles.GetRolesForUser(editUserModel.UserName).FirstOrDefault() != editUserModel.Role))
+            {
+                return new HttpUnauthorizedResult();
+            }
             if (ModelState.IsValid)
             {
                 MembershipUser user = Membership.GetUser(editUserModel.UserName);
@@ -267,6 +276,11 @@ namespace Dramevan.Web.Controllers
         [HttpPost]
         public JsonResult DeleteUser(string username)
         {
+            if (!Dramevan.Web.Helpers.SiteConfiguration.IsSimViewer && (!User.Identity.IsAuthenticated || !Roles.IsUserInRole("Administrator")) || (Roles.GetUsersInRole("Administrator").Length == 1 && Roles.GetRolesForUser(username).FirstOrDefault() == "Administrator"))
+            {
+                Response.StatusCode = 403;
+                return Json(string.Empty);
+            }
             Membership.DeleteUser(username);
             return Json(string.Empty);
         }
