@@ -92,6 +92,7 @@ namespace Dramevan.Web.Controllers
         }
 
         [HttpPost]
+        [DramevanAuthorize]
         public ActionResult UpdateServerSettings(ServerSettings serverSettings)
         {
             if (!ModelState.IsValid) return View("ServerSettings", serverSettings);
