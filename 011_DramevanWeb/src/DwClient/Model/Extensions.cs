@@ -308,9 +308,9 @@ namespace PrivoVio.Model {
                     if (eventViewType.Categories != null) {
                         foreach (CategoryType category3 in eventViewType.Categories.CategoryCol) {
                             if (!string.IsNullOrEmpty(categorytypestring)) {
-                                retval.AddRange(FilterSupported(category3.ViewItemsCol.Where((x) => x.DisplayName.PrimitiveValue == categorytypestring).SelectMany((x) => x.ViewItemCol)));
+                                retval.AddRange(FilterSupported((category3.ViewItemsCol ?? Enumerable.Empty<ViewItemsType>()).Where((x) => x.DisplayName != null && x.DisplayName.PrimitiveValue == categorytypestring).SelectMany((x) => x.ViewItemCol)));
                             } else {
-                                retval.AddRange(FilterSupported(category3.ViewItemsCol.SelectMany((x) => x.ViewItemCol)));
+                                retval.AddRange(FilterSupported((category3.ViewItemsCol ?? Enumerable.Empty<ViewItemsType>()).SelectMany((x) => x.ViewItemCol)));
                             }
                         }
                     }
