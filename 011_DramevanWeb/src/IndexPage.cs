@@ -50,7 +50,7 @@ namespace Dramevan.Storage
             var first       = false;
             _fileDescription = new FileDescription(buffer, offset);
             var metaOffset  = FileDescription.Length + offset;
-            var length      = buffer.Length - metaOffset;
+            var length      = buffer.Length;
             while (metaOffset < length)
             {
                 // Check segment is valid
