@@ -19,7 +19,7 @@ namespace Dramevan.Storage
         public Parameters(Uri uri)
         {
             string query = uri.Query;
-            _Build(query.Substring(1));
+            _Build(query.Length > 0 ? query.Substring(1) : query);
         }
 
         private void _Build(string text)
