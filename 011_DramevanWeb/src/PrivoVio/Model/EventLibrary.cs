@@ -229,7 +229,7 @@ namespace PrivoVio.Model
                                 admin.RouteEnumId = AdminTypeEnumToString(route);
                             }
 
-                            admin.IncludeInView = admin.PreselectInView = drug.getDefaultConcentration().getRoute() == route;
+                            admin.IncludeInView = admin.PreselectInView = drug.getDefaultConcentration()?.getRoute() == route;
                             if (IdPrefix.IsDrugInfusionStopEvent(drugEvent.Id))
                             {
                                 // We want to make sure Ivpb is always displayed when dealing with stops events.
