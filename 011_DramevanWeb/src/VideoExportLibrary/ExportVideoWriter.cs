@@ -109,7 +109,7 @@ namespace Dramevan.Web.Helpers.VideoWriter
 		private void dramevanReader_FfmpegDeliverSample(Sample sample, FileStream fs, List<long> offsets, List<int> sizes)
 		{
 			if (_secondary == ixroTor.Media.MediaTypes.guidMediaSubType_H264)
-				_mp4Writer.DeliverSample(sample, fs, offsets, sizes);
+				_ffmpegWriter.DeliverSample(sample, fs, offsets, sizes);
 			else if (_secondary == ixroTor.Media.MediaTypes.guidMediaSubType_VideoMJPEG)
 				_mjpegWriter.DeliverSample(sample, fs, offsets, sizes);
 		}
