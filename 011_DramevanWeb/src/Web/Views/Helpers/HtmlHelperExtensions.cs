@@ -472,11 +472,11 @@ namespace Dramevan.Web.Helpers
             HttpCookie langCookie = HttpContext.Current.Request.Cookies["lang"];
             if (langCookie != null && !String.IsNullOrEmpty(langCookie.Value))
             {
-                var previousCulture = AppResources.Culture;
+                var previousCulture = Thread.CurrentThread.CurrentUICulture;
                 var newCulture = new CultureInfo(langCookie.Value);
                 if (!previousCulture.Equals(newCulture))
                 {
-                    AppResources.Culture = newCulture;
+                    AppResources.Culture = null;
                     Thread.CurrentThread.CurrentUICulture = newCulture;
                     Thread.CurrentThread.CurrentCulture = newCulture;
                 }
