@@ -153,8 +153,10 @@ namespace Dramevan.Web.Helpers.Discovery
             try
             {
                 lock (_services)
+                lock (_patientMonitors)
                 {
                     _services.Clear();
+                    _patientMonitors.Clear();
 
                     AddBonjourServers();
                 }
