@@ -35,12 +35,13 @@ namespace Dramevan.Web.Helpers
         public void Start()
         {
             _stopwatch.Start();
-            _cancellationToken = new CancellationTokenSource();
             if (_task != null)
             {
                 _cancellationToken.Cancel();
                 _task = null;
             }
+            _cancellationToken = new CancellationTokenSource();
+            var cancellationToken = _cancellationToken;
 
             if (_task == null)
             {
@@ -48,7 +49,7 @@ namespace Dramevan.Web.Helpers
                     Task.Factory.StartNew(() =>
                     {
                         while (SystemHealthHelper.GetAmountFreeDiscSpace() > SiteConfiguration.FreeSpaceThresholdStopRecording &&
-                        _stopwatch.Elapsed < SiteConfiguration.MaxRecordingTimeSpan && !_cancellationToken.IsCancellationRequested)
+                        _stopwatch.Elapsed < SiteConfiguration.MaxRecordingTimeSpan && !cancellationToken.IsCancellationRequested)
                         {
                             Thread.Sleep(TimeSpan.FromMinutes(1));
                         }
@@ -57,9 +58,9 @@ namespace Dramevan.Web.Helpers
                        {
                            if(MaxRecordingEvent != null)
                            {
-                               _stopwatch.Stop();
-                               if (!_cancellationToken.IsCancellationRequested) 
+                               if (!cancellationToken.IsCancellationRequested) 
                                {
+                                   _stopwatch.Stop();
                                    MaxRecordingEvent.Invoke(this, EventArgs.Empty);
                                }
                            }
