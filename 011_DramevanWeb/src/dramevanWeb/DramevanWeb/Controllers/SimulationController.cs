@@ -164,7 +164,7 @@ namespace Dramevan.Web.Controllers
 
             var sessionId = Guid.NewGuid();
 
-            _workers.Add(sessionId, worker);
+            lock (_workers) { _workers.Add(sessionId, worker); }
 
             try
             {
@@ -190,7 +190,7 @@ namespace Dramevan.Web.Controllers
             catch (Exception ex)
             {
                 LoggerManager.LogException(ex);
-                _workers.Remove(sessionId);
+                lock (_workers) { _workers.Remove(sessionId); }
                 throw;
             }
             finally
@@ -236,7 +236,9 @@ namespace Dramevan.Web.Controllers
             Guid sessionId = Guid.Parse(Request["sessionId"]);
             ResponseWorker worker = null;
 
-            if (!_workers.TryGetValue(sessionId, out worker))
+            bool found;
+            lock (_workers) { found = _workers.TryGetValue(sessionId, out worker); }
+            if (!found)
             {
                 throw new Exception(Shared.AppResources.SimulationController_ExportDownloadErrorMessage);
             }
@@ -265,7 +267,7 @@ namespace Dramevan.Web.Controllers
             }
             finally
             {
-                _workers.Remove(sessionId);
+                lock (_workers) { _workers.Remove(sessionId); }
             }
         }
 
@@ -357,7 +359,10 @@ namespace Dramevan.Web.Controllers
         [HttpPost]
         public ActionResult CleanupSimulation(List<Guid> simulationsToDelete)
         {
-            simulationsToDelete.ForEach(simulationId => CleanupHandler.DeleteSimulation(simulationId));
+            if (simulationsToDelete != null)
+            {
+                simulationsToDelete.ForEach(simulationId => CleanupHandler.DeleteSimulation(simulationId));
+            }
             return RedirectToAction("CleanUpSimulation");
         }
 
@@ -472,7 +477,7 @@ namespace Dramevan.Web.Controllers
                     }
                     if (!string.IsNullOrEmpty(soundFilePath))
                     {
-                        fs = new FileStream(soundFilePath, FileMode.Open);
+                        fs = new FileStream(soundFilePath, FileMode.Open, FileAccess.Read, FileShare.Read);
                     }
                     if (fs != null)
                     {
