@@ -24,8 +24,8 @@ namespace Palmmedia.Common.Ioc
             get
             {
            
-                httpContext = HttpContext.Current != null ? new HttpContextWrapper(HttpContext.Current) : httpContext;
-                return UnityPerWebRequestLifetimeModule.GetLifetimeManagerInstances(httpContext);
+                HttpContextBase currentContext = HttpContext.Current != null ? new HttpContextWrapper(HttpContext.Current) : httpContext;
+                return UnityPerWebRequestLifetimeModule.GetLifetimeManagerInstances(currentContext);
             }
         }
 
