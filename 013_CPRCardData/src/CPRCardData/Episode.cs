@@ -73,6 +73,7 @@ namespace Dramevan.CPRCardData
         xsSubmit.Serialize(xmlWriter, this);
       }
 
+      memStream.Position = 0;
       return memStream;
     }
 
