@@ -48,12 +48,14 @@ namespace ixroTor.Media
             {
                 return false;
             }
+            Core.Library library = _Library;
             lock(Core.Library.Lock)
             {
                 _mediaManager = null;
+                _Library = null;
             }
 
-            Base.ThrowFailed(_Library.ModuleShutdown());
+            Base.ThrowFailed(library.ModuleShutdown());
             return true;
         }
 
