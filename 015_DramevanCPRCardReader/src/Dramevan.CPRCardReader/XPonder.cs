@@ -209,7 +209,9 @@ namespace CPRCardReader
             for (int i = 0; i < numBlks; i++)
             {
                 ushort curAddr = (ushort)(dbAddr + i);
-                int status = myReader.SetTableData(myTableIdx, (byte)2, 0x04000002L, curAddr, blockData); // data block to send
+                byte[] curBlock = new byte[MsRFIDReader.RFID_DB_SIZE];
+                Array.Copy(blockData, i * MsRFIDReader.RFID_DB_SIZE, curBlock, 0, MsRFIDReader.RFID_DB_SIZE);
+                int status = myReader.SetTableData(myTableIdx, (byte)2, 0x04000002L, curAddr, curBlock); // data block to send
                 if (status < 0)
                 {
                     Console.WriteLine("ReadTableData error: {0}", status);
