@@ -130,7 +130,7 @@ namespace DirectoryLib
                 envelope = (ICommandEnvelope)encoder;
             }
 
-            _target.BeginCommand(envelope, new JalderiaAsyncCallback(fnComplete), IntPtr.Zero);
+            Base.ThrowFailed(_target.BeginCommand(envelope, new JalderiaAsyncCallback(fnComplete), IntPtr.Zero));
         }
 
         public void _EndStartRecording(IResult result)
@@ -153,7 +153,7 @@ namespace DirectoryLib
                 envelope = (ICommandEnvelope)encoder;
             }
 
-            _target.BeginCommand(envelope, new JalderiaAsyncCallback(fnComplete), IntPtr.Zero);
+            Base.ThrowFailed(_target.BeginCommand(envelope, new JalderiaAsyncCallback(fnComplete), IntPtr.Zero));
         }
 
         public void _EndStopRecording(IResult result)
@@ -176,7 +176,7 @@ namespace DirectoryLib
                 envelope = (ICommandEnvelope)encoder;
             }
 
-            _target.BeginCommand(envelope, new JalderiaAsyncCallback(fnComplete), IntPtr.Zero);
+            Base.ThrowFailed(_target.BeginCommand(envelope, new JalderiaAsyncCallback(fnComplete), IntPtr.Zero));
         }
 
         public void _EndDeactivate(IResult result)
@@ -264,7 +264,7 @@ namespace DirectoryLib
                 envelope = (ICommandEnvelope)encoder;
             }
 
-            _target.BeginCommand(envelope, new JalderiaAsyncCallback(fnComplete), IntPtr.Zero);
+            Base.ThrowFailed(_target.BeginCommand(envelope, new JalderiaAsyncCallback(fnComplete), IntPtr.Zero));
         }
 
         public void _EndSelectFormat(IResult result)
