@@ -304,7 +304,11 @@ namespace Onvif.API
                 {
                     if (item.Encoding == AudioEncoding.G711)
                     {
-                        _mediaClient.AddAudioSourceConfiguration(token, vscfgs[0].token);
+                        AudioSourceConfiguration[] ascfgs = _mediaClient.GetAudioSourceConfigurations();
+                        if (ascfgs != null && ascfgs.Count() > 0)
+                        {
+                            _mediaClient.AddAudioSourceConfiguration(token, ascfgs[0].token);
+                        }
                         _mediaClient.AddAudioEncoderConfiguration(token, item.token);
                         break;
                     }
@@ -317,6 +321,7 @@ namespace Onvif.API
                 GetPTZInfo();
             }
 
+            if (_ptzClient != null)
             {
                 PTZConfiguration[] ptzcfgs = _ptzClient.GetConfigurations();
                 if (ptzcfgs.Length > 0)
@@ -388,7 +393,7 @@ namespace Onvif.API
             }
             _serviceUris.Clear();
             services = null;
-            if (_model.ToLower().Contains("axis"))
+            if (_capabilities != null && _model.ToLower().Contains("axis"))
             {
                 //use older API to get the service
                 if (_capabilities.Device != null)
@@ -466,6 +471,10 @@ namespace Onvif.API
                     _mediaClient = _requestHandler.GetMediaClient(_mediaServiceURL);
                     vdoSources = _mediaClient.GetVideoSources();                    
                 }
+                else
+                {
+                    throw;
+                }
             }
             foreach (VideoSource item in vdoSources)
             {
@@ -482,8 +491,11 @@ namespace Onvif.API
                     {
                         _h264Profile = p;
                     }
-                    GetH264StreamUri(_mediaClient, p);
-                    _availableResolutions = _mediaClient.GetVideoEncoderConfigurationOptions(p.VideoEncoderConfiguration.token, p.token).H264.ResolutionsAvailable;
+                    if (_h264Profile.token == p.token)
+                    {
+                        GetH264StreamUri(_mediaClient, p);
+                        _availableResolutions = _mediaClient.GetVideoEncoderConfigurationOptions(p.VideoEncoderConfiguration.token, p.token).H264.ResolutionsAvailable;
+                    }
                 }
             }
             if (_profiles == null || _profiles.Count() == 0 || _h264Profile == null)
@@ -813,8 +825,9 @@ namespace Onvif.API
             }
             if (_ptzClient == null)
             {
-                GetPTZInfo();
+                if (!GetPTZInfo()) return;
             }
+            if (_h264Profile.PTZConfiguration == null) return;
             PTZConfigurationOptions cfgOptions = _ptzClient.GetConfigurationOptions(_h264Profile.PTZConfiguration.token);
 
             PTZSpeed velocity = new PTZSpeed();
