@@ -106,8 +106,11 @@ namespace Onvif.API.Classes
                 if (response == null || response.StatusCode == HttpStatusCode.Unauthorized)
                     throw;
                 XElement fault = null;
-                try { fault = XDocument.Load(response.GetResponseStream()).Descendants(XName.Get("Fault", Soap)).FirstOrDefault(); }
-                catch (System.Xml.XmlException) { }
+                using (response)
+                {
+                    try { fault = XDocument.Load(response.GetResponseStream()).Descendants(XName.Get("Fault", Soap)).FirstOrDefault(); }
+                    catch (System.Xml.XmlException) { }
+                }
                 if (fault == null)
                     throw;
                 throw new Exception(string.Join(" ", fault.Descendants(XName.Get("Text", Soap)).Select(x => x.Value)), wex);
