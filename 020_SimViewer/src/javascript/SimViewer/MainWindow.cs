@@ -465,10 +465,13 @@ namespace SimViewerBrowser
             }
             if (!String.IsNullOrEmpty(browser.Document.Cookie))
             {
-                var cookieResult = browser.Document.Cookie.Split('=');
-                if (cookieResult[0] == "lang")
+                foreach (var cookie in browser.Document.Cookie.Split(';'))
                 {
-                    SetResourceCulture(cookieResult[1]);
+                    var cookieResult = cookie.Trim().Split('=');
+                    if (cookieResult[0] == "lang")
+                    {
+                        SetResourceCulture(cookieResult[1]);
+                    }
                 }
             }
             if (windowType == WindowType.MainWindow)
