@@ -170,6 +170,7 @@ namespace PrivoVio.Helpers
                     }
                 },
                 When_msec = whenMsec,
+                Timestamp = timestamp,
                 EditStatus = EditStatusEnum.ORIGINAL
             };
         }
