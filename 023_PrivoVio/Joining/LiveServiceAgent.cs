@@ -105,6 +105,8 @@ namespace PrivoVio.Services
 
         private string _devices = "";
 
+        private readonly object _pollLock = new object();
+
         /// <summary>The server's duplex service.</summary>
         public Uri PollUri
         {
@@ -114,7 +116,13 @@ namespace PrivoVio.Services
         public void Connect()
         {
             Disconnect();
-            _timer = new Timer(_ => Poll(), null, 0, 1000);
+            _timer = new Timer(_ =>
+            {
+                if (!Monitor.TryEnter(_pollLock))
+                    return;
+                try { Poll(); }
+                finally { Monitor.Exit(_pollLock); }
+            }, null, 0, 1000);
         }
 
         public void Disconnect()
