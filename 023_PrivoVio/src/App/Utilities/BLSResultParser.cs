@@ -555,7 +555,7 @@ namespace PrivoVio.Utilities
             }
 
             // check that total time has been set
-            if (result.TotalSessionSeconds == 0)
+            if (result.TotalSessionSeconds == 0 && eventlist.EvtCol.Any())
             {
                 var lastEvt = eventlist.EvtCol.Where(x => x.Msecs == eventlist.EvtCol.Max(y => y.Msecs)).FirstOrDefault();
                 result.TotalSessionSeconds = (int)(lastEvt.Msecs / 1000);    //round down
@@ -572,7 +572,7 @@ namespace PrivoVio.Utilities
             }
 
             // check that total time in ms has been set
-            if (result.TotalSessionMilliSeconds == 0)
+            if (result.TotalSessionMilliSeconds == 0 && eventlist.EvtCol.Any())
             {
                 var lastEvt = eventlist.EvtCol.Where(x => x.Msecs == eventlist.EvtCol.Max(y => y.Msecs)).FirstOrDefault();
                 result.TotalSessionMilliSeconds = lastEvt.Msecs;
