@@ -131,6 +131,10 @@ namespace PrivoVio.Views
 
                 if (candidateLogElementTypes.Count() > 0)
                 {
+                    if (_currentSearchPosition >= candidateLogElementTypes.Count())
+                    {
+                        _currentSearchPosition = 0;
+                    }
                     AutoScrollHelper.ScrollRadGridViewToLogElementType(logGrid, candidateLogElementTypes[_currentSearchPosition]);
                     _currentSearchPosition++;
                     if (_currentSearchPosition == candidateLogElementTypes.Count())
