@@ -17,7 +17,7 @@ namespace PrivoVio.Views
         {
             this.MaxWidth = App.Size.Width;
             LayoutRoot.MaxHeight = App.Size.Height - 50;
-            performanceGoalsScrollViewer.Height = App.Size.Height - 500;
+            performanceGoalsScrollViewer.Height = System.Math.Max(0, App.Size.Height - 500);
         }
     }
 }
