@@ -6,7 +6,7 @@ using Caliburn.Micro;
 
 namespace PrivoVio.ViewModels
 {
-    [Export(typeof(EcoHubSelectedUsersDialogViewModel))]
+    [Export(typeof(EcoHubOverwriteCatalogDialogViewModel))]
     public class EcoHubOverwriteCatalogDialogViewModel : Conductor<IScreen>.Collection.OneActive, INotifyPropertyChanged
     {
         private Action<bool> _overwrite;
