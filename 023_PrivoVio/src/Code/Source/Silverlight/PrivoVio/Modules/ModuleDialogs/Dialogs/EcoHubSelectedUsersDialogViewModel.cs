@@ -122,6 +122,10 @@ namespace PrivoVio.ViewModels
 
         public void UpdateCourseUsers()
         {
+            if (CourseUsers == null)
+            {
+                return;
+            }
             List<SimulationCourseUser> users = new List<SimulationCourseUser>();
             foreach (CourseUser u in CourseUsers)
             {
