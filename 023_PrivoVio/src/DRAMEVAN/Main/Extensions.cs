@@ -41,7 +41,7 @@ namespace PrivoVio.Model
         public static ViewItemsType CorrectTreatment(this CategoryType category)
         {
             if (IsValidCorrectTreatment(category))
-                return category.ViewItemsCol.First(col => col.DisplayName.PrimitiveValue == CORRECT_TREATMENT_NAME);
+                return category.ViewItemsCol.First(col => col.DisplayName?.PrimitiveValue == CORRECT_TREATMENT_NAME);
             return null;
         }
 
@@ -259,7 +259,7 @@ namespace PrivoVio.Model
         public static ViewItemsType RelatedEvents(this CategoryType category)
         {
             if (IsValidRelatedEvents(category))
-                return category.ViewItemsCol.First(col => col.DisplayName.PrimitiveValue == RELATED_EVENTS_NAME);
+                return category.ViewItemsCol.First(col => col.DisplayName?.PrimitiveValue == RELATED_EVENTS_NAME);
             return null;
         }
 
@@ -280,7 +280,7 @@ namespace PrivoVio.Model
                         foreach (CategoryType category in eventview.Categories.CategoryCol)
                         {
                             if (!string.IsNullOrEmpty(categorytypestring))
-                                events.AddRange(FilterSupported(category.ViewItemsCol.Where(x => x.DisplayName.PrimitiveValue == categorytypestring)
+                                events.AddRange(FilterSupported(category.ViewItemsCol.Where(x => x.DisplayName?.PrimitiveValue == categorytypestring)
                                 .SelectMany(x => x.ViewItemCol)));
                             else
                                 events.AddRange(FilterSupported(category.ViewItemsCol.SelectMany(x => x.ViewItemCol)));
