@@ -968,6 +968,10 @@ namespace PrivoVio.ViewModels
                                     }
                                 });
                             }
+                            else
+                            {
+                                IsBusy = false;
+                            }
                         }
                     }
                     else if (e.ResponseCode == 404)
@@ -2073,7 +2077,7 @@ namespace PrivoVio.ViewModels
                     logoHtmlTag = LogView.ScoreCardHtml.Substring(logoImageTagStart, logoImageTagLength);
                 }
 
-                var scoreCardVM = new ScoreCardViewModel(_events, _eventLibrary, _videoSyncManager.Mapper, score) { LogFile = LogView.LogFile, ScenarioFile = LogView.ScenarioFile, LogoHtmlTag = logoHtmlTag, ShowScoreAsPercentage = score.ScoreResultCol[0].ShowSumInPercent };
+                var scoreCardVM = new ScoreCardViewModel(_events, _eventLibrary, _videoSyncManager.Mapper, score) { LogFile = LogView.LogFile, ScenarioFile = LogView.ScenarioFile, LogoHtmlTag = logoHtmlTag, ShowScoreAsPercentage = score.ScoreResultCol.Count > 0 && score.ScoreResultCol[0].ShowSumInPercent };
 
                 scoreCardVM.ShowNotCompleted = true;
                 scoreCardVM.ShowSomeCompleted = true;
@@ -3068,6 +3072,7 @@ namespace PrivoVio.ViewModels
                 {
                     if (e.ResponseCode == 200)
                     {
+                        logFile = (Zalrevel.UnifiedLogLib.Log)LogView.LogFile.Clone();
                         foreach (var courseUser in e.Result.CourseUsers)
                         {
                             var participantName = courseUser.Name.IndexOf("|") > -1 ? courseUser.Name.Substring(courseUser.Name.IndexOf("|") + 1) : courseUser.Name;
@@ -3233,6 +3238,7 @@ namespace PrivoVio.ViewModels
             {
                 if (e.ResponseCode != 200)
                 {
+                    Complete();
                     return;
                 }
 
