@@ -63,37 +63,37 @@ namespace PrivoVio.Converters
                 var any = (AnyLogItemType)value;
                 if (any == null)
                 {
-                    return 0;
+                    return 0.0;
                 }
 
                 switch (any.ChoiceSelectedElement)
                 {
                     case "Comment":
-                        return 1;
+                        return 1.0;
 
                     case "InstructorFeedback":
-                        return 1;
+                        return 1.0;
 
                     case "DrugEvent":
-                        return 1;
+                        return 1.0;
 
                     case "ParameterValues":
-                        return 0;
+                        return 0.0;
 
                     case "event_":
-                        return 1;
+                        return 1.0;
 
                     case "FastForwardStart":
-                        return 0;
+                        return 0.0;
 
                     case "FastForwardStop":
-                        return 0;
+                        return 0.0;
 
                     case "InitialParameterValues":
-                        return 0;
+                        return 0.0;
 
                     default:
-                        return 0;
+                        return 0.0;
                 }
             }
             if (targetType == typeof(bool))
