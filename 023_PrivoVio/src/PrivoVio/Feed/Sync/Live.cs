@@ -148,8 +148,14 @@ namespace PrivoVio.Feed.Sync
             // Always force a minimum wait time, so the video encoding remains in sync.
             // If this wait time is decreased, it is possible, the frames
             // will fall out of sync
-            System.Threading.Thread.Sleep(sleep < 500 ? 500 : sleep);
-            _views.ForEach(view => view.Play());
+            var resumeTimer = new DispatcherTimer();
+            resumeTimer.Interval = TimeSpan.FromMilliseconds(sleep < 500 ? 500 : sleep);
+            resumeTimer.Tick += (s, args) =>
+            {
+                resumeTimer.Stop();
+                _views.ForEach(view => view.Play());
+            };
+            resumeTimer.Start();
         }
 
         private void SyncSessionViewer()     // Viewers dont' care about synching exact timestamps
