@@ -240,17 +240,30 @@ namespace PrivoVio.ViewModels
             setSourceGuard = false;
 
             CleanUpEvents();
+
+            lock (_staticList)
+            {
+                _staticList.Remove(this);
+            }
         }
 
         private void _media_CurrentStateChanged(object sender, RoutedEventArgs e)
         {
             NotifyOfPropertyChange(() => MediaState);
-            _tracer.Debug(SourceId, 6, "_media_CurrentStateChanged", _media.CurrentState.ToString());
+            _tracer.Debug(SourceId, 6, "_media_CurrentStateChanged", MediaState.ToString());
         }
 
         public void CustomOnViewLoaded(object view)
         {
             _tracer.Debug(SourceId, 6, "OnViewLoaded");
+
+            lock (_staticList)
+            {
+                if (!_staticList.Contains(this))
+                {
+                    _staticList.Add(this);
+                }
+            }
 
             if (view != null)
             {
