@@ -415,8 +415,11 @@ namespace PrivoVio.Services
                      {
                          var errorResponse = (HttpWebResponse)we.Response;
 
-                         statusCode = (int)errorResponse.StatusCode;
-                         statusDescription = errorResponse.StatusDescription;
+                         if (errorResponse != null)
+                         {
+                             statusCode = (int)errorResponse.StatusCode;
+                             statusDescription = errorResponse.StatusDescription;
+                         }
                      }
                      finally
                      {
@@ -676,6 +679,8 @@ namespace PrivoVio.Services
                     catch (WebException we)
                     {
                         HttpWebResponse dramevanServerError = (HttpWebResponse)we.Response;
+
+                        if (dramevanServerError == null) return;
 
                         statusCode = (int)dramevanServerError.StatusCode;
                         responseMessage = dramevanServerError.StatusDescription;
