@@ -245,6 +245,10 @@ namespace PrivoVio.ViewModels
                     }
 
                 }
+                else if (layout == null)
+                {
+                    layout = SelectedLayout;
+                }
 
                 SelectedLayout = layout;
 
