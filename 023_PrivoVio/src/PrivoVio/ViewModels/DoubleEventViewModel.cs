@@ -8,6 +8,7 @@ namespace PrivoVio.ViewModels.Events
     using Zalrevel.ScenarioFileLib;
     using Zalrevel.UnifiedLogLib;
     using System.ComponentModel;
+    using System.Globalization;
 
     [Export(typeof(DoubleEventViewModel))]
     public class DoubleEventViewModel : BaseEventViewModel, IDataErrorInfo
@@ -36,7 +37,7 @@ namespace PrivoVio.ViewModels.Events
             {
                 if (LogItem.event_.EventValueCol.Count > 0)
                 {
-                    return (LogItem.event_.EventValueCol[0] != null) ? double.Parse(LogItem.event_.EventValueCol[0]) : 0.0;
+                    return (LogItem.event_.EventValueCol[0] != null) ? double.Parse(LogItem.event_.EventValueCol[0], CultureInfo.InvariantCulture) : 0.0;
                 }
                 return 0.0;
             }   
@@ -44,11 +45,11 @@ namespace PrivoVio.ViewModels.Events
             {
                 if (LogItem.event_.EventValueCol.Count < 1)
                 {
-                    LogItem.event_.EventValueCol.Add(value.ToString());
+                    LogItem.event_.EventValueCol.Add(value.ToString(CultureInfo.InvariantCulture));
                 }
                 else
                 {
-                    LogItem.event_.EventValueCol[0] = value.ToString();
+                    LogItem.event_.EventValueCol[0] = value.ToString(CultureInfo.InvariantCulture);
                 }
             }
         }
