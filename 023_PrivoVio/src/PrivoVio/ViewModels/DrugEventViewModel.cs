@@ -73,7 +73,7 @@ namespace PrivoVio.ViewModels.Events
         {
             LogItem.DrugEvent.Reporter = "DEBRIEFVIEWER";
             LogItem.DrugEvent.Role = string.Empty;
-            SelectedRoute = SourceEvent.DrugEvent.DrugAdminCol.Where(x => x.RouteEnumId == LogItem.DrugEvent.RouteEnumId).FirstOrDefault();
+            SelectedRoute = SourceEvent.DrugEvent.DrugAdminCol.Where(x => x.RouteEnumId == LogItem.DrugEvent.RouteEnumId).FirstOrDefault() ?? Routes[0];
 
             if (LogItem.DrugEvent.IsValidDose_ISO)
             {
