@@ -25,7 +25,7 @@ namespace PrivoVio.ViewModels.Events
                 _enumValues.Add(new EnumItem() { 
                     EnumValue = ev.PrimitiveValue, 
                     LocalizedEnumValue = en, 
-                    Selected = ev.PreselectInView
+                    Selected = ev.PreselectInView && logItem.event_.EventValueCol.Count == 0
                 });
             }
 
