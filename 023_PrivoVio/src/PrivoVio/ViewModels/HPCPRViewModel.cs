@@ -1819,7 +1819,7 @@ namespace PrivoVio.ViewModels
                                 sb.Add("<table>");
                                 sb.Add("<tr>");
                                 sb.Add(string.Format("<td class='textCenter'><img src='data:image/png;base64,{0}' /></td>", PrivoVio.Report.Base64ImageData.BLSChestCompressionFractionPercentage));
-                                sb.Add(string.Format("<td class='rightBorder' style='text-align: left;'><b>68%</b><br />{0}</td>", AppResources.HPCPRChestCompressionFractionPerformanceText));
+                                sb.Add(string.Format("<td class='rightBorder' style='text-align: left;'><b>{0}%</b><br />{1}</td>", BLSResult.FlowTimePercentage, AppResources.HPCPRChestCompressionFractionPerformanceText));
                                 sb.Add(string.Format("<td class='textCenter'><img src='data:image/png;base64,{0}' /></td>", PrivoVio.Report.Base64ImageData.BLSChestCompressionFractionPauses));
                                 sb.Add(string.Format("<td><b>{0} {1}</b><br />Longest pause</td>", LongestPause, AppResources.LogViewBLSResultMeanFlowTimeUnitFull));
                                 sb.Add(string.Format("<td><b>{0} {1}</b><br />Average pause</td>", BLSResult.InactivityAverageTimeSeconds, AppResources.LogViewBLSResultMeanFlowTimeUnitFull));
@@ -1834,7 +1834,7 @@ namespace PrivoVio.ViewModels
                                 sb.Add("<table>");
                                 sb.Add("<tr>");
                                 sb.Add(string.Format("<td class='textCenter'><img src='data:image/png;base64,{0}' /></td>", PrivoVio.Report.Base64ImageData.BLSChestCompressionFractionPercentage));
-                                sb.Add(string.Format("<td class='rightBorder' style='text-align: left;'><b>68%</b><br />{0}</td>", AppResources.HPCPRChestCompressionFractionPerformanceText));
+                                sb.Add(string.Format("<td class='rightBorder' style='text-align: left;'><b>{0}%</b><br />{1}</td>", BLSResult.FlowTimePercentage, AppResources.HPCPRChestCompressionFractionPerformanceText));
                                 sb.Add(string.Format("<td class='textCenter'><img src='data:image/png;base64,{0}' /></td>", PrivoVio.Report.Base64ImageData.BLSChestCompressionFractionPauses));
                                 sb.Add(string.Format("<td><b>{0} {1}</b><br />{2}</td>", LongestPause, AppResources.LogViewBLSResultMeanFlowTimeUnitFull, AppResources.HPCPRLongestPausePerformanceText));
                                 sb.Add(string.Format("<td><b>{0} {1}</b><br />Average pause</td>", BLSResult.InactivityAverageTimeSeconds, AppResources.LogViewBLSResultMeanFlowTimeUnitFull, AppResources.HPCPRAveragePausePerformanceText));
