@@ -77,7 +77,7 @@ namespace PrivoVio.ViewModels.Events
                     if (string.IsNullOrEmpty(Id))
                         Error += AppResources.ValidationErrorMessageValueIsRequired;
                 }
-                return Error;
+                return propertyname == "Id" ? Error : null;
             }
         }
 
