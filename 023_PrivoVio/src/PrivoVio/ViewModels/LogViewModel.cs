@@ -477,7 +477,7 @@ namespace PrivoVio.ViewModels {
                             if (_logEntries.Count > 0) {
                                 NotifyOfPropertyChange(() => LogEntries);
                             }
-                            if (refreshLogScheduled) { while (_refresLogWorker.IsBusy) Thread.Sleep(10); refreshLogScheduled = false; RefreshLog(); }
+                            if (refreshLogScheduled && !_refresLogWorker.IsBusy) { refreshLogScheduled = false; RefreshLog(); }
                         });
                     IsLoading = false;
                 };
@@ -549,6 +549,7 @@ namespace PrivoVio.ViewModels {
 
                 var extraEvents = logEntries.Where(x => x.When_msec == compositeEvent.When_msec && x.LogItem.event_ != null && x.LogItem.event_.EventId != compositeEvent.LogItem.CompositeEventStart.EventId).ToList();
                 var compositeEventStart = logEntries.Where(x => x.When_msec == compositeEvent.When_msec && x.LogItem.event_ != null && x.LogItem.event_.EventId == compositeEvent.LogItem.CompositeEventStart.EventId).FirstOrDefault();
+                if (compositeEventStart == null) continue;
 
                 var firstFound = true;
                 var counter = 0;
