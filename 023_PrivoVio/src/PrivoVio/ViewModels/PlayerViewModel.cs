@@ -289,7 +289,7 @@ namespace PrivoVio.ViewModels
             } 
             
             set { SetVideoStretch(value);
-                  _service.PutSelectedVideoStretch(null, _deviceName, VideoStretch == Stretch.Uniform ? "Uniform" : "UniformToFill");
+                  if (_service != null) _service.PutSelectedVideoStretch(null, _deviceName, VideoStretch == Stretch.Uniform ? "Uniform" : "UniformToFill");
                 }
         }
 
@@ -500,7 +500,7 @@ namespace PrivoVio.ViewModels
         ///
         protected void _BeginOpen_Complete(IAsyncResult result)
         {
-            if(OnPlayerLoaded != null)
+            if(OnPlayerLoaded != null && StreamSource.MediaSourceSubType != ixroTor.Media.MediaTypes.guidMediaSubType_VideoMJPEG)
             {
                 OnPlayerLoaded(this, null);
             }
@@ -509,7 +509,7 @@ namespace PrivoVio.ViewModels
                 Deployment.Current.Dispatcher.BeginInvoke(() =>
                 {
                     CompositionTarget.Rendering += CompositionTarget_Rendering;
-                    OnPlayerLoaded(this, null);
+                    if(OnPlayerLoaded != null) OnPlayerLoaded(this, null);
                 });
                 NotifyOfPropertyChange(() => MediaState);
                 return;
