@@ -283,7 +283,7 @@ namespace PrivoVio.ViewModels
 				}
 				else
 				{
-					var maxWhenMsec = logfile.LogElements.LogElementCol.Max(x => x.When_msec);
+					var maxWhenMsec = logfile.LogElements.LogElementCol.Select(x => x.When_msec).DefaultIfEmpty().Max();
 					selectedLogElement = new LogElementType
 					{
 						Id = GetNewLogID(),
@@ -292,7 +292,10 @@ namespace PrivoVio.ViewModels
 					};
 				}
 
-				selectedLogElement = logfile.LogElements.LogElementCol[index];
+				if (logfile.LogElements.LogElementCol.Count > index)
+				{
+					selectedLogElement = logfile.LogElements.LogElementCol[index];
+				}
 
 			}
 
