@@ -283,6 +283,7 @@ namespace PrivoVio.Feed.Playback
                     else
                     {
                         _tracer.Debug(_parentId, 4, "_BeginRequest_Complete", "Ignoring queued request from prior session");
+                        _requestEvent.Set();
                     }
                 }
                 else
@@ -386,6 +387,10 @@ namespace PrivoVio.Feed.Playback
                 _arOpened.Complete();
                 var pages = Helper.CreatePageRange(pageId, RequestState.Capacity);
                 _BeginRequest(false, pages, true);
+            }
+            else if (!_arOpened.IsCompleted)
+            {
+                _arOpened.Complete(new InvalidOperationException(string.Format("No data page found for start time {0}", _startTime)));
             }
         }
 
