@@ -67,6 +67,7 @@ namespace PrivoVio.Controls
 
             this.LayoutUpdated += new EventHandler(CustomTileView_LayoutUpdated);
             this.Unloaded += new RoutedEventHandler(CustomTileView_Unloaded);
+            this.Loaded += new RoutedEventHandler(CustomTileView_Loaded);
         }
 
         /// <summary>
@@ -231,6 +232,14 @@ namespace PrivoVio.Controls
                 MaximumTileHeight = height;
                 MinimizedActualColumnWidth = minimizedActualColumnWidth;
             }
+        }
+
+        private void CustomTileView_Loaded(object sender, RoutedEventArgs e)
+        {
+            this.LayoutUpdated -= new EventHandler(CustomTileView_LayoutUpdated);
+            this.LayoutUpdated += new EventHandler(CustomTileView_LayoutUpdated);
+            this.Unloaded -= new RoutedEventHandler(CustomTileView_Unloaded);
+            this.Unloaded += new RoutedEventHandler(CustomTileView_Unloaded);
         }
 
         void CustomTileView_Unloaded(object sender, RoutedEventArgs e)
