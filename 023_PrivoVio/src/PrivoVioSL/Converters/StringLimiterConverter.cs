@@ -35,7 +35,7 @@ namespace PrivoVio.Converters
             var maxLengthPerItem = MaximumTotalLength/StringList.Count;
             var reservedSpace = 2;
             if (value.ToString().Length > maxLengthPerItem)
-                return value.ToString().ToString().Substring(0,maxLengthPerItem-(reservedSpace)).PadRight(maxLengthPerItem,'.');
+                return value.ToString().ToString().Substring(0,Math.Max(0,maxLengthPerItem-(reservedSpace))).PadRight(maxLengthPerItem,'.');
             else
                 return value;         
         }
