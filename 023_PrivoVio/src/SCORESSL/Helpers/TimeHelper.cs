@@ -114,7 +114,7 @@ namespace PrivoVio.Helpers
         public static long ApproximateTicksFromTimeLine(long timelineTime)    // Approximate
         {
             // It is not possible to calculate the exact sample: The sampling is more precise in time than the timeline, so more than one exact tick value maps to the same timeline during slow parts such as no breath for long time.
-            if (_timeStampToTicks.Count() < 0)
+            if (_timeStampToTicks.Count() <= 0)
                 return -1;
 
             var before = _timeStampToTicks.Where(entry => (entry.timelineTimeIncludingFastForwards <= timelineTime)).OrderByDescending(entry => entry.timelineTimeIncludingFastForwards).FirstOrDefault();
@@ -132,13 +132,13 @@ namespace PrivoVio.Helpers
 
             if (timelineDiff == 0)
             {
-                return before.timelineTimeIncludingFastForwards * MillisecondTicks;
+                return before.modelTime * MillisecondTicks;
             }
 
             var ticksDiff = after.modelTime - before.modelTime;
             if (ticksDiff == 0)
             {
-                return after.timelineTimeIncludingFastForwards * MillisecondTicks;
+                return after.modelTime * MillisecondTicks;
             }
 
             return before.modelTime * MillisecondTicks + ((timelineTime - before.timelineTimeIncludingFastForwards) * ticksDiff * MillisecondTicks / timelineDiff) + (GetFastForwardSeconds(timelineTime) * SecondTicks); // Scale, so if we do all at once, we loose the rounding...
@@ -187,6 +187,9 @@ namespace PrivoVio.Helpers
                     return logitem.Timestamp;
                 }
             }
+
+            if (eventlog == null)
+                return 0;
 
             DateTime start = eventlog.SessionDateTime_UTC.AsUtcDateTime;
 
