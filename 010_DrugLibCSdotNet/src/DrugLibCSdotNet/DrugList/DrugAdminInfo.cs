@@ -49,6 +49,11 @@ namespace DrugLib
             patientWeight = weight;
         }
 
+        public static UnitValue getPatientWeight()
+        {
+            return patientWeight;
+        }
+
         public DrugAdminInfo DeepCopy()
         {
             DrugAdminInfo copy = (DrugAdminInfo)MemberwiseClone();

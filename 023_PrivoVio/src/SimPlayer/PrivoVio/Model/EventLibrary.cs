@@ -164,7 +164,7 @@ namespace PrivoVio.Model
         {
             if (drugEvent != null)
             {
-                DrugLib.UnitValue savedWeight = null;
+                DrugLib.UnitValue savedWeight = DrugLib.DrugAdminInfo.getPatientWeight();
                 DrugLib.UnitValue weight = new DrugLib.UnitValue(1.0, new DrugLib.Unit(new DrugLib.UnitElement(Zalrevel.DrugFileLib.Enumerations.UnitEnum.UNIT_G, Zalrevel.DrugFileLib.Enumerations.UnitPrefixEnum.KILO, 1)));
 
                 DrugLib.Drug drug = FindDrug(drugEvent.Id);
