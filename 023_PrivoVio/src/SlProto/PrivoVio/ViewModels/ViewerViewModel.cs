@@ -246,13 +246,13 @@ namespace PrivoVio.ViewModels
                                                                     IsPTZSupported = (TryGetDeviceProperty(c, "ptz") == string.Empty) ? false : bool.Parse(TryGetDeviceProperty(c, "ptz")),
                                                                     Source = (App.IsSimViewer) ? new Uri(string.Format("{0}Feed/LiveSource.ashx?source={1}&cameraid={2}&devicetype={3}&usb_device_id={4}",
                                                                                        App.SilverlightRootURI,
-                                                                                       Uri.EscapeUriString(source), 
+                                                                                       Uri.EscapeDataString(source), 
                                                                                        c.Id,
                                                                                        TryGetDeviceProperty(c, "devicetype"),
                                                                                        TryGetDeviceProperty(c, "usb_device_id"), UriKind.Absolute))
                                                                                                    : new Uri(String.Format("{0}Feed/LiveSource.ashx?source={1}&cameraid={2}",
                                                                                       App.SilverlightRootURI,
-                                                                                       Uri.EscapeUriString(source),
+                                                                                       Uri.EscapeDataString(source),
                                                                                        c.Id,
                                                                                        TryGetDeviceProperty(c, "devicetype"),
                                                                                        TryGetDeviceProperty(c, "usb_device_id"), UriKind.Absolute))
