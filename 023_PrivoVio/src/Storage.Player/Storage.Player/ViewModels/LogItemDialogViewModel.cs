@@ -499,6 +499,10 @@ namespace PrivoVio.ViewModels
                         _referenceLogItem = nextLogElement;
                     }
                 }
+                else
+                {
+                    _referenceLogItem = null;
+                }
 
                 // Remove the item from the current collection and re add it along with updated values
                 int currentIndex = _logFile.LogElements.LogElementCol.IndexOf(CurrentLogItem);
