@@ -79,7 +79,7 @@ namespace PrivoVio.Feed.Sync
             get
             {
                 if (_queue.Count == 0) return 0;
-                return (_queue.Last() - _queue.First()) / _queue.Count();
+                return (long)_queue.Average();
             }
         }
     }
