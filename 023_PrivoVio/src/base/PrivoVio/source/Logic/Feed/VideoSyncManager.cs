@@ -246,9 +246,9 @@ namespace PrivoVio.Feed
                 {
                     System.Threading.Thread.Sleep(2000);
                     MainPlayer = SelectBestMainPlayer();
-                    if (MainPlayer.Media == null)
+                    if (MainPlayer.Media != null)
                     {
-                        var h = MainPlayer.Media.Position;
+                        time = MainPlayer.Media.Position;
                     }
                 }
             }
@@ -814,11 +814,11 @@ namespace PrivoVio.Feed
             long mainplayerTimestampMax = MainPlayer.TimestampMax;
             bool biggerTimestampMax = false;
 
-            if (SlavePlayers.Count > 1)
+            if (SlavePlayers.Count > 0)
             {
                 foreach (var slaveplayer in SlavePlayers)
                 {
-                    biggerTimestampMax = mainplayerTimestampMax < slaveplayer.PlayerView.TimestampMax;
+                    biggerTimestampMax = biggerTimestampMax || mainplayerTimestampMax < slaveplayer.PlayerView.TimestampMax;
                 }
             }
 
