@@ -73,7 +73,7 @@ namespace PrivoVio.Views
         private void ScoreCardView_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
             var scoreCardViewModel = this.DataContext as ScoreCardViewModel;
-            if(scoreCardViewModel.IsDirty)
+            if(scoreCardViewModel != null && scoreCardViewModel.IsDirty)
             {
                 ClearFilterButtons();
                 RenderScoreCard(scoreCardViewModel);
@@ -791,7 +791,7 @@ namespace PrivoVio.Views
             // Add a row for the label if there are more than four filters
             if (model.AvailableFilters.Count > 4)
             {
-                this.FilterCommentGroupGrid.Height = 50.0;
+                this.FilterCommentGroupGrid.Height = 25.0 * ((model.AvailableFilters.Count + 3) / 4);
 
                 RowDefinition filterLabelRow = new RowDefinition();
                 filterLabelRow.Height = new GridLength(25.0);
@@ -800,6 +800,10 @@ namespace PrivoVio.Views
                 RowDefinition filterValuesRow = new RowDefinition();
                 filterValuesRow.Height = new GridLength(25.0);
                 this.FilterCommentGroupGrid.RowDefinitions.Add(filterValuesRow);
+                for (int r = 2; r * 4 < model.AvailableFilters.Count; r++)
+                {
+                    this.FilterCommentGroupGrid.RowDefinitions.Add(new RowDefinition() { Height = new GridLength(25.0) });
+                }
                 for (int i = 0; i < 4; i++)
                 {
                     var filterColumn = new ColumnDefinition() { Width = new GridLength(175.0, GridUnitType.Star) };
