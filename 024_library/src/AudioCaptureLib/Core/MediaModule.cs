@@ -45,11 +45,13 @@ namespace AudioCapture.Media
             {
                 return false;
             }
+            Library pLibrary = _Library;
             lock (Library.Lock)
             {
                 _mediaManager = null;
+                _Library = null;
             }
-            Core.Base.ThrowFailed(_Library.ModuleShutdown());
+            Core.Base.ThrowFailed(pLibrary.ModuleShutdown());
             return true;
         }
 
