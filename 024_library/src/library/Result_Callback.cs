@@ -76,13 +76,12 @@ namespace AudioCapture.Core
         {
             try
             {
-                if (null == _fnDelegate)
+                if (null == _fnDelegateComplete)
                 {
                     return 1;
                 }
 
-                Base pCallback = new Base(_delegate.Library, text, false);
-                _fnDelegate(pCallback);
+                _fnDelegateComplete(text);
                 return Base.S_OK;
             }
             catch (Exception Ex)
