@@ -87,6 +87,11 @@ namespace Dramevan
     String parseTextElement(XmlReader reader)
     {
       var result = new StringBuilder();
+      if (reader.NodeType == XmlNodeType.Element && reader.IsEmptyElement)
+      {
+        return result.ToString();
+      }
+
       while (reader.Read())
       {
         if (reader.NodeType == XmlNodeType.EndElement)
