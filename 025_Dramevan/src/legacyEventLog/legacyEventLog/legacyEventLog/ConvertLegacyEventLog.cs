@@ -170,7 +170,7 @@ namespace Dramevan
         private static string GetWantedCultureFromString(string lang)
         {
             string strStringLang = lang;
-            if ( 0 == strStringLang.Length ) strStringLang = "en";
+            if ( string.IsNullOrEmpty(strStringLang) ) strStringLang = "en";
             strStringLang = strStringLang.ToLower();
             switch (strStringLang )
             {
