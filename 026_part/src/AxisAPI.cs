@@ -210,11 +210,13 @@ namespace Axis.API
         {
             get
             {
+                XDocument audioData = null;
+                XNamespace audioNamespace = null;
                 try 
 	             {	        
 		            var result = requestHandler.Request(@"axis-cgi/param.cgi?action=listdefinitions&listformat=xmlschema&group=Audio");
-                    _data = XDocument.Parse(result);
-                    _xNamespace = XNamespace.Get(_data.Root.Attribute("xmlns").Value);
+                    audioData = XDocument.Parse(result);
+                    audioNamespace = XNamespace.Get(audioData.Root.Attribute("xmlns").Value);
 	             }
 	             catch (System.Net.WebException)
 	             {
@@ -230,16 +232,16 @@ namespace Axis.API
                 else
                 {
                     var result = false;
-                    if (_data == null)
+                    if (audioData == null)
                     {
                         return result;
                     }
-                    var group = _data.Root.Element(_xNamespace + "group").Elements(_xNamespace + "group")
+                    var group = audioData.Root.Element(audioNamespace + "group").Elements(audioNamespace + "group")
                                 .Where(x => x.Attribute("name").Value == "Audio").FirstOrDefault();
                     if (group != null)
                     {
-                        var subgroup = group.Elements(_xNamespace + "group").Where(x => x.Attribute("name").Value == "A0").FirstOrDefault();
-                        var parameter = subgroup.Elements(_xNamespace + "parameter").Where(a => a.Attribute("name").Value == "Enabled").FirstOrDefault();
+                        var subgroup = group.Elements(audioNamespace + "group").Where(x => x.Attribute("name").Value == "A0").FirstOrDefault();
+                        var parameter = subgroup.Elements(audioNamespace + "parameter").Where(a => a.Attribute("name").Value == "Enabled").FirstOrDefault();
                         if (parameter.Attribute("value").Value != "yes")
                         {
                             SetAudioParameters();
@@ -255,11 +257,13 @@ namespace Axis.API
         {
             get
             {
+                XDocument sourceData = null;
+                XNamespace sourceNamespace = null;
                 try
                 {
                     var result = requestHandler.Request(@"axis-cgi/param.cgi?action=listdefinitions&listformat=xmlschema&group=AudioSource");
-                    _data = XDocument.Parse(result);
-                    _xNamespace = XNamespace.Get(_data.Root.Attribute("xmlns").Value);
+                    sourceData = XDocument.Parse(result);
+                    sourceNamespace = XNamespace.Get(sourceData.Root.Attribute("xmlns").Value);
                 }
                 catch (System.Net.WebException)
                 {
@@ -268,17 +272,22 @@ namespace Axis.API
                     useGetSetParamAPI = true;
                 }
                 var audioSupported = false;
-                if (_data != null)
+                if (sourceData != null)
                 {
-                    var audioSource = _data.Root.Element(_xNamespace + "group").Elements(_xNamespace + "group")
-                        .Where(x => x.Attribute("name").Value == "AudioSource").FirstOrDefault()
-                        .Elements(_xNamespace + "group")
+                    var audioSourceGroup = sourceData.Root.Element(sourceNamespace + "group").Elements(sourceNamespace + "group")
+                        .Where(x => x.Attribute("name").Value == "AudioSource").FirstOrDefault();
+                    var audioSource = audioSourceGroup == null ? null : audioSourceGroup
+                        .Elements(sourceNamespace + "group")
                         .Where(x => x.Attribute("name").Value == "A0").FirstOrDefault();
-                    var encoding = audioSource.Elements(_xNamespace + "parameter")
+                    if (audioSource == null)
+                    {
+                        return audioSupported;
+                    }
+                    var encoding = audioSource.Elements(sourceNamespace + "parameter")
                         .Where(x => x.Attribute("name").Value == "AudioEncoding").FirstOrDefault();
-                    var input = audioSource.Elements(_xNamespace + "parameter")
+                    var input = audioSource.Elements(sourceNamespace + "parameter")
                         .Where(x => x.Attribute("name").Value == "InputType").FirstOrDefault();
-                    var support = audioSource.Elements(_xNamespace + "parameter")
+                    var support = audioSource.Elements(sourceNamespace + "parameter")
                         .Where(x => x.Attribute("name").Value == "AudioSupport").FirstOrDefault();
 
                     if (encoding.Attribute("value").Value == "g711" &&
