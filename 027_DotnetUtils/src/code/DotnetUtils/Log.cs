@@ -11,6 +11,10 @@ namespace Utils
         private static Log log = new Log();
         private string path;
 
+        static Log()
+        {
+        }
+
         private Log() 
         {
             path = Path.Combine(Path.GetTempPath(), "dramevanLiteLog.txt");
