@@ -121,6 +121,7 @@ namespace nanostorage
             else if (sec == "EpisodesSection") // Multi Section: Recorded data episodes section
             {
                 epi = new DTSEpisodesSection(0x40, 0xA0); // 16 episodes of 0x0A words
+                epi.init(buffer);
                 _res = epi;
             }
             else if (sec == "FwUpdateSection") // Firmware update section
