@@ -90,6 +90,8 @@ namespace Legacy
                 default:
                     break;
             }
+            if (presets.Any(p => p.myType == newPreset.myType && p.Index == newPreset.Index))
+                newPreset.Index = presets.Where(p => p.myType == newPreset.myType).Max(p => p.Index) + 1;
             presets.Add(newPreset);
         }
         public void removePreset(soundPreset removePreset)
