@@ -29,18 +29,22 @@ namespace UtilLib
                     {
                         digitsAfterPoint = significantDigits - firstDigitPosition;
                     }
+                    else
+                    {
+                        digitsAfterPoint = significantDigits + Math.Abs(firstDigitPosition + 1);
+                    }
                 }
                 else if (decimalPointFound)
                 {
                     if (firstDigitPosition >= 0)
                     {
-                        digitsAfterPoint = significantDigits - firstDigitPosition;
+                        digitsAfterPoint = Math.Max(0, significantDigits - firstDigitPosition);
                     }
                     else
                     {
                         digitsAfterPoint = significantDigits + Math.Abs(firstDigitPosition + 1);
                     }
-                    Math.Round(value, digitsAfterPoint);
+                    Math.Round(value, Math.Min(15, digitsAfterPoint));
                 }
                 else//Round up/down
                 {
@@ -63,7 +67,12 @@ namespace UtilLib
                 {
                     decimalPointFound = true;
                 }
-                else
+                else if (c == 'E' || c == 'e')
+                {
+                    decimalPointFound = true;
+                    break;
+                }
+                else if (char.IsDigit(c))
                 {
                     if (c != '0')
                     {
@@ -106,7 +115,7 @@ namespace UtilLib
             if (value == 0.0) return 0;
             for (int i = 0; i < 22; i++)
             {
-                if (value >= arr[i])
+                if (Math.Abs(value) >= arr[i])
                 {
                     ret = 11 - i > 0 ? 11 - i : 10 - i;
                     break;
