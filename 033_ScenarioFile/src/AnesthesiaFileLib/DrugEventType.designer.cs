@@ -50,7 +50,7 @@ namespace Zalrevel.ScenarioFileLib
             m_IsValidAllowReportWithoutValue = true;
             m_DrugAdminCol = new XmlObjectCollection<DrugAdminType>("DrugAdmin" , "" , 0 , -1  , false);
 			 
-            m_IsValidAllowReportWithoutValue = false;
+            m_IsValidAllowReportWithoutValue = true;
          
         }
 
