@@ -20,7 +20,14 @@ namespace ScenarioFile
         {
             WebClient wc = new WebClient();
             wc.OpenReadCompleted += new OpenReadCompletedEventHandler(wc_OpenReadCompleted);
-            wc.OpenReadAsync(new System.Uri(URITextBox.Text));
+            try
+            {
+                wc.OpenReadAsync(new System.Uri(URITextBox.Text));
+            }
+            catch (System.UriFormatException ex)
+            {
+                DisplayError(ex);
+            }
         }
 
         void wc_OpenReadCompleted(object sender, OpenReadCompletedEventArgs e)
