@@ -148,6 +148,7 @@ namespace UnifiedTranslation
             }
             catch (System.Exception)
             {
+                languageToUse = "en";
                 if (scenarioTranslations != null)
                     scenarioTranslations.LookupLanguage = new System.Globalization.CultureInfo(languageToUse);
             }
@@ -182,8 +183,9 @@ namespace UnifiedTranslation
                                 {
                                     string newValue = Translate(xmlReader.Value, false, alias, session);
                                     string oldSubString = translation.Substring(idx);
-                                    string newSubString = oldSubString.Replace(xmlReader.Value, newValue);
-                                    translation = translation.Replace(oldSubString, newSubString);
+                                    int valueIdx = oldSubString.IndexOf(xmlReader.Value, StringComparison.Ordinal);
+                                    string newSubString = valueIdx < 0 ? oldSubString : oldSubString.Substring(0, valueIdx) + newValue + oldSubString.Substring(valueIdx + xmlReader.Value.Length);
+                                    translation = translation.Substring(0, idx) + newSubString;
                                 }
                             }
                             break;
