@@ -321,9 +321,11 @@ namespace UnifiedTranslation
             }
 
             // Look in 'global' translation storage for scenario
+            string found;
             if (scenarioResources.ContainsKey(culture.TwoLetterISOLanguageName) &&
-                scenarioResources[culture.TwoLetterISOLanguageName].TryGetValue(key, out value))
+                scenarioResources[culture.TwoLetterISOLanguageName].TryGetValue(key, out found))
             {
+                value = found;
                 return true;
             }
 
