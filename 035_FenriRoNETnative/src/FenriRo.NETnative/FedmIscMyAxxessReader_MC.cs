@@ -68,7 +68,10 @@ namespace LORNEBEX
 		unsafe void ReleaseNative()
 		{
 			if (m_pMaxReader != null)
+			{
 				NativeMethods.deleteMaxReader(m_pMaxReader, 1u);
+				m_pMaxReader = null;
+			}
 		}
 		#endregion
 
