@@ -45,6 +45,25 @@ namespace Translations.Tests
             Assert.Equal("Good teamwork", comment.Message.PrimitiveValue);
         }
 
+        [Fact]
+        public void AnEmptyElementOrAProductWithoutLanguageStillConvertsEveryEvent()
+        {
+            string legacy = File.ReadAllText(Path.Combine("Data", "LegacyEventLog.xml"));
+            foreach (var input in new[] { legacy.Replace("<filenamebase>Chest pain</filenamebase>", "<filenamebase />"),
+                                          legacy.Replace(" lang=\"us\"", "") })
+            {
+                var output = new MemoryStream();
+                var converter = new ConvertLegacyEventLog(new MemoryStream(Encoding.UTF8.GetBytes(input)), output);
+                Assert.True(converter.getValid(), converter.getErrorAndWarningDescription());
+
+                output.Seek(0, SeekOrigin.Begin);
+                var log = new Ul.Log();
+                log.FromXmlStream(output);
+                Assert.Equal(3, log.LogElements.LogElementCol.Count);
+                Assert.Equal("80", log.LogElements.LogElementCol[0].LogItem.ParameterValues.ParameterValueCol[0].ParamValue);
+            }
+        }
+
         [Theory]
         [InlineData("<simtest>\n<product id=\"SimMan\" lang=\"en\"/>\n<Log>\n", "The following elements are not closed: Log, simtest")]
         [InlineData("<legacy/>", "Line 1: Unknown element: legacy")]
