@@ -29,6 +29,7 @@ namespace Tools.Tests
                     try { context = listener.GetContext(); } catch { return; }
                     string path = context.Request.Url.AbsolutePath;
                     string body = path.EndsWith("/fullversion.txt") ? "6.0.0.0_release;size=98765"
+                        : path.EndsWith("/prefixed-fullversion.txt") ? "V6.0.0.0_release;size=98765"
                         : path.EndsWith("/version.txt") ? "V5.1.2.0_beta;size=1234"
                         : path.EndsWith("info.txt") ? "New camera layouts" : null;
                     context.Response.StatusCode = body == null ? 404 : 200;
@@ -66,6 +67,26 @@ namespace Tools.Tests
 
                 // a second check within maxAge reads the cached result and asks no server
                 Assert.False(updater.CheckForUpdate(TimeSpan.FromDays(1), false));
+            }
+        }
+
+        [Fact]
+        public void AFullVersionWithALetterPrefixIsReadLikeTheUpdateVersion()
+        {
+            string url;
+            using (var server = StartUpdateServer(out url))
+            {
+                var updater = new Updater("Test " + Guid.NewGuid(), new Version(5, 0), url + "update-" + Guid.NewGuid() + ".exe", url + "version.txt",
+                    url + "full.exe", url + "prefixed-fullversion.txt", url + "info.txt");
+
+                Assert.True(updater.CheckForUpdate(TimeSpan.FromDays(1), true));
+                Assert.Equal(new Version(6, 0, 0, 0), updater.AvailableFullVersion);
+
+                string version = null, downloadUrl = null;
+                long size = 0;
+                updater.GetVersionToDownload(new Version(5, 0), ref version, ref size, ref downloadUrl);
+                Assert.Equal(url + "full.exe", downloadUrl);
+                Assert.Equal(98765, size);
             }
         }
     }
