@@ -21,10 +21,10 @@ namespace DrugScoring.Tests
             return new MemoryStream(Encoding.UTF8.GetBytes(text));
         }
 
-        static ScoreResultType Score(string log, string scenario)
+        static ScoreResultType Score(string log, string scenario, string rules = null)
         {
             var scoring = new ScoreManager();
-            scoring.Init("session-1", AsStream(Text("Rules.xml")), AsStream(log), AsStream(scenario));
+            scoring.Init("session-1", AsStream(rules ?? Text("Rules.xml")), AsStream(log), AsStream(scenario));
             ScoreResultFile file = scoring.Score();
             Assert.Equal("session-1", file.SessionId);
             return file.ScoreResultCol.Single();
@@ -92,6 +92,45 @@ namespace DrugScoring.Tests
             string scenario = Text("Scenario.xml").Replace("<EventView>", "<EventView Layout=\"wide\">");
             var result = Score(Text("Session.xml"), scenario);
             Assert.Equal(3, result.CommentGroupCol.Single().CommentCategoryCol.Single().CommentItemCol.Count);
+        }
+
+        [Fact]
+        public void SubCategoryFactorsThatDoNotSumTo100GiveTheScaledTotal()
+        {
+            // shock 4 of 4 points weighs 40 %, adrenaline 0 of 3 weighs 40 %: 40 of 80 is 50 of 100
+            string rules = Text("Rules.xml")
+                .Replace("Description=\"Treatment\" LogFilterLevel=\"1\" />", "Description=\"Treatment\" LogFilterLevel=\"1\"><SubScoreCategories>"
+                    + "<ScoreCategory ScoreCategoryTag=\"Shock\" PositiveScores=\"true\" Name=\"Shock\" Description=\"Shock\" LogFilterLevel=\"1\" FactorToParent_Percent=\"40\" />"
+                    + "<ScoreCategory ScoreCategoryTag=\"Drugs\" PositiveScores=\"true\" Name=\"Drugs\" Description=\"Drugs\" LogFilterLevel=\"1\" FactorToParent_Percent=\"40\" />"
+                    + "</SubScoreCategories></ScoreCategory>")
+                .Replace("<Scores Points=\"2\" ScoreCategoryTag=\"Points\"", "<Scores Points=\"2\" ScoreCategoryTag=\"Shock\"")
+                .Replace("<Scores Points=\"3\" ScoreCategoryTag=\"Points\"", "<Scores Points=\"3\" ScoreCategoryTag=\"Drugs\"")
+                .Replace("<MaxPoints ScoreCategoryTag=\"Errors\" Points=\"1\" />", "<MaxPoints ScoreCategoryTag=\"Errors\" Points=\"1\" />"
+                    + "<MaxPoints ScoreCategoryTag=\"Shock\" Points=\"4\" /><MaxPoints ScoreCategoryTag=\"Drugs\" Points=\"3\" />");
+            var result = Score(Text("Session.xml"), Text("Scenario.xml"), rules);
+
+            Assert.Equal(100, result.MaxSum);
+            Assert.Equal(50, result.ScoreCategoryResultCol[0].Sum);
+            Assert.Equal(50, result.Sum);
+        }
+
+        [Fact]
+        public void ANumericValueConditionReadsPointDecimalsUnderACommaCulture()
+        {
+            // the variable "Bonus" is logged as 2.4
+            string rules = Text("Rules.xml").Replace("</ScoringRules>", "<ScoreRule Comment=\"Bonus below 3\"><Scores Points=\"1\" ScoreCategoryTag=\"Points\" />"
+                + "<ParamValueCondition LogItemId=\"Bonus\" TrueWhen=\"WHEN_TRUE_BEFORE_TIME\" Timeout_Seconds=\"0\" TypeOfTimeout=\"RELATIVE_SCENARIO\" StringValue=\"3\" TestOperator=\"LESS\" />"
+                + "</ScoreRule></ScoringRules>");
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                Assert.Equal(6, Score(Text("Session.xml"), Text("Scenario.xml"), rules).Sum);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }
