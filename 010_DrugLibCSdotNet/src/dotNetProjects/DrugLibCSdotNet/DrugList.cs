@@ -318,14 +318,17 @@ namespace DrugLib
 
         public bool getDefaultAdjustDividend()
         {
+            init();
             return defaultAdjustDividend;
         }
         public bool getDefaultValueIsRelativeWeight()
         {
+            init();
             return defaultValueIsRelativeWeight;
         }
         public bool getHasFixedDose()
         {
+            init();
             return hasFixedDose;
         }
         private void init()
