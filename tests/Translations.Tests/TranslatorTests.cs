@@ -81,6 +81,15 @@ namespace Translations.Tests
         }
 
         [Fact]
+        public void ALanguageThatNamesNoCultureFallsBackToEnglish()
+        {
+            var session = new SessionTranslationData();
+            Assert.Equal("en", Translator.SetWantedCultureFromString(session, "English"));
+            Assert.Equal("en", session.LookupLanguage.Name);
+            Assert.Equal("Apply pads", Translator.TranslateEvent("Zalrevel.Event.Apply pads", false, null, session));
+        }
+
+        [Fact]
         public void SessionTranslationsOfThePickedLanguageComeFirstAndCarryResponseUnits()
         {
             var session = new SessionTranslationData();
