@@ -490,6 +490,10 @@ namespace PrivoVio.ViewModels
 						_referenceLogItem = nextLogItem;
 					}
 				}
+				else
+				{
+					_referenceLogItem = null;
+				}
 
 				var logItemIndex = _logFile.LogElements.LogElementCol.IndexOf(CurrentLogItem);
 				if (logItemIndex != -1)
