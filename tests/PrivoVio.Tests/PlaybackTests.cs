@@ -155,5 +155,25 @@ namespace PrivoVio.Tests
             }
             Directory.Delete(folder, true);
         }
+
+        [Fact]
+        public void AnOpenPastTheEndOfTheRecordingCompletesWithAnError()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "privovio-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllBytes(Path.Combine(folder, "rec1"), Recording());
+            using (var server = new TestServer(PlaybackFeed(folder)))
+            {
+                App.Configure(App.ParseInitParams("rootUri=" + server.Root));
+                var reader = new StorageReader(1, new DiagnosticsTracer(), s => { }, p => { }, PlayerType.Video);
+                reader.SetMasterUri(new Uri(server.Root + "Feed/Playback/PlaybackSource.ashx?files=rec1&start=0"));
+
+                var opened = new ManualResetEvent(false);
+                var result = reader.BeginStreaming(FrameTimes[4] * 10, r => opened.Set(), null);
+                Assert.True(opened.WaitOne(10000), "the open did not complete");
+                Assert.Throws<AsyncException>(() => AsyncResult.GetResult(result));
+            }
+            Directory.Delete(folder, true);
+        }
     }
 }
