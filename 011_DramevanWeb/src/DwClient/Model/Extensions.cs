@@ -328,11 +328,11 @@ namespace PrivoVio.Model {
                         foreach (CategoryType category3 in eventViewType.Categories.CategoryCol) {
                             if (!string.IsNullOrEmpty(categorytypestring)) {
 
-                                if (category3.DisplayName.PrimitiveValue == categorytypestring) {
+                                if (category3.DisplayName != null && category3.DisplayName.PrimitiveValue == categorytypestring) {
                                     CustomEventCategory newCategory = new CustomEventCategory(category3.DisplayName.PrimitiveValue);
                                     foreach (
                                         ViewItemsType V in category3.ViewItemsCol) {
-                                        if (V.DisplayName.PrimitiveValue == categorytypestring) {
+                                        if (V.DisplayName != null && V.DisplayName.PrimitiveValue == categorytypestring) {
                                             foreach (AnyViewItemType x in V.ViewItemCol) {
                                                 newCategory.CustomEvents.Add(x);
                                             }
