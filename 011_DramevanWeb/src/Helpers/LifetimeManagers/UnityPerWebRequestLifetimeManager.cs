@@ -20,8 +20,9 @@ namespace Dramevan.Web.Helpers.LifetimeManagers
         {
             get
             {
-                httpContext = HttpContext.Current != null ? new HttpContextWrapper(HttpContext.Current) : httpContext;
-                return UnityPerWebRequestLifetimeModule.GetLifetimeManagerInstances(httpContext);
+                var currentContext = HttpContext.Current != null ? new HttpContextWrapper(HttpContext.Current) : httpContext;
+                httpContext = currentContext;
+                return UnityPerWebRequestLifetimeModule.GetLifetimeManagerInstances(currentContext);
             }
         }
 
