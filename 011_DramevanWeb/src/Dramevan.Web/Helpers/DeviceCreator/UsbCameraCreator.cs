@@ -51,7 +51,7 @@ namespace Dramevan.Web.Helpers.DeviceCreator
                 new DeviceProperty{Tag="ptz", Value="false", Visible = false, ReadOnly = true},
                 new DeviceProperty{Tag="resolution_fps", 
                     DevicePropertyOptionValues = availableResolutions,
-                    Visible = true, ReadOnly = false, Value = availableResolutions.Find(x=>x.Name.ToLower()=="low").OptionValue}
+                    Visible = true, ReadOnly = false, Value = availableResolutions.Find(x=>x.Name.ToLower()=="low")?.OptionValue}
             };
 
             _unitOfWork.Device.Insert(device);
