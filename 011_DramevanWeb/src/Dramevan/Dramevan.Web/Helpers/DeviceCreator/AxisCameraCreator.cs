@@ -75,7 +75,7 @@ namespace Dramevan.Web.Helpers.DeviceCreator
                         new DeviceProperty { Tag = "user_name", ReadOnly = false, Value = _selectedDeviceModel.Username, Visible = true },
                         new DeviceProperty { Tag = "user_password", ReadOnly = false, Value = _selectedDeviceModel.Password, Visible = true },
                         new DeviceProperty { Tag = "ptz", ReadOnly = true, Value = isPtzSupported.ToString(), Visible = false },
-                        new DeviceProperty { Tag ="resolution", ReadOnly=false, DevicePropertyOptionValues= qualities, Visible=true, Value=qualities.Find(x=>x.Name.ToLower().Contains("low")).OptionValue },
+                        new DeviceProperty { Tag ="resolution", ReadOnly=false, DevicePropertyOptionValues= qualities, Visible=true, Value=qualities.Find(x=>x.Name.ToLower().Contains("low"))?.OptionValue },
                         new DeviceProperty { Tag = "fps", ReadOnly = false, Visible = true, DevicePropertyOptionValues = new List<DevicePropertyOptionValue>{
                            new DevicePropertyOptionValue{Name="Low",OptionValue="15"},
                            new DevicePropertyOptionValue{Name="Medium",OptionValue="20"},
