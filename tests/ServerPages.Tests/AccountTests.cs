@@ -129,6 +129,17 @@ namespace ServerPages.Tests
         }
 
         [Fact]
+        public void EditAndDeleteUser_OfAnotherAccount_NeedAnAdministrator()
+        {
+            var ola = User("ola", "User");
+            User("kari", "User");
+            Server.Post("Account/Edit", ola, "UserName=kari&Email=&Role=Administrator&OldPassword=&NewPassword=");
+            Server.Post("Account/DeleteUser", ola, "username=kari");
+            Server.Post("Account/DeleteUser", new Browser(), "username=kari");
+            Assert.Matches(new Regex(@"<td>kari</td>\s*<td>User</td>"), Server.Get("Account", Admin).Text);
+        }
+
+        [Fact]
         public void ForgotPassword_MailsANewOne()
         {
             SaveSettings(PagesServer.Simulations);

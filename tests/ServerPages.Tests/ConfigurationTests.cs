@@ -23,6 +23,15 @@ namespace ServerPages.Tests
         }
 
         [Fact]
+        public void ServerSettings_AreNotSavedWithoutALogOn()
+        {
+            var refused = Server.Post("Configuration/UpdateServerSettings", new Browser(), "ServerName=ward9&WorkingDirectory=" + System.Uri.EscapeDataString(PagesServer.Simulations) +
+                "&SmtpServer=127.0.0.1&DeleteDataOlderThan=true&Days=30&EnableComments=true&EnableCuda=false&ProcentFreeSpaceLeftOnDisk=10");
+            Assert.StartsWith("/Account/LogOn", refused.Headers["Location"]);
+            Assert.NotEqual("ward9", ((string[])Server.Run("ServerConfig") ?? new string[1])[0]);
+        }
+
+        [Fact]
         public void ConfigurationPages_StayBehindTheLicence()
         {
             Assert.StartsWith("/License/", Server.Get("Configuration", Admin).Headers["Location"]);
