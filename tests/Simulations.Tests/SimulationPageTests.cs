@@ -86,6 +86,14 @@ namespace Simulations.Tests
             Assert.False((bool)Server.Run("FolderExists", id));
         }
 
+        [Fact]
+        public void CleanupSimulation_WithNothingSelectedGoesBackToThePage()
+        {
+            var response = Server.Post("Simulation/CleanupSimulation", "");
+            Assert.Equal(302, response.Status);
+            Assert.Equal("/Simulation/CleanUpSimulation", response.Headers["Location"]);
+        }
+
         [Theory]
         [InlineData("Basic")]
         [InlineData("Detailed")]
