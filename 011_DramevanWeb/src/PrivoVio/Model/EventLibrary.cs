@@ -206,7 +206,7 @@ namespace PrivoVio.Model
         {
             if (drugEvent != null)
             {
-                UnitValue prevPatientWeight = null;
+                UnitValue prevPatientWeight = DrugAdminInfo.getPatientWeight();
                 // Drug week used in closed loop simulator 
                 UnitValue patientWeight = new UnitValue(1.0, new Unit(new UnitElement(UnitEnum.UNIT_G, UnitPrefixEnum.KILO, 1)));
                 Drug drug = FindDrug(drugEvent.Id);
