@@ -761,8 +761,11 @@ namespace PrivoVio.Services
                 {
                     HttpWebResponse dramevanServerError = (HttpWebResponse)we.Response;
 
-                    statusCode = (int)dramevanServerError.StatusCode;
-                    responseMessage = dramevanServerError.StatusDescription;
+                    if (dramevanServerError != null)
+                    {
+                        statusCode = (int)dramevanServerError.StatusCode;
+                        responseMessage = dramevanServerError.StatusDescription;
+                    }
                 }
                 finally
                 {
@@ -831,8 +834,11 @@ namespace PrivoVio.Services
                     {
                         HttpWebResponse dramevanServerError = (HttpWebResponse)we.Response;
 
-                        statusCode = (int)dramevanServerError.StatusCode;
-                        responseMessage = dramevanServerError.StatusDescription;
+                        if (dramevanServerError != null)
+                        {
+                            statusCode = (int)dramevanServerError.StatusCode;
+                            responseMessage = dramevanServerError.StatusDescription;
+                        }
                     }
                     finally
                     {
