@@ -464,6 +464,8 @@ namespace PrivoVio.ViewModels
                     if (layout == null)
                         layout = Layouts.Where(x => x.CameraAmount == activecameras).FirstOrDefault();
                 }
+                else if (layout == null)
+                    layout = SelectedLayout;
                 SelectedLayout = layout;
             }, ViewerType.Viewer);
         }
