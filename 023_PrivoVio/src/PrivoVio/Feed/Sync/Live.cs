@@ -169,8 +169,14 @@ namespace PrivoVio.Feed.Sync
             _views.ForEach(view => view.Position = maxTimespan);
 
             TimeSpan timeSpanDelta = maxTimespan.Subtract(minTimespan);
-            System.Threading.Thread.Sleep((int)timeSpanDelta.TotalMilliseconds > 1000 ? 1000 : (int)timeSpanDelta.TotalMilliseconds);
-            _views.ForEach(view => view.Play());
+            var resumeTimer = new DispatcherTimer();
+            resumeTimer.Interval = TimeSpan.FromMilliseconds((int)timeSpanDelta.TotalMilliseconds > 1000 ? 1000 : (int)timeSpanDelta.TotalMilliseconds);
+            resumeTimer.Tick += (s, args) =>
+            {
+                resumeTimer.Stop();
+                _views.ForEach(view => view.Play());
+            };
+            resumeTimer.Start();
         }
     }
 }
