@@ -310,7 +310,7 @@ namespace PrivoVio.Model
                                     var cat = new CustomEventCategory(category.DisplayName.PrimitiveValue);
                                     foreach (var col in category.ViewItemsCol)
                                     {
-                                        if (col.DisplayName.PrimitiveValue == categorytypestring)
+                                        if (col.DisplayName?.PrimitiveValue == categorytypestring)
                                         {
                                             foreach (var item in col.ViewItemCol)
                                             {
