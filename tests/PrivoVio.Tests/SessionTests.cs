@@ -112,6 +112,19 @@ namespace PrivoVio.Tests
         }
 
         [Fact]
+        public void CprResultsOfAnEmptyEventListHaveNoSessionTime()
+        {
+            var events = new EventList();
+            events.FromXml("<eventList />", new XmlSerializationContext { IgnoreUnknownAttributes = true, IgnoreUnknownElements = true });
+            var bls = new BLSResultViewModel();
+
+            BLSResultParser.Parse(bls, events);
+
+            Assert.Equal(0, bls.TotalSessionSeconds);
+            Assert.Equal(0, bls.TotalSessionMilliSeconds);
+        }
+
+        [Fact]
         public void SavingSendsTheFilesWithTheDateTheyWereLoadedAtAndIsRefusedWhenTheSessionChangedSince()
         {
             string received = null;
@@ -164,6 +177,25 @@ namespace PrivoVio.Tests
                 Assert.Equal(404, file.ResponseCode);
                 Assert.Null(file.Result);
             }
+        }
+
+        [Fact]
+        public void AServerThatCannotBeReachedAnswersTheCatalogAndAFileWithoutAStatus()
+        {
+            string root;
+            using (var server = new TestServer(DebriefService))
+            {
+                root = server.Root;
+            }
+            App.Configure(App.ParseInitParams("rootUri=" + root));
+            var service = new DramevanService(App.SilverlightRootURI);
+
+            var catalog = Wait<DramevanServiceResult<Catalog>>(cb => service.GetSimulationCatalog(Guid.NewGuid(), cb));
+            var file = Wait<DramevanServiceResult<Stream>>(cb => service.GetSimulationFile(Guid.NewGuid(), @"C:\Sessions\s1\EventLog.xml", cb, false));
+
+            Assert.Equal(0, catalog.ResponseCode);
+            Assert.Equal(0, file.ResponseCode);
+            Assert.Null(file.Result);
         }
     }
 }
