@@ -74,5 +74,17 @@ namespace PrivoVio.Tests
                 "<ViewItem IncludeInView=\"true\"><IntEvent sc:Id=\"Zalrevel.Event.Defib\" Unit=\" J\" /></ViewItem>"), Context);
             Assert.Equal(new[] { "Defibrillation: 150 J" }, EventLogTextParser.Convert(recording.LogElements.LogElementCol[1].LogItem, defibScenario));
         }
+
+        [Fact]
+        public void TheEventsOfANamedGroupAreListedBesideAGroupWithoutAName()
+        {
+            var scenario = new ScenarioFile();
+            scenario.FromXml(File.ReadAllText(TestServer.DataPath("Session", "Scenario.xml")).Replace("<ViewItems>",
+                "<ViewItems><ViewItem IncludeInView=\"true\"><Event sc:Id=\"Zalrevel.Event.Defib\" /></ViewItem></ViewItems><ViewItems>"), Context);
+
+            var events = scenario.FilterScenarioEvents("Procedural");
+
+            Assert.Equal(2, events.Count);
+        }
     }
 }
