@@ -270,7 +270,7 @@ namespace PrivoVio.Helpers
 
         private static string ParseComment(AnyLogItemType value, bool isDetailedView = false)
         {
-            var returnValue = ParseSimViewCommentMessage(value.Comment.Message.PrimitiveValue);
+            var returnValue = ParseSimViewCommentMessage(value.Comment.Message != null ? value.Comment.Message.PrimitiveValue : null);
             if (!string.IsNullOrEmpty(returnValue))
                 return returnValue;
 
