@@ -15,6 +15,7 @@ namespace PrivoVio.Model.Vitals
         {
             dst.Time = this.Time;
             dst.TimeIncludingFastForwardsMs = this.TimeIncludingFastForwardsMs;
+            dst.InFastForward = this.InFastForward;
         }
     }
 }
