@@ -247,7 +247,7 @@ namespace PrivoVio.ViewModels
 				var items = _logFile.LogElements.LogElementCol.ToList();
 				foreach (var item in items)
 				{
-					if (item.LogItem.Comment != null && item.LogItem.Comment.Message.PrimitiveValue != "BOOKMARK")
+					if (item.LogItem.Comment != null && item.LogItem.Comment.Message?.PrimitiveValue != "BOOKMARK")
 					{
 						var marker = CreateChartEventMarker(item);
                         
