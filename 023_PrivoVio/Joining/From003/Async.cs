@@ -105,21 +105,27 @@ namespace Dramevan.Utilities
 
         public bool Complete(object result)
         {
-            if( _complete )
-                return false;
+            lock (this)
+            {
+                if( _complete )
+                    return false;
 
-            _complete = true;
-            _result = result;
+                _result = result;
+                _complete = true;
+            }
             return _Complete();
         }
 
         public bool Complete(Exception exception)
         {
-            if( _complete )
-                return false;
+            lock (this)
+            {
+                if( _complete )
+                    return false;
 
-            _complete = true;
-            _exception = exception;
+                _exception = exception;
+                _complete = true;
+            }
             return _Complete();
         }
     }
