@@ -50,5 +50,14 @@ namespace BelreNix.Tests
 
             Assert.Equal(depth, result.CompMeanDepth);
         }
+
+        [Fact]
+        public void AnEventListWithoutEventsGivesAnEmptyResult()
+        {
+            var result = Parse("<eventList />");
+
+            Assert.Equal(0, result.TotalSessionSeconds);
+            Assert.Equal(0, result.TotalSessionMilliSeconds);
+        }
     }
 }
