@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
+using System.Text;
 using BelreNix.Encryption;
 using BelreNix.Helpers;
 using Caliburn.Micro;
@@ -29,6 +31,12 @@ namespace BelreNix.Tests
 
         public static string BuildSsx(string folder, string name, params string[] leaveOut)
         {
+            return BuildSsx(folder, name, new Dictionary<string, string>(), leaveOut);
+        }
+
+        /// <summary>As above, with the text of some documents given instead of Data/Session's.</summary>
+        public static string BuildSsx(string folder, string name, IDictionary<string, string> texts, params string[] leaveOut)
+        {
             var sessionFolder = Path.Combine(folder, name);
             Directory.CreateDirectory(sessionFolder);
             foreach (var source in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Session")))
@@ -39,13 +47,14 @@ namespace BelreNix.Tests
                     continue;
                 }
 
+                var bytes = texts.ContainsKey(Path.GetFileName(source)) ? Encoding.UTF8.GetBytes(texts[Path.GetFileName(source)]) : File.ReadAllBytes(source);
                 if (Protect.ShouldEncrypt(target))
                 {
-                    EncryptionHelper.EncryptFile(target, File.ReadAllBytes(source));
+                    EncryptionHelper.EncryptFile(target, bytes);
                 }
                 else
                 {
-                    File.Copy(source, target);
+                    File.WriteAllBytes(target, bytes);
                 }
             }
 

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -142,6 +143,35 @@ namespace BelreNix.Tests
             Assert.False(parser.CheckIfFilesAreDirty());
             parser.LogResult.SimulationActivityFile.CourseName = "ALS course";
             Assert.True(parser.CheckIfFilesAreDirty());
+        }
+
+        [Fact]
+        public void AnEmptyEventLogWithoutASimulationActivityFileGetsTheViewersStartComments()
+        {
+            var emptyLog = "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n"
+                + "<Log Version=\"1\" GeneratedBy=\"SimPad\" SessionDateTime_UTC=\"2024-03-05T09:15:30Z\"><LogElements /></Log>";
+            var texts = new Dictionary<string, string> { { "EventLog.xml", emptyLog } };
+            var parser = SessionFiles.Open(SessionFiles.BuildSsx(SessionFiles.NewFolder(), "BLS 06", texts, "SimulationActivity.xml"));
+
+            Assert.True(parser.Documents.EventLog.Found);
+            var log = parser.LogResult.LogFile;
+            Assert.Equal("DEBRIEFVIEWER", log.GeneratedBy);
+            Assert.Equal(new[] { 1000, 2000 }, log.LogElements.LogElementCol.Where(e => e.LogItem.Comment != null).Select(e => e.When_msec));
+        }
+
+        [Fact]
+        public void ACommentWithoutAMessageIsShownOnTheTimelineAndInTheLog()
+        {
+            var text = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Session", "EventLog.xml"));
+            text = text.Replace("</LogElements>", "<LogElement Id=\"5\" When_msec=\"45000\" Timestamp=\"133541205750000000\" EditStatus=\"ORIGINAL\" Level=\"1\">"
+                + "<LogItem><Comment Reporter=\"Ann\" CommentType=\"WRONG\" /></LogItem></LogElement></LogElements>");
+            var parser = SessionFiles.Open(SessionFiles.BuildSsx(SessionFiles.NewFolder(), "BLS 07", new Dictionary<string, string> { { "EventLog.xml", text } }));
+
+            var comment = parser.LogResult.LogFile.LogElements.LogElementCol.Single(e => e.When_msec == 45000);
+            Assert.Null(comment.LogItem.Comment.Message);
+            Assert.Equal(new[] { "" }, EventLogTextParser.Convert(comment.LogItem));
+            Assert.Equal(2, parser.TimeLineResult.EventMarkers.Count);
+            Assert.Contains(parser.TimeLineResult.EventMarkers, m => m.IsFeedbackPositive == false);
         }
     }
 }
