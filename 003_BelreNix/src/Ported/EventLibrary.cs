@@ -205,7 +205,7 @@ namespace BelreNix.Model
         {
             if (drugEvent != null)
             {
-                UnitValue prevPatientWeight = null;
+                UnitValue prevPatientWeight = DrugAdminInfo.getPatientWeight();
                 // Drug week used in closed loop simulator 
                 UnitValue patientWeight = new UnitValue(1.0, new Unit(new UnitElement(UnitEnum.UNIT_G, UnitPrefixEnum.KILO, 1)));
                 Drug drug = FindDrug(drugEvent.Id);
@@ -228,7 +228,7 @@ namespace BelreNix.Model
                                 admin.RouteEnumId = AdminTypeEnumToString(route);
                             }
 
-                            admin.IncludeInView = admin.PreselectInView = drug.getDefaultConcentration().getRoute() == route;
+                            admin.IncludeInView = admin.PreselectInView = drug.getDefaultConcentration()?.getRoute() == route;
                             if (IdPrefix.IsDrugInfusionStopEvent(drugEvent.Id))
                             {
                                 // We want to make sure Ivpb is always displayed when dealing with stops events.
