@@ -286,7 +286,7 @@ namespace PrivoVio.Feed
                         var timestampmin = player.PlayerView.TimestampMin;
                         foreach (var file in player.PlayerView.Files.OrderBy(x => x.Start))
                         {
-                            var duration = (file.End - timestampmin) / TimeSpan.TicksPerSecond;
+                            var duration = (file.End - (index == 0 ? timestampmin : file.Start)) / TimeSpan.TicksPerSecond;
                             if (seekSeconds < duration)
                             {
                                 _currentAudioCaptureFileIndex = index;
@@ -428,7 +428,7 @@ namespace PrivoVio.Feed
                     int index = 0;
                     foreach (var file in player.PlayerView.Files.OrderBy(x => x.Start))
                     {
-                        var duration = (file.End - player.PlayerView.TimestampMin) / TimeSpan.TicksPerSecond;
+                        var duration = (file.End - (index == 0 ? player.PlayerView.TimestampMin : file.Start)) / TimeSpan.TicksPerSecond;
                         if (seekSeconds < duration)
                         {
                             _currentAudioCaptureFileIndex = index;
@@ -772,7 +772,10 @@ namespace PrivoVio.Feed
 
                         if (silverligtposition >= 0) // Should always be, but just to play safe.
                         {
-                            OnMediaPositionChangedEvent(this, new MediaPositionArgs { Time = silverligtposition });
+                            if (OnMediaPositionChangedEvent != null)
+                            {
+                                OnMediaPositionChangedEvent(this, new MediaPositionArgs { Time = silverligtposition });
+                            }
                             _events.Publish(new PlayerInstructionMessage { Command = PlayerCommand.Pause });
                             Seek(0, true);
                             _currentAudioCaptureFileIndex = 0;
