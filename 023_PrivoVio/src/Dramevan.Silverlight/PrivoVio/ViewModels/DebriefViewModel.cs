@@ -2714,7 +2714,7 @@ namespace PrivoVio.ViewModels
 
                     if (!_documents.SimulationActivity.Found)
                     {
-                        long logMinTime = log.LogElements.LogElementCol.Min(x=> x.IsValidTimestamp ? x.Timestamp : Int64.MaxValue);
+                        long logMinTime = log.LogElements.LogElementCol.Select(x=> x.IsValidTimestamp ? x.Timestamp : Int64.MaxValue).DefaultIfEmpty(Int64.MaxValue).Min();
                         if (logMinTime == Int64.MaxValue)
                         {
                             logMinTime = TimeHelper.GetLogElementTypeTimeStamp(log.LogElements.LogElementCol.OrderBy(x => x.When_msec).FirstOrDefault(), log, true);
