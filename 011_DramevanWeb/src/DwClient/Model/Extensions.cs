@@ -374,9 +374,15 @@ namespace PrivoVio.Model {
             }
 
             if (category.IsValidCorrectTreatment()) {
-                category.ViewItemsCol[category.ViewItemsCol.IndexOf(category.CorrectTreatment())] = ct;
+                var index = category.ViewItemsCol.IndexOf(category.CorrectTreatment());
+                if (ct != null) {
+                    category.ViewItemsCol[index] = ct;
+                }
+                else {
+                    category.ViewItemsCol.RemoveAt(index);
+                }
             }
-            else {
+            else if (ct != null) {
                 category.ViewItemsCol.Add(ct);
             }
         }
