@@ -357,8 +357,14 @@ namespace PrivoVio.Model
             }
 
             if (category.IsValidCorrectTreatment())
-                category.ViewItemsCol[category.ViewItemsCol.IndexOf(category.CorrectTreatment())] = ct;
-            else
+            {
+                var index = category.ViewItemsCol.IndexOf(category.CorrectTreatment());
+                if (ct != null)
+                    category.ViewItemsCol[index] = ct;
+                else
+                    category.ViewItemsCol.RemoveAt(index);
+            }
+            else if (ct != null)
                 category.ViewItemsCol.Add(ct);
         }
         #endregion
