@@ -89,8 +89,8 @@ namespace dramevan
                 if (m_fCreateCompleteResult == false)
                 {
                     AbortTasks();
-                    Dispose();
                     OnCreationComplete(m_fCreateCompleteResult);
+                    Dispose();
                 }
             }
         }
