@@ -241,8 +241,8 @@ namespace dramevan
                 {
                     // creating the media source failed, cancel everything queued
                     AbortTasks();
-                    Dispose();
                     OnCreationComplete(m_fCreateCompleteResult);
+                    Dispose();
                     return;
                 }
             }
