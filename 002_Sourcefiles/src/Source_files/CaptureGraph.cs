@@ -502,8 +502,17 @@ namespace dramevan
 
             m_recordingPaths.Add(recordingPath);
 
-            System.IO.FileInfo file = new System.IO.FileInfo(recordingPath);
-            file.Directory.Create();
+            try
+            {
+                System.IO.FileInfo file = new System.IO.FileInfo(recordingPath);
+                file.Directory.Create();
+            }
+            catch (Exception e)
+            {
+                TraceException(e);
+                CompleteCallbackWithNull(cbComplete);
+                return;
+            }
 
             m_fnStartRecordingComplete = delegate (Base result)
             {
