@@ -848,8 +848,9 @@ namespace Onvif.API
             }
             if (_ptzClient == null)
             {
-                GetPTZInfo();
+                if (!GetPTZInfo()) return;
             }
+            if (_h264Profile.PTZConfiguration == null) return;
             PTZConfigurationOptions cfgOptions = _ptzClient.GetConfigurationOptions(_h264Profile.PTZConfiguration.token);
 
             PTZSpeed velocity = new PTZSpeed();
@@ -870,8 +871,9 @@ namespace Onvif.API
             }
             if (_ptzClient == null)
             {
-                GetPTZInfo();
+                if (!GetPTZInfo()) return;
             }
+            if (_h264Profile.PTZConfiguration == null) return;
             PTZConfigurationOptions cfgOptions = _ptzClient.GetConfigurationOptions(_h264Profile.PTZConfiguration.token);
 
             PTZSpeed velocity = new PTZSpeed();
