@@ -12,7 +12,7 @@ namespace AudioCapture.Core
     public class Base : IDisposable
     {
         public const int S_OK = 0;
-        public const int S_FALSE = 0;
+        public const int S_FALSE = 1;
         public const int E_UNEXPECTED = unchecked((int)0x8000FFFF);
 
         protected Library _dll;
