@@ -110,6 +110,62 @@ namespace Devices.Tests
         }
 
         [Fact]
+        public void PcAudioCaptureRecordsWhenAskedBeforeItIsReadyAndFeedsEveryAttachedHandler()
+        {
+            var camera = new Camera();
+            camera.setProperty("type", "audiocapture");
+            camera.setProperty("audio_capture_device", "Audio output");
+            camera.setProperty("stereo_mode", "stereo");
+            var created = new ManualResetEvent(false);
+            bool success = false;
+            IGraph graph = GraphFactory.CreateGraph(camera, (g, ok) => { success = ok; created.Set(); });
+
+            // asked for at once, the recording waits for the source to be ready
+            string path = Recordings.NewPath(".dramevan");
+            Assert.True(Record(graph, true, path));
+            Assert.True(created.WaitOne(Wait) && success);
+
+            // two live clients at a time, and one that comes after a client left, each get the samples
+            int first = 0, second = 0, third = 0;
+            AudioCapture.Media.MediaSource.tFnOnFrame onFirst = payload => Interlocked.Add(ref first, Bytes(payload));
+            graph.AttachEventHandlers(onFirst, null, null);
+            graph.AttachEventHandlers(payload => Interlocked.Add(ref second, Bytes(payload)), null, null);
+            Thread.Sleep(500);
+            graph.DetachEventHandlers(onFirst, null);
+            graph.AttachEventHandlers(payload => Interlocked.Add(ref third, Bytes(payload)), null, null);
+            Thread.Sleep(500);
+            Assert.True(Record(graph, false, path));
+            Shutdown(graph);
+
+            Assert.True(first > 0);
+            Assert.True(second > 0);
+            Assert.True(third > 0);
+            Assert.True(new FileInfo(Path.ChangeExtension(path, ".wav")).Length > 44);
+        }
+
+        [Fact]
+        public void UsbDeviceGraphWithAQualityTheDeviceLacksStartsAndAnswersARecordingAfterItsShutdown()
+        {
+            var service = new DirectoryService();
+            service.Run();
+            try
+            {
+                DirectoryDevice device = service.Devices.Single(d => d.Type == DirectoryType.Video);
+                // a quality name that none of the device's ranges has: the device starts in its own format
+                IGraph graph = CreateForDevice(device, "Ultra");
+                Assert.True(device.IsActive);
+                Shutdown(graph);
+
+                // a recording asked of the shut-down graph is answered
+                Assert.False(Record(graph, true, Recordings.NewPath(".dramevan")));
+            }
+            finally
+            {
+                service.Shutdown();
+            }
+        }
+
+        [Fact]
         public void UsbDeviceGraphSelectsTheQualityFormatAndRecordsOnTheDevice()
         {
             var service = new DirectoryService();

@@ -103,6 +103,27 @@ namespace Devices.Tests
         }
 
         [Fact]
+        public void RecordingToAFolderThatCannotBeMadeFailsAndTheNextRecordingRuns()
+        {
+            bool created;
+            IGraph graph = Create(UsbCamera("usb-cam-1", "640x480 30 fps"), out created);
+            Assert.True(created);
+
+            // a file stands where the recording's folder would be
+            string file = Recordings.NewPath(".txt");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, "");
+            Assert.False(Record(graph, true, Path.Combine(file, "recording.dramevan")));
+
+            string path = Recordings.NewPath(".dramevan");
+            Assert.True(Record(graph, true, path));
+            Thread.Sleep(500);
+            Assert.True(Record(graph, false, path));
+            Shutdown(graph);
+            Assert.True(new FileInfo(path).Length > 0);
+        }
+
+        [Fact]
         public void CameraFormatTheDeviceDoesNotOfferFailsCreationAndRecording()
         {
             bool created;
