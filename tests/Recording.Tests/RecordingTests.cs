@@ -184,6 +184,30 @@ namespace Recording.Tests
             Assert.Equal(times.Count, times.Distinct().Count());
         }
 
+        [Fact]
+        public void LiveAudioFeed_OverHttp_YieldsThePcAudioToEachClientInTurn()
+        {
+            var id = (Guid)Server.Run("StartRecording");
+            Response first, second;
+            try
+            {
+                first = Server.Request("GET", "Feed/LiveSource.ashx", "source=" + (CameraId + 1) + "&devicetype=audiocapture", null, 32 * 1024);
+                second = Server.Request("GET", "Feed/LiveSource.ashx", "source=" + (CameraId + 1) + "&devicetype=audiocapture", null, 32 * 1024);
+            }
+            finally
+            {
+                Server.Run("CloseSession", id);
+            }
+
+            foreach (var audio in new[] { first, second })
+            {
+                Assert.True(200 == audio.Status, audio.Text);
+                var messages = audio.Messages();
+                Assert.Equal((byte)LiveCommands.ReportOpenMediaCompleted, messages[0].Key);
+                Assert.True(messages.Skip(1).Count(m => m.Key == (byte)LiveCommands.ReportAudioSample) >= 2);
+            }
+        }
+
         private static List<KeyValuePair<byte, byte[]>> Playback(string query)
         {
             var response = Server.Request("GET", "Feed/Playback/PlaybackSource.ashx", query + "&id=r1&session=7", null, 0);
