@@ -112,6 +112,15 @@ namespace DrugScoring.Tests
         }
 
         [Fact]
+        public void DoseTextsOfLargeOrNegativeValuesKeepTheAskedSignificantDigits()
+        {
+            // more integer digits than asked for, with a fraction: rounded to whole units
+            Assert.Equal("12346", Util.normalizedString(12345.6, 3));
+            // the minus sign is no digit
+            Assert.Equal("-1.50", Util.normalizedString(-1.5, 3));
+        }
+
+        [Fact]
         public void AnAdminInfoOfAnUnknownDrugOrASecondInfusionOrBolusIsNotAdded()
         {
             var list = new List<DrugAdminInfo>(DrugListManager.getDefaultAdminList() ?? ForceInit());
