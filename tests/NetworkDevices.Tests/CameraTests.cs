@@ -79,6 +79,21 @@ namespace NetworkDevices.Tests
         }
 
         [Fact]
+        public void Onvif_streams_from_the_first_h264_profile_of_a_camera_with_several()
+        {
+            var media = new Onvif.API.Classes.OnvifRequestHandler(camera.Address, "root", "pass").GetMediaClient("http://" + camera.Address + "/onvif/media_service");
+            media.CreateProfile("profile_3 h264", "profile_3_h264");
+            media.AddVideoSourceConfiguration("profile_3_h264", "VideoSourceConfig_1");
+            media.AddVideoEncoderConfiguration("profile_3_h264", "VideoEncoder_1");
+            var onvif = new OnvifAPI(camera.Address, "root", "pass");
+            string status = null;
+
+            Assert.True(onvif.GetProperties(ref status));
+            Assert.Equal("profile_1 h264", onvif.H264Profile);
+            Assert.Equal("rtsp://127.0.0.1:554/axis-media/media.amp?profile=profile_1_h264", onvif.RtspStreamUrl);
+        }
+
+        [Fact]
         public void Onvif_with_a_wrong_password_reports_invalid_credentials()
         {
             var onvif = new OnvifAPI(camera.Address, "root", "wrong");
