@@ -166,7 +166,7 @@ namespace DirectoryLib.Model
 
         private void CalculateFrameRate()
         {
-            _rate = Math.Round(decimal.Divide(_numerator, _denominator), 2);
+            _rate = _denominator == 0 ? 0 : Math.Round(decimal.Divide(_numerator, _denominator), 2);
         }
 
         public decimal Rate { get { return _rate; } }
