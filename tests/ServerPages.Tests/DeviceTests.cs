@@ -62,5 +62,15 @@ namespace ServerPages.Tests
             Assert.Equal("/", Server.Get("Device", User("ulf", "User")).Headers["Location"]);
             Assert.Equal(200, Server.Get("Device", User("ines", "Instructor")).Status);
         }
+
+        [Fact]
+        public void DeviceChanges_NotForVisitors()
+        {
+            Server.Run("AddCamera");
+            var devices = (List<string>)Server.Run("Devices");
+            Server.Post("Device/Create", null, "DeviceType=patientmonitor&IpAddress=127.0.0.1&Port=8096&ModelName=PM");
+            Assert.Equal("/", Server.Get("SimulationManager/DeActivatedAllDevices", null).Headers["Location"]);
+            Assert.Equal(devices, (List<string>)Server.Run("Devices"));
+        }
     }
 }

@@ -69,5 +69,13 @@ namespace ServerPages.Tests
             Assert.Equal("SQLite format 3", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(backup), 0, 15));
             Assert.Equal(new FileInfo(database).Length, new FileInfo(backup).Length);
         }
+
+        [Fact]
+        public void ServerConfigPage_ForAdministratorsOnly()
+        {
+            Assert.Equal("/", Server.Get("Debug/ServerConfig", null).Headers["Location"]);
+            Assert.Equal("/", Server.Get("Debug/ServerConfig", User("ivo", "Instructor")).Headers["Location"]);
+            Assert.Equal(200, Server.Get("Debug/ServerConfig", Admin).Status);
+        }
     }
 }
