@@ -165,5 +165,16 @@ namespace NetworkDevices.Tests
             Assert.Empty(axis.Presets);
             Assert.Equal(0f, axis.Pan);
         }
+
+        [Fact]
+        public void CameraManager_keeps_a_preset_name_with_an_ampersand()
+        {
+            var device = Create(new AxisCameraCreator(unitOfWork, Selected("ipcamera", axis, "root", "pass")));
+            device.Id = 6;
+            var manager = new CameraManager(unitOfWork);
+
+            manager.PTZCameraSetPreset(6, "Bed & chair");
+            Assert.Equal(new List<string> { "Bed & chair" }, manager.FetchPTZPositions(6));
+        }
     }
 }
