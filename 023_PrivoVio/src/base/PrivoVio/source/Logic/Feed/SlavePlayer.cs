@@ -1,4 +1,4 @@
-// Joined from 003_BelreNix (Added/SlavePlayer.cs), the WPF port of this viewer, under the namespace this code names.
+// Joined from 003_BelreNix (src/BelreNix/Zalrevel/Feed/SlavePlayer.cs), the WPF port of this viewer, under the namespace this code names.
 using System;
 using System.Collections.Generic;
 using System.IO;
