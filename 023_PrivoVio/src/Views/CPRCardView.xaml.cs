@@ -14,7 +14,7 @@ namespace PrivoVio.Views
         private void CPRCardView_Loaded(object sender, RoutedEventArgs e)
         {
             // Defer showing needles until fully loaded to reduce jerky movement from zero to current position
-            this.Dispatcher.BeginInvoke(gm);
+            this.Dispatcher.BeginInvoke(ShowGaugeNeedles);
         }
     }
 }

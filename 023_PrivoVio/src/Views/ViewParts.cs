@@ -26,7 +26,7 @@ namespace PrivoVio.Views
     public partial class CPRCardView
     {
         /// <summary>Shows the gauges' needles once the view is loaded (redraws them at their values).</summary>
-        private void gm()
+        private void ShowGaugeNeedles()
         {
             InvalidateVisual();
         }
