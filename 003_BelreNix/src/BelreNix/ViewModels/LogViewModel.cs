@@ -1120,7 +1120,7 @@ namespace BelreNix.ViewModels
         {
             if (lastEvent != null && lastEvent != _lastHandledElement)
             {                
-                GetLogElementsWithSameTime(lastEvent.When_msec);
+                SelectLogElementsWithSameTime(lastEvent.When_msec);
                 _lastHandledElement = lastEvent;
             }
         }
@@ -1129,7 +1129,7 @@ namespace BelreNix.ViewModels
         /// Select all events that happen during the same second as the given
         /// input argument.
         /// </summary>
-        private void GetLogElementsWithSameTime(int milliSeconds)
+        private void SelectLogElementsWithSameTime(int milliSeconds)
         {
             var lastEventTime = TimeSpan.FromMilliseconds(milliSeconds);
 

@@ -608,12 +608,12 @@ namespace PrivoVio.ViewModels {
 
         private void ExtractLogElementsAndSelect(LogElementType lastEvent) {
             if ((lastEvent != null) && (lastEvent != _lastHandledElement)) {
-                GetLogElementsWithSameTime(lastEvent.When_msec);
+                SelectLogElementsWithSameTime(lastEvent.When_msec);
                 _lastHandledElement = lastEvent;
             }
         }
 
-        private void GetLogElementsWithSameTime(int milliSeconds) {
+        private void SelectLogElementsWithSameTime(int milliSeconds) {
             var lastEventTime = TimeSpan.FromMilliseconds(milliSeconds);
             List<LogElementType> result = LogEntries.Where(item => Math.Floor(TimeSpan.FromMilliseconds(item.When_msec).TotalSeconds) == Math.Floor(lastEventTime.TotalSeconds)).ToList();
 
