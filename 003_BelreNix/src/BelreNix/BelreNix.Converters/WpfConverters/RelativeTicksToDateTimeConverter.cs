@@ -57,15 +57,15 @@ namespace BelreNix.Converters
             if (dt == 0)
                 return "00:00";
 
-            long dtm10 = TimeHelper.ConvertFromTimeLineTimeStamp(dt);
-            dtm10 -= TimeHelper.ConvertFromTimeLineTimeStamp(StartTime);
+            long relativeTicks = TimeHelper.ConvertFromTimeLineTimeStamp(dt);
+            relativeTicks -= TimeHelper.ConvertFromTimeLineTimeStamp(StartTime);
 
-            if (dtm10 < 0)
+            if (relativeTicks < 0)
                 return "00:00";
 
-            dtm10 += TimeHelper.GetFastForwardSeconds(dt) * 10000000;
+            relativeTicks += TimeHelper.GetFastForwardSeconds(dt) * 10000000;
 
-            TimeSpan ts = TimeSpan.FromTicks(dtm10);
+            TimeSpan ts = TimeSpan.FromTicks(relativeTicks);
             string format = "{0:mm}:{0:ss}";
 
             if (ts.TotalMilliseconds >= 3600000)
