@@ -63,7 +63,7 @@ namespace BelreNix.Converters
             if (relativeTicks < 0)
                 return "00:00";
 
-            relativeTicks += TimeHelper.GetFastForwardSeconds(dt) * 10000000;
+            relativeTicks += TimeHelper.GetFastForwardSeconds(dt) * TimeHelper.SecondTicks;
 
             TimeSpan ts = TimeSpan.FromTicks(relativeTicks);
             string format = "{0:mm}:{0:ss}";
