@@ -30,9 +30,7 @@ namespace BelreNix.Converters
                 if (value == null)
                     return 0;
 
-                long v = (long)value;
-
-                return v;
+                return (long)value;
             }
 
             set
