@@ -23,9 +23,7 @@ namespace BelreNix.Converters
                 if (value == null)
                     return null;
 
-                var v = (string)value;
-
-                return v;
+                return (string)value;
             }
 
             set
@@ -43,8 +41,7 @@ namespace BelreNix.Converters
             var xmlDateTime = ((LiquidTechnologies.Runtime.Net40.XmlDateTime)value);
             DateTime dateTime = xmlDateTime.AsUtcDateTime;
 
-            var timeStr = dateTime.ToLocalTime().ToString("HH':'mm yyyy'-'MMM'-'dd", culture);
-            return timeStr;
+            return dateTime.ToLocalTime().ToString("HH':'mm yyyy'-'MMM'-'dd", culture);
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
