@@ -45,9 +45,7 @@ namespace BelreNix.Services
         {
             get
             {
-                string result = String.Format("{0}DramevanWebService", _host);
-
-                return result;
+                return String.Format("{0}DramevanWebService", _host);
             }
         }
 
@@ -55,9 +53,7 @@ namespace BelreNix.Services
         {
             get
             {
-                string result = String.Format("{0}{1}", _host, App.RelativeUrlEndpoint);
-                
-                return result;
+                return String.Format("{0}{1}", _host, App.RelativeUrlEndpoint);
             }
         }
 
