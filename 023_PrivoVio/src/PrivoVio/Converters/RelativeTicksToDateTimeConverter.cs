@@ -52,7 +52,7 @@ namespace PrivoVio.Converters
             }
 
             // calculate fast forward time
-            relativeTicks += (TimeHelper.GetFastForwardSeconds(ticks) * 10000000L);
+            relativeTicks += (TimeHelper.GetFastForwardSeconds(ticks) * TimeHelper.SecondTicks);
 
             var timeSpan = TimeSpan.FromTicks(relativeTicks);
 
