@@ -421,7 +421,7 @@ namespace PrivoVio.Feed
                     if (position > 0)
                     {
                         var ct = TimeHelper.ConvertToSilverlightVideoTimeStamp(position) / TimeSpan.TicksPerSecond;
-                        seekSeconds = Mapper.MapTimeExcludePauses(((long)ct), 1) - SILVERLIGHT_START_TIME_IN_SECONDS;
+                        seekSeconds = Mapper.MapTimeExcludePauses(ct, 1) - SILVERLIGHT_START_TIME_IN_SECONDS;
                     }
 
                     // Find the audio file based on the seek seconds.
