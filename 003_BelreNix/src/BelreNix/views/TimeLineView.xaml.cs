@@ -217,11 +217,11 @@ namespace BelreNix.Views
 
         private void sliderTimebar_MouseMove(object sender, MouseEventArgs e)
         {
-            var containsVitalsProxy = (CheckBox)this.FindResource((object)"containsVitalsProxy");
+            var containsVitalsProxy = (CheckBox)this.FindResource("containsVitalsProxy");
             if (!(this.DataContext is TimeLineViewModel) || !(this.DataContext as TimeLineViewModel).ContainsVitals)
                 return;
             this._currentCursorPositionInSlider = e.GetPosition((IInputElement)sender);
-            this._currentCursorPositionInTimeLineView = e.GetPosition((IInputElement)this);
+            this._currentCursorPositionInTimeLineView = e.GetPosition(this);
             this.advanceTooltipContainer.Visibility = Visibility.Collapsed;
             this._mouseOverTimer.Start();
         }
