@@ -176,7 +176,7 @@ namespace PrivoVio.Feed.Live
                 // Suppress the close exception.
                 read.IsAborting = true;
                 // Connect to the service stop the video feed for this Reader
-                HttpWebRequest request = (HttpWebRequest) WebRequest.CreateHttp(new System.Uri(Source.ToString() + "&action=stop&id=" + System.Uri.EscapeUriString(read.Id.ToString())));
+                HttpWebRequest request = WebRequest.CreateHttp(new System.Uri(Source.ToString() + "&action=stop&id=" + System.Uri.EscapeUriString(read.Id.ToString())));
                 request.BeginGetResponse(_BeginClose_Complete, request);
             }
         }
@@ -600,7 +600,7 @@ namespace PrivoVio.Feed.Live
         protected MediaStreamSample _ReadSample(MediaStreamType type, byte[] buffer)
         {
             // send the samples to the player using _queue
-            switch ((MediaStreamType)type)
+            switch (type)
             {
                 case MediaStreamType.Audio:
                     return CreateSample_Offsets(type, buffer);
