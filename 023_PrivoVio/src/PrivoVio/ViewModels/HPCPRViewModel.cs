@@ -764,7 +764,7 @@ namespace PrivoVio.ViewModels
 
                         if (logAfter.IsValidTimestamp && logBefore.IsValidTimestamp)
                         {
-                            if ((((int)logAfter.When_msec - (int)logBefore.When_msec) / 100) != 0)
+                            if (((logAfter.When_msec - logBefore.When_msec) / 100) != 0)
                             {
                                 long calculatedTimestamp = logBefore.Timestamp + ((addLogElement.When_msec - logBefore.When_msec) / 100) * (logAfter.Timestamp - logBefore.Timestamp) / ((logAfter.When_msec - logBefore.When_msec) / 100);
                                 log.Timestamp = calculatedTimestamp;
@@ -880,7 +880,7 @@ namespace PrivoVio.ViewModels
 
                                 if (logAfter.IsValidTimestamp && logBefore.IsValidTimestamp)
                                 {
-                                    if ((((int)logAfter.When_msec - (int)logBefore.When_msec) / 100) != 0)
+                                    if (((logAfter.When_msec - logBefore.When_msec) / 100) != 0)
                                     {
                                         long calculatedTimestamp = logBefore.Timestamp + ((addLogElement.When_msec - logBefore.When_msec) / 100) * (logAfter.Timestamp - logBefore.Timestamp) / ((logAfter.When_msec - logBefore.When_msec) / 100);
                                         log.Timestamp = calculatedTimestamp;
