@@ -311,8 +311,7 @@ namespace PrivoVio.ViewModels
 					zoomX = 1;
 				}
 
-				Size maxZoom = new Size(zoomX, 1);
-				return maxZoom;
+				return new Size(zoomX, 1);
 			}
 		}
 
