@@ -31,7 +31,7 @@ namespace Dramevan.Storage
         {
             get 
             {
-                return (int) 16;
+                return 16;
             }
         }
 
