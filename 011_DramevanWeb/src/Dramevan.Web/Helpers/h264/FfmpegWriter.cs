@@ -644,8 +644,7 @@ namespace Dramevan.Web.Helpers.h264
             }
             bool[] bits = br.GetBits(zeroBitCount);
 
-            uint ret = ((uint)intValue + BitConverter.ToUInt32(BitByteConverter.GetBytes(bits, 4), 0)) - 1;
-            return ret;
+            return ((uint)intValue + BitConverter.ToUInt32(BitByteConverter.GetBytes(bits, 4), 0)) - 1;
         }
 
         /// <summary>
@@ -661,8 +660,7 @@ namespace Dramevan.Web.Helpers.h264
                 // even number -> negative 
                 readVal >>= 1;
 
-                int neg = (int)-readVal;
-                return neg;
+                return (int)-readVal;
             }
             else
             {
