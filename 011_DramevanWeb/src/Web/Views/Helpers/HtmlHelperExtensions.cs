@@ -228,8 +228,7 @@ namespace Dramevan.Web.Helpers
         {
             var sim = Bootstrapper.Container.Resolve<ISimulationManager>();
 
-            bool isRecording = sim.IsRecording;
-            return isRecording;
+            return sim.IsRecording;
         }
 
         /// <summary>
