@@ -425,9 +425,7 @@ namespace Dramevan.Web {
             if (string.IsNullOrEmpty(serverName))
                 serverName = Environment.MachineName;
 
-            var model = new About { SimViewerName = serverName, BuildVersion = SiteConfiguration.BuildVersion };
-
-            return model;
+            return new About { SimViewerName = serverName, BuildVersion = SiteConfiguration.BuildVersion };
         }
 
         private void SetExternalLicense(int lic) {
