@@ -59,7 +59,7 @@ namespace Dramevan.Storage
                     break;          // We are out of bounds
 
                 // Guards
-                if (this.IsStreamnumberKnown(seg.Stream))
+                if (this.IsStreamnumberUnknown(seg.Stream))
                 {
                     _streamDescriptions.Add(new StreamDescription(buffer, metaOffset + Segment.Length, seg));
                     metaOffset += seg.Size;
@@ -87,7 +87,7 @@ namespace Dramevan.Storage
             }
         }
 
-        private bool IsStreamnumberKnown(uint streamNumber)
+        private bool IsStreamnumberUnknown(uint streamNumber)
         {
             foreach (var desc in _streamDescriptions)
             {
