@@ -57,7 +57,7 @@ namespace Dramevan.Web.Helpers
         /// </summary>
         /// <param name="filterName">A string describing a wanted filter</param>
         /// <returns>A FilterType corresponding to the input parameter filterName. If it's not possible to parse the string FilterType.None is returned.</returns>
-        private FilterType SetFilterType(string filterName)
+        private FilterType ParseFilterType(string filterName)
         {
             if (filterName == null)
             {
@@ -80,7 +80,7 @@ namespace Dramevan.Web.Helpers
         /// <returns></returns>
         public SimViewStatus GetStatus(string filterName)
         {
-            var filter = SetFilterType(filterName);
+            var filter = ParseFilterType(filterName);
 
             var status = new SimViewStatus();
             status.Created = DateTime.Now;
