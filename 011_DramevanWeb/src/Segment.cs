@@ -17,9 +17,9 @@ namespace Dramevan.Storage
             _type       = BitConverter.ToUInt32(buffer, index + 4);
             _sequence   = BitConverter.ToUInt32(buffer, index + 8);
 
-            uint t      = BitConverter.ToUInt32(buffer, index + 12);
-            _size       =  t & 0x000fffff;      // size take up LSB
-            _padding    = (t & 0xfff00000) >> 20;   // padding take up MSB
+            uint sizeAndPadding = BitConverter.ToUInt32(buffer, index + 12);
+            _size       =  sizeAndPadding & 0x000fffff;      // size take up LSB
+            _padding    = (sizeAndPadding & 0xfff00000) >> 20;   // padding take up MSB
         }
 
         public static int Length
