@@ -213,10 +213,10 @@ namespace Dramevan.Web.Controllers
 			foreach (var device in devices)
 			{
 				var value = device.DeviceProperties.FirstOrDefault(x => x.Tag == "type");
-				string key, k;
-				this.GetKeyValueFromDeviceProperty(device, value, out key, out k);
+				string key, keyValue;
+				this.GetKeyValueFromDeviceProperty(device, value, out key, out keyValue);
 
-				string deviceType = string.Format("{0}[¤]{1}", key, k);
+				string deviceType = string.Format("{0}[¤]{1}", key, keyValue);
 
 				if (deviceList.Contains(deviceType))
 				{
