@@ -42,7 +42,7 @@ namespace Dramevan.Repositories.Migrations
             context.SaveChanges();
 
 
-            var list2 = new List<DeviceTemplate>
+            var deviceTemplates = new List<DeviceTemplate>
             {
                 new DeviceTemplate
                 {
@@ -111,7 +111,7 @@ namespace Dramevan.Repositories.Migrations
 
             };
 
-            list2.ForEach(input => context.DeviceTemplates.Add(input));
+            deviceTemplates.ForEach(input => context.DeviceTemplates.Add(input));
 
             context.SaveChanges();
         }
