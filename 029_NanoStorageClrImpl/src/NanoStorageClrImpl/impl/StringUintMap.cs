@@ -14,7 +14,7 @@ namespace cliext
         /// generic dictionary.
         /// </summary>
         public class StringUintMap
-           : eb, IDictionary<String, UInt32>
+           : StringUintTree, IDictionary<String, UInt32>
         {
             /// <summary>
             /// Constructor taking a map as an argument.

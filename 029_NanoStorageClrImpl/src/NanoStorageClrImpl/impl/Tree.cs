@@ -12,16 +12,16 @@ namespace cliext
         /// The tree under the STL/CLR map&lt;String, unsigned int&gt; (StringUintMap): the nodes kept in key order
         /// on a ring around a head node.
         /// </summary>
-        public class eb : IEnumerable, ICloneable, IDisposable
+        public class StringUintTree : IEnumerable, ICloneable, IDisposable
         {
             private readonly er _Myhead = new er(null, true);
             private int _Mysize;
 
-            public eb()
+            public StringUintTree()
             {
             }
 
-            public eb(eb _Right)
+            public StringUintTree(StringUintTree _Right)
             {
                 GenericPair<er, Boolean> res = null;
                 for (er _P = _Right.front_node(); _P != _Right.head_node(); _P = _P.next_node())
@@ -96,7 +96,7 @@ namespace cliext
 
             public virtual object Clone()
             {
-                return new eb(this);
+                return new StringUintTree(this);
             }
 
             public void Dispose()
@@ -105,7 +105,7 @@ namespace cliext
             }
         }
 
-        /// <summary>A node of the tree <see cref="eb"/>.</summary>
+        /// <summary>A node of the tree <see cref="StringUintTree"/>.</summary>
         public class er : INode<GenericPair<String, UInt32>>
         {
             internal er _Next, _Prev;
@@ -126,7 +126,7 @@ namespace cliext
             INode<GenericPair<String, UInt32>> INode<GenericPair<String, UInt32>>.prev_node() { return _Prev; }
         }
 
-        /// <summary>The bidirectional iterator of the tree <see cref="eb"/>.</summary>
+        /// <summary>The bidirectional iterator of the tree <see cref="StringUintTree"/>.</summary>
         public struct et
         {
             internal er _Mynode;
@@ -144,7 +144,7 @@ namespace cliext
             public static GenericPair<String, UInt32> op_MemberSelection(ref et _It) { return _It._Mynode._Value; }
         }
 
-        /// <summary>Enumerates the tree <see cref="eb"/> as key-value pairs.</summary>
+        /// <summary>Enumerates the tree <see cref="StringUintTree"/> as key-value pairs.</summary>
         public class es : IEnumerator<KeyValuePair<String, UInt32>>
         {
             private readonly TreeEnumerator<String, GenericPair<String, UInt32>> _Myenum;
