@@ -54,7 +54,7 @@ namespace cliext
             void ICollection<GenericPair<String, UInt32>>.CopyTo(GenericPair<String, UInt32>[] _Dest, int _First)
             {
                 int i;
-                er _P = null;
+                StringUintTreeNode _P = null;
 
 
                 _P = this.head_node();
@@ -78,7 +78,7 @@ namespace cliext
             /// <param name="_Val">The key-value pair to insert into dictionary.</param>
             void ICollection<GenericPair<String, UInt32>>.Add(GenericPair<String, UInt32> _Val)
             {
-                GenericPair<er, Boolean> res = null;
+                GenericPair<StringUintTreeNode, Boolean> res = null;
 
                 insert_node(ref res, _Val);
             }
@@ -98,7 +98,7 @@ namespace cliext
             [return:MarshalAs(UnmanagedType.U1)]
             bool ICollection<GenericPair<String, UInt32>>.Contains(GenericPair<String, UInt32> _Val)
             {
-                er _P = null;
+                StringUintTreeNode _P = null;
 
                 for (_P = this.front_node();
                  _P != this.head_node();
@@ -115,7 +115,7 @@ namespace cliext
             [return:MarshalAs(UnmanagedType.U1)]
             bool ICollection<GenericPair<String, UInt32>>.Remove(GenericPair<String, UInt32> _Val)
             {
-                er _P = null;
+                StringUintTreeNode _P = null;
 
                 for (_P = this.front_node();
                  _P != this.head_node();

@@ -41,7 +41,7 @@ namespace cliext
                 get
                 {
                     UInt32 _ans;
-                    GenericPair<er, Boolean> res = null;
+                    GenericPair<StringUintTreeNode, Boolean> res = null;
 
                     insert_node(ref res, new GenericPair<String, UInt32>( _Key));
                     _ans = res.first._Value.second;
@@ -49,8 +49,8 @@ namespace cliext
                 }
                 set
                 {
-                    er _P = null;
-                    GenericPair<er, Boolean> res = null;
+                    StringUintTreeNode _P = null;
+                    GenericPair<StringUintTreeNode, Boolean> res = null;
 
                     insert_node(ref res, new GenericPair<String, UInt32>(_Key));
                     _P = res.first;
@@ -79,7 +79,7 @@ namespace cliext
             /// </summary>
             void ICollection<KeyValuePair<String, UInt32>>.CopyTo(KeyValuePair<String, UInt32>[] _Dest, int _First)
             {
-                er _P = null;
+                StringUintTreeNode _P = null;
                 int i;
 
                 _P = this.head_node();
@@ -104,7 +104,7 @@ namespace cliext
             /// <param name="_Mappedval">The mapped value to use</param>
             void IDictionary<String, UInt32>.Add(String _Keyval, UInt32 _Mappedval)
             {
-                GenericPair<er, Boolean> res = null;
+                GenericPair<StringUintTreeNode, Boolean> res = null;
 
                 insert_node(ref res, new GenericPair<String, UInt32>( _Keyval, _Mappedval));
             }
@@ -116,7 +116,7 @@ namespace cliext
             /// <param name="_Kvpair"> The key-value pair to insert into the dictionary</param>
             void ICollection<KeyValuePair<String, UInt32>>.Add(KeyValuePair<String, UInt32> _Kvpair)
             {
-                GenericPair<er, Boolean> res = null;
+                GenericPair<StringUintTreeNode, Boolean> res = null;
 
                 insert_node(ref res, new GenericPair<String, UInt32>( _Kvpair.Key, _Kvpair.Value));
             }
@@ -136,7 +136,7 @@ namespace cliext
             [return:MarshalAs(UnmanagedType.U1)]
             bool ICollection<KeyValuePair<String, UInt32>>.Contains(KeyValuePair<String, UInt32> _Kvpair)
             {
-                er _P = null;
+                StringUintTreeNode _P = null;
                 GenericPair<String, UInt32> _Val = null;
 
                 _P = null;
@@ -166,7 +166,7 @@ namespace cliext
             [return:MarshalAs(UnmanagedType.U1)]
             bool ICollection<KeyValuePair<String, UInt32>>.Remove(KeyValuePair<String, UInt32> _Kvpair)
             {
-                er _P = null;
+                StringUintTreeNode _P = null;
 
                 for (_P = this.front_node();
                  _P != this.head_node();

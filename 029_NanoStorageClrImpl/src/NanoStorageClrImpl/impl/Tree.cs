@@ -14,7 +14,7 @@ namespace cliext
         /// </summary>
         public class StringUintTree : IEnumerable, ICloneable, IDisposable
         {
-            private readonly er _Myhead = new er(null, true);
+            private readonly StringUintTreeNode _Myhead = new StringUintTreeNode(null, true);
             private int _Mysize;
 
             public StringUintTree()
@@ -23,38 +23,38 @@ namespace cliext
 
             public StringUintTree(StringUintTree _Right)
             {
-                GenericPair<er, Boolean> res = null;
-                for (er _P = _Right.front_node(); _P != _Right.head_node(); _P = _P.next_node())
+                GenericPair<StringUintTreeNode, Boolean> res = null;
+                for (StringUintTreeNode _P = _Right.front_node(); _P != _Right.head_node(); _P = _P.next_node())
                     insert_node(ref res, new GenericPair<String, UInt32>(_P._Value.first, _P._Value.second));
             }
 
-            public er head_node() { return _Myhead; }
-            public er front_node() { return _Myhead.next_node(); }
+            public StringUintTreeNode head_node() { return _Myhead; }
+            public StringUintTreeNode front_node() { return _Myhead.next_node(); }
             public int size() { return _Mysize; }
             public et begin() { return new et(front_node()); }
             public et end() { return new et(_Myhead); }
 
             /// <summary>Inserts _Val unless its key is there; res.first is the node of the key, res.second whether it was inserted.</summary>
-            public void insert_node(ref GenericPair<er, Boolean> res, GenericPair<String, UInt32> _Val)
+            public void insert_node(ref GenericPair<StringUintTreeNode, Boolean> res, GenericPair<String, UInt32> _Val)
             {
-                er _P = front_node();
+                StringUintTreeNode _P = front_node();
                 while (_P != _Myhead && _P._Value.first.CompareTo(_Val.first) < 0)
                     _P = _P.next_node();
                 if (_P != _Myhead && _P._Value.first == _Val.first)
                 {
-                    res = new GenericPair<er, Boolean>(_P, false);
+                    res = new GenericPair<StringUintTreeNode, Boolean>(_P, false);
                     return;
                 }
-                er _Node = new er(_Val, false);
+                StringUintTreeNode _Node = new StringUintTreeNode(_Val, false);
                 _Node._Prev = _P._Prev;
                 _Node._Next = _P;
                 _P._Prev._Next = _Node;
                 _P._Prev = _Node;
                 ++_Mysize;
-                res = new GenericPair<er, Boolean>(_Node, true);
+                res = new GenericPair<StringUintTreeNode, Boolean>(_Node, true);
             }
 
-            public void erase_node(er _P)
+            public void erase_node(StringUintTreeNode _P)
             {
                 _P._Prev._Next = _P._Next;
                 _P._Next._Prev = _P._Prev;
@@ -63,7 +63,7 @@ namespace cliext
 
             public et find(String _Keyval)
             {
-                for (er _P = front_node(); _P != _Myhead; _P = _P.next_node())
+                for (StringUintTreeNode _P = front_node(); _P != _Myhead; _P = _P.next_node())
                     if (_P._Value.first == _Keyval)
                         return new et(_P);
                 return end();
@@ -76,7 +76,7 @@ namespace cliext
 
             public int erase(String _Keyval)
             {
-                er _P = find(_Keyval)._Mynode;
+                StringUintTreeNode _P = find(_Keyval)._Mynode;
                 if (_P == _Myhead)
                     return 0;
                 erase_node(_P);
@@ -106,12 +106,12 @@ namespace cliext
         }
 
         /// <summary>A node of the tree <see cref="StringUintTree"/>.</summary>
-        public class er : INode<GenericPair<String, UInt32>>
+        public class StringUintTreeNode : INode<GenericPair<String, UInt32>>
         {
-            internal er _Next, _Prev;
+            internal StringUintTreeNode _Next, _Prev;
             private readonly bool _Head;
 
-            internal er(GenericPair<String, UInt32> _Val, bool _Ishead)
+            internal StringUintTreeNode(GenericPair<String, UInt32> _Val, bool _Ishead)
             {
                 _Value = _Val;
                 _Head = _Ishead;
@@ -120,8 +120,8 @@ namespace cliext
 
             public GenericPair<String, UInt32> _Value { get; set; }
             public bool is_head() { return _Head; }
-            public er next_node() { return _Next; }
-            public er prev_node() { return _Prev; }
+            public StringUintTreeNode next_node() { return _Next; }
+            public StringUintTreeNode prev_node() { return _Prev; }
             INode<GenericPair<String, UInt32>> INode<GenericPair<String, UInt32>>.next_node() { return _Next; }
             INode<GenericPair<String, UInt32>> INode<GenericPair<String, UInt32>>.prev_node() { return _Prev; }
         }
@@ -129,9 +129,9 @@ namespace cliext
         /// <summary>The bidirectional iterator of the tree <see cref="StringUintTree"/>.</summary>
         public struct et
         {
-            internal er _Mynode;
+            internal StringUintTreeNode _Mynode;
 
-            internal et(er _Node) { _Mynode = _Node; }
+            internal et(StringUintTreeNode _Node) { _Mynode = _Node; }
 
             public static et op_Increment(ref et _It)
             {
@@ -149,7 +149,7 @@ namespace cliext
         {
             private readonly TreeEnumerator<String, GenericPair<String, UInt32>> _Myenum;
 
-            public es(er _First) { _Myenum = new TreeEnumerator<String, GenericPair<String, UInt32>>(_First); }
+            public es(StringUintTreeNode _First) { _Myenum = new TreeEnumerator<String, GenericPair<String, UInt32>>(_First); }
 
             public KeyValuePair<String, UInt32> Current
             {
