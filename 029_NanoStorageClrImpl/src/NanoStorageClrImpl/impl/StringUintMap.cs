@@ -190,12 +190,12 @@ namespace cliext
                     List<String> _Vec = null;
 
                     _Vec = new List<String>();
-                    for (cliext.impl.et _It = this.begin(); ; _It = cliext.impl.et.op_Increment(ref _It))
+                    for (cliext.impl.StringUintTreeIterator _It = this.begin(); ; _It = cliext.impl.StringUintTreeIterator.op_Increment(ref _It))
                     {
-                        cliext.impl.et _End = this.end();
+                        cliext.impl.StringUintTreeIterator _End = this.end();
                         if (!_It.op_Inequality(ref _End))
                             break;
-                        _Vec.Add(cliext.impl.et.op_MemberSelection(ref _It).first);
+                        _Vec.Add(cliext.impl.StringUintTreeIterator.op_MemberSelection(ref _It).first);
                     }
                     return (_Vec);
                 }
@@ -210,12 +210,12 @@ namespace cliext
                     List<UInt32> _Vec = null;
 
                     _Vec = new List<UInt32>();
-                    for (cliext.impl.et _It = this.begin(); ; _It = cliext.impl.et.op_Increment(ref _It))
+                    for (cliext.impl.StringUintTreeIterator _It = this.begin(); ; _It = cliext.impl.StringUintTreeIterator.op_Increment(ref _It))
                     {
-                        cliext.impl.et _End = this.end();
+                        cliext.impl.StringUintTreeIterator _End = this.end();
                         if (!_It.op_Inequality(ref _End))
                             break;
-                        _Vec.Add(cliext.impl.et.op_MemberSelection(ref _It).second);
+                        _Vec.Add(cliext.impl.StringUintTreeIterator.op_MemberSelection(ref _It).second);
                     }
                     return (_Vec);
                 }
@@ -241,8 +241,8 @@ namespace cliext
             bool IDictionary<String, UInt32>.TryGetValue(String _Keyval, out UInt32 _Mappedval)
             {
                 bool _Ans;
-                cliext.impl.et _P = this.find(_Keyval);
-                cliext.impl.et _End = this.end();
+                cliext.impl.StringUintTreeIterator _P = this.find(_Keyval);
+                cliext.impl.StringUintTreeIterator _End = this.end();
 
                 if (_P.op_Equality(ref _End))
                 {
@@ -251,7 +251,7 @@ namespace cliext
                 }
                 else
                 {
-                    _Mappedval = cliext.impl.et.op_MemberSelection(ref _P).second;
+                    _Mappedval = cliext.impl.StringUintTreeIterator.op_MemberSelection(ref _P).second;
                     _Ans = true;
                 }
                 return (_Ans);

@@ -31,8 +31,8 @@ namespace cliext
             public StringUintTreeNode head_node() { return _Myhead; }
             public StringUintTreeNode front_node() { return _Myhead.next_node(); }
             public int size() { return _Mysize; }
-            public et begin() { return new et(front_node()); }
-            public et end() { return new et(_Myhead); }
+            public StringUintTreeIterator begin() { return new StringUintTreeIterator(front_node()); }
+            public StringUintTreeIterator end() { return new StringUintTreeIterator(_Myhead); }
 
             /// <summary>Inserts _Val unless its key is there; res.first is the node of the key, res.second whether it was inserted.</summary>
             public void insert_node(ref GenericPair<StringUintTreeNode, Boolean> res, GenericPair<String, UInt32> _Val)
@@ -61,11 +61,11 @@ namespace cliext
                 --_Mysize;
             }
 
-            public et find(String _Keyval)
+            public StringUintTreeIterator find(String _Keyval)
             {
                 for (StringUintTreeNode _P = front_node(); _P != _Myhead; _P = _P.next_node())
                     if (_P._Value.first == _Keyval)
-                        return new et(_P);
+                        return new StringUintTreeIterator(_P);
                 return end();
             }
 
@@ -127,21 +127,21 @@ namespace cliext
         }
 
         /// <summary>The bidirectional iterator of the tree <see cref="StringUintTree"/>.</summary>
-        public struct et
+        public struct StringUintTreeIterator
         {
             internal StringUintTreeNode _Mynode;
 
-            internal et(StringUintTreeNode _Node) { _Mynode = _Node; }
+            internal StringUintTreeIterator(StringUintTreeNode _Node) { _Mynode = _Node; }
 
-            public static et op_Increment(ref et _It)
+            public static StringUintTreeIterator op_Increment(ref StringUintTreeIterator _It)
             {
                 _It._Mynode = _It._Mynode.next_node();
                 return _It;
             }
 
-            public bool op_Equality(ref et _Right) { return _Mynode == _Right._Mynode; }
-            public bool op_Inequality(ref et _Right) { return _Mynode != _Right._Mynode; }
-            public static GenericPair<String, UInt32> op_MemberSelection(ref et _It) { return _It._Mynode._Value; }
+            public bool op_Equality(ref StringUintTreeIterator _Right) { return _Mynode == _Right._Mynode; }
+            public bool op_Inequality(ref StringUintTreeIterator _Right) { return _Mynode != _Right._Mynode; }
+            public static GenericPair<String, UInt32> op_MemberSelection(ref StringUintTreeIterator _It) { return _It._Mynode._Value; }
         }
 
         /// <summary>Enumerates the tree <see cref="StringUintTree"/> as key-value pairs.</summary>
