@@ -93,7 +93,7 @@ namespace cliext
             }
             IEnumerator<KeyValuePair<String, UInt32>> IEnumerable<KeyValuePair<String, UInt32>>.GetEnumerator()
             {
-                return new es(this.front_node());
+                return new KeyValuePairEnumerator(this.front_node());
             }
 
             /// <summary>

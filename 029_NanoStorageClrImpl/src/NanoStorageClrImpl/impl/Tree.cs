@@ -145,11 +145,11 @@ namespace cliext
         }
 
         /// <summary>Enumerates the tree <see cref="StringUintTree"/> as key-value pairs.</summary>
-        public class es : IEnumerator<KeyValuePair<String, UInt32>>
+        public class KeyValuePairEnumerator : IEnumerator<KeyValuePair<String, UInt32>>
         {
             private readonly TreeEnumerator<String, GenericPair<String, UInt32>> _Myenum;
 
-            public es(StringUintTreeNode _First) { _Myenum = new TreeEnumerator<String, GenericPair<String, UInt32>>(_First); }
+            public KeyValuePairEnumerator(StringUintTreeNode _First) { _Myenum = new TreeEnumerator<String, GenericPair<String, UInt32>>(_First); }
 
             public KeyValuePair<String, UInt32> Current
             {
