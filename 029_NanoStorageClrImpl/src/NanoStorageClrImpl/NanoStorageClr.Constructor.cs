@@ -12,7 +12,7 @@ namespace nanostorage
         public NanoStorageClr()
         {
             this._SectionsNames = new string[] { "FirmwareSection", "LifetimeSection", "ExchangeSection", "EpisodesSection", "FwUpdateSection" };
-            this._SectionsMap = new cliext.dx();
+            this._SectionsMap = new cliext.SectionMap();
             this._SizeOfMap = new cliext.CloneableOrderedPairMap();
             foreach (string name in this._SectionsNames)
             {

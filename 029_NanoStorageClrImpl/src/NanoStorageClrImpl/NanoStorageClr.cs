@@ -13,7 +13,7 @@ namespace nanostorage
         /// <summary>
         /// Maps section names to section map details.
         /// </summary>
-        protected readonly cliext.dx _SectionsMap;
+        protected readonly cliext.SectionMap _SectionsMap;
 
         /// <summary>
         /// Maps section names to section sizes.

@@ -163,7 +163,7 @@ namespace cliext
     }
 
     /// <summary>The STL/CLR map&lt;String, DictionaryEntry&gt; of the card sections.</summary>
-    public class dx : SortedDictionary<String, System.Collections.DictionaryEntry>, IDisposable
+    public class SectionMap : SortedDictionary<String, System.Collections.DictionaryEntry>, IDisposable
     {
         public void Dispose()
         {
