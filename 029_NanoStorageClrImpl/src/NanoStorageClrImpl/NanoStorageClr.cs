@@ -37,8 +37,7 @@ namespace nanostorage
         /// <returns><see cref="NanoStorageClr._SectionsNames"/>. An array of string including all known card section names.</returns>
         public virtual string[] getSectionsNames()
         {
-            string[] _res = this._SectionsNames;
-            return _res;
+            return this._SectionsNames;
         }
 
         /// <summary>
@@ -47,8 +46,7 @@ namespace nanostorage
         /// <returns><see cref="NanoStorageClr._SectionsMap"/>. The map storing all section details, mapped by the section names.</returns>
         public virtual IDictionary<string, DictionaryEntry> getSectionsMap()
         {
-            IDictionary<string, DictionaryEntry> _res = this._SectionsMap;
-            return _res;
+            return this._SectionsMap;
         }
 
         /// <summary>
@@ -57,8 +55,7 @@ namespace nanostorage
         /// <returns><see cref="NanoStorageClr._SizeOfMap"/></returns>
         public virtual IDictionary<string, uint> getSizeOfMap()
         {
-            IDictionary<string, uint> _res = this._SizeOfMap;
-            return _res;
+            return this._SizeOfMap;
         }
 
 
