@@ -196,7 +196,7 @@ namespace nanostorage
                         res = new IDTSection[idxs.Length];
                         for (i = 0; i < idxs.Length; ++i)
                         {
-                            e2 = new DTSEpisode((((UInt32)(idxs[i] * 0x0A)) + 0x40), 0x0A);
+                            e2 = new DTSEpisode(((idxs[i] * 0x0A) + 0x40), 0x0A);
                             e2.init(null);
                             res[i] = e2;
                         }
@@ -210,7 +210,7 @@ namespace nanostorage
                     {
                         for (v1 = 0; v1 < lim; ++v1)
                         {
-                            e1 = new DTSEpisode(((UInt32)((v1 * 0x0A) + 0x40)), 0x0A);
+                            e1 = new DTSEpisode(((v1 * 0x0A) + 0x40), 0x0A);
                             e1.init(buffer[v1]);
                             fin[v1] = e1;
                         }
@@ -238,7 +238,7 @@ namespace nanostorage
 
                         for (i = 0; i < v.Length; ++i)
                         {
-                            e2 = new DTSEpisode((((UInt32)(v[i] * 0x0A)) + 0x40), 0x0A);
+                            e2 = new DTSEpisode(((v[i] * 0x0A) + 0x40), 0x0A);
                             e2.init(buffer[i]);
                             fin[i] = e2;
                         }                                                
