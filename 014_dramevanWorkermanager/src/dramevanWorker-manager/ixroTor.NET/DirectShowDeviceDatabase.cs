@@ -57,8 +57,8 @@ namespace ixroTor.MediaConfiguration
                 String s_sub_type = buffer.Substring(0, buffer.IndexOf("|"));
                 buffer = buffer.Substring(buffer.IndexOf("|") + 1);
                 Guid sub_type = System.Guid.Parse(s_sub_type);
-                String s_rank = buffer.Substring(0, buffer.IndexOf("|"));
-                int _rank = System.Convert.ToInt32(buffer.Substring(0, buffer.IndexOf("|")));
+                String s_frameRate = buffer.Substring(0, buffer.IndexOf("|"));
+                int _frameRate = System.Convert.ToInt32(buffer.Substring(0, buffer.IndexOf("|")));
                 buffer = buffer.Substring(buffer.IndexOf("|") + 1);
                 String s_cx_in = buffer.Substring(0, buffer.IndexOf("|"));
                 int _cx_in = System.Convert.ToInt32(buffer.Substring(0, buffer.IndexOf("|")));
@@ -73,7 +73,7 @@ namespace ixroTor.MediaConfiguration
                 int _cy_out = System.Convert.ToInt32(buffer.Substring(0, buffer.IndexOf("|")));
                 buffer = buffer.Substring(buffer.IndexOf("|") + 1);
 
-                if (useFrameType(_cx_out,_cy_out,_rank))
+                if (useFrameType(_cx_out,_cy_out,_frameRate))
                 {
                     bool foundCamera = false;
 
@@ -92,7 +92,7 @@ namespace ixroTor.MediaConfiguration
                                     foundResolution = true;
                                     foreach(int rate in resolution.Framerates)
                                     {
-                                        if (rate == _rank) 
+                                        if (rate == _frameRate) 
                                         {
                                             foundRate = true;
                                             break;
@@ -101,7 +101,7 @@ namespace ixroTor.MediaConfiguration
 
                                     if (!foundRate) 
                                     {
-                                        resolution.Framerates.Add(_rank);
+                                        resolution.Framerates.Add(_frameRate);
                                     }
                                 }
                             }
@@ -111,7 +111,7 @@ namespace ixroTor.MediaConfiguration
                                 resolution.Framerates = new List<int>();
                                 resolution.CameraResolutionX = _cx_out;
                                 resolution.CameraResolutionY = _cy_out;
-                                resolution.Framerates.Add(_rank);
+                                resolution.Framerates.Add(_frameRate);
                                 camera.Resolutions.Add(resolution);
                             }
                             break;
@@ -128,7 +128,7 @@ namespace ixroTor.MediaConfiguration
                         resolution.CameraResolutionX = _cx_out;
                         resolution.CameraResolutionY = _cy_out;
                         resolution.Framerates = new List<int>();
-                        resolution.Framerates.Add(_rank);
+                        resolution.Framerates.Add(_frameRate);
                         _camera.Resolutions.Add(resolution);
 
                         _usbCameraDevices.Add(_camera);
