@@ -66,10 +66,10 @@ namespace ixroTor.MediaConfiguration
                 String s_cy_in = buffer.Substring(0, buffer.IndexOf("|"));
                 int _cy_in = System.Convert.ToInt32(buffer.Substring(0, buffer.IndexOf("|")));
                 buffer = buffer.Substring(buffer.IndexOf("|") + 1);
-                String s_dx_in = buffer.Substring(0, buffer.IndexOf("|"));
+                String s_cx_out = buffer.Substring(0, buffer.IndexOf("|"));
                 int _cx_out = System.Convert.ToInt32(buffer.Substring(0, buffer.IndexOf("|")));
                 buffer = buffer.Substring(buffer.IndexOf("|") + 1);
-                String sdy_in = buffer.Substring(0, buffer.IndexOf("|"));
+                String s_cy_out = buffer.Substring(0, buffer.IndexOf("|"));
                 int _cy_out = System.Convert.ToInt32(buffer.Substring(0, buffer.IndexOf("|")));
                 buffer = buffer.Substring(buffer.IndexOf("|") + 1);
 
