@@ -113,11 +113,11 @@ namespace DirectoryLib
             if (DeviceEvent != null)
             {
                 Uri uri = new Uri(objectId, UriKind.RelativeOrAbsolute);
-                if ("multimedia" != (string)uri.Scheme)
+                if ("multimedia" != uri.Scheme)
                 {
                     return 0;
                 }
-                if ("device" != (string)uri.Host)
+                if ("device" != uri.Host)
                 {
                     return 0;
                 }
