@@ -132,12 +132,12 @@ namespace CPRCardReader
         {
             int returnVal = myReader.SetData("03 10 09 02 02 00 00", (uint)dbAddr); //Sets the db address.
             //Set the input parameter
-            myReader.SetData("03 10 08 00 01 00 00", (byte)MsRFIDReader.ISO_CMD_READ_MULTIPLE_BLOCKS); //Sets the ISO command (Read multiple block) 
+            myReader.SetData("03 10 08 00 01 00 00", MsRFIDReader.ISO_CMD_READ_MULTIPLE_BLOCKS); //Sets the ISO command (Read multiple block) 
             myReader.SetData("03 10 09 04 01 00 00", (uint)numBlks); //Sets the number of blocks to read
            
             try
             {
-                returnVal = myReader.SendProtocol((byte)MsRFIDReader.ISO_CMD_HOST); //Sends CMD_HOST (Seems to be needed)
+                returnVal = myReader.SendProtocol(MsRFIDReader.ISO_CMD_HOST); //Sends CMD_HOST (Seems to be needed)
             }
             catch (Exception)
             {
@@ -201,10 +201,10 @@ namespace CPRCardReader
             myReader.SetData("03 10 09 04 01 00 00", (byte)numBlks); // Data block number
 
             // set table parameters
-            myReader.SetTableData(myTableIdx, (byte)2, 0x04000004L, (byte)MsRFIDReader.RFID_DB_SIZE); // data block size
+            myReader.SetTableData(myTableIdx, (byte)2, 0x04000004L, MsRFIDReader.RFID_DB_SIZE); // data block size
 
             // send ISO command
-            myReader.SetData("03 10 08 00 01 00 00", (byte)MsRFIDReader.ISO_CMD_WRITE_MULTIPLE_BLOCKS); // Sets the ISO command (Write multiple blocks)
+            myReader.SetData("03 10 08 00 01 00 00", MsRFIDReader.ISO_CMD_WRITE_MULTIPLE_BLOCKS); // Sets the ISO command (Write multiple blocks)
 
             for (int i = 0; i < numBlks; i++)
             {
@@ -221,7 +221,7 @@ namespace CPRCardReader
             // send ISO Command to reader
             try
             {
-                int result = myReader.SendProtocol((byte)MsRFIDReader.ISO_CMD_HOST); // Sends CMD_HOST
+                int result = myReader.SendProtocol(MsRFIDReader.ISO_CMD_HOST); // Sends CMD_HOST
                 if (result != 0) 
                 {
                     Console.WriteLine("Error {0} writing to addr 0x{1:X4}", result, dbAddr);
