@@ -17,7 +17,7 @@ namespace CPRCardReader
         public Boolean InitReader(FedmIscReader reader)
         {
             myReader = reader;
-            myReader.SetTableSize((byte)2, (int)5, (int)2047, (int)512, (int)2047, (int)512);
+            myReader.SetTableSize((byte)2, 5, 2047, 512, 2047, 512);
             myReader.SetProtocolFrameSupport(2);
             if (myReader.Connected)
             {
@@ -59,7 +59,7 @@ namespace CPRCardReader
             myReader.ResetTable(2);
             try
             {
-                myReader.SendProtocol((byte)MsRFIDReader.RFID_CTRL_RF_RESET);
+                myReader.SendProtocol(MsRFIDReader.RFID_CTRL_RF_RESET);
             }
             catch (Exception e)
             {
@@ -71,7 +71,7 @@ namespace CPRCardReader
             }
             try
             {
-                resultProtocol = myReader.SendProtocol((byte)MsRFIDReader.ISO_CMD_HOST);
+                resultProtocol = myReader.SendProtocol(MsRFIDReader.ISO_CMD_HOST);
             }
             catch (Exception e)
             {
