@@ -195,11 +195,11 @@ namespace AssessmentEngineCoreSL
 
         void measureImportantTime(EventsTimeDiffMetricPerformanceType impTime)
         {
-            int time1 = lm.FindNthLogItemAfterTime( impTime.IsValidNthOccurrence1 ? (uint)impTime.NthOccurrence1 : 1, 0, impTime.EventId1, false, impTime.IsValidEventValue1 ? impTime.EventValue1 : null );
+            int time1 = lm.FindNthLogItemAfterTime( impTime.IsValidNthOccurrence1 ? impTime.NthOccurrence1 : 1, 0, impTime.EventId1, false, impTime.IsValidEventValue1 ? impTime.EventValue1 : null );
             int timeDiff = -1;
             if ( time1 >= 0 )
             {
-                int time2 = lm.FindNthLogItemAfterTime( impTime.IsValidNthOccurrence2 ? (uint)impTime.NthOccurrence2 : 1, 0, impTime.EventId2, false, impTime.IsValidEventValue2 ? impTime.EventValue2 : null );
+                int time2 = lm.FindNthLogItemAfterTime( impTime.IsValidNthOccurrence2 ? impTime.NthOccurrence2 : 1, 0, impTime.EventId2, false, impTime.IsValidEventValue2 ? impTime.EventValue2 : null );
                 if ( time2 >= 0 )
                     timeDiff = time2 - time1;
             }
@@ -267,11 +267,11 @@ namespace AssessmentEngineCoreSL
                         else if ( choice.EventsTimeDiffMetric != null )
                         {
                             EventsTimeDiffMetricPerformanceType impTime = choice.EventsTimeDiffMetric;
-                            int time1 = lm.FindNthLogItemAfterTime(impTime.IsValidNthOccurrence1 ? (uint)impTime.NthOccurrence1 : 1, 0, impTime.EventId1, false, impTime.IsValidEventValue1 ? impTime.EventValue1 : null);
+                            int time1 = lm.FindNthLogItemAfterTime(impTime.IsValidNthOccurrence1 ? impTime.NthOccurrence1 : 1, 0, impTime.EventId1, false, impTime.IsValidEventValue1 ? impTime.EventValue1 : null);
                             int timeDiff = -1;
                             if (time1 >= 0)
                             {
-                                int time2 = lm.FindNthLogItemAfterTime(impTime.IsValidNthOccurrence2 ? (uint)impTime.NthOccurrence2 : 1, 0, impTime.EventId2, false, impTime.IsValidEventValue2 ? impTime.EventValue2 : null);
+                                int time2 = lm.FindNthLogItemAfterTime(impTime.IsValidNthOccurrence2 ? impTime.NthOccurrence2 : 1, 0, impTime.EventId2, false, impTime.IsValidEventValue2 ? impTime.EventValue2 : null);
                                 if (time2 >= 0)
                                     timeDiff = time2 - time1;
                             }
@@ -540,13 +540,13 @@ namespace AssessmentEngineCoreSL
                 foreach (ScoreRuleType rule in phaseScore.ScoreRuleCol)
                 {
                     if ( rule.ScoreRuleTypeData.EventCondition != null && rule.ScoreRuleTypeData.EventCondition.LogItemId == commentItem.id && commentItem.value == null &&
-                         (!rule.ScoreRuleTypeData.EventCondition.IsValidNthOccurrence || (uint)rule.ScoreRuleTypeData.EventCondition.NthOccurrence == commentItem.nth) )
+                         (!rule.ScoreRuleTypeData.EventCondition.IsValidNthOccurrence || rule.ScoreRuleTypeData.EventCondition.NthOccurrence == commentItem.nth) )
                     {
                         bool ifScored = CheckEventScore(rule.ScoreRuleTypeData.EventCondition, phaseName);
                         TryScoreTheRule(ifScored, rule, commentItem, "");
                     }
                     else if ( rule.ScoreRuleTypeData.EventValueCondition == null && rule.ScoreRuleTypeData.EventValueSetCondition != null && rule.ScoreRuleTypeData.EventValueSetCondition.LogItemId == commentItem.id && rule.ScoreRuleTypeData.EventValueSetCondition.StringValue == commentItem.value &&
-                              (!rule.ScoreRuleTypeData.EventValueSetCondition.IsValidNthOccurrence || (uint)rule.ScoreRuleTypeData.EventValueSetCondition.NthOccurrence == commentItem.nth) )
+                              (!rule.ScoreRuleTypeData.EventValueSetCondition.IsValidNthOccurrence || rule.ScoreRuleTypeData.EventValueSetCondition.NthOccurrence == commentItem.nth) )
                     {
                         bool ifScored = CheckEventValueSetScore(rule.ScoreRuleTypeData.EventValueSetCondition, phaseName);
                         TryScoreTheRule(ifScored, rule, commentItem, "");
@@ -560,13 +560,13 @@ namespace AssessmentEngineCoreSL
                         foreach (ConditionGroupType_Choice choice in rule.ScoreRuleTypeData.AndCondition.ConditionGroupType_ChoiceCol)
                         {
                             if ( choice.EventCondition != null && choice.EventCondition.LogItemId == commentItem.id && commentItem.value == null &&
-                                 (!choice.EventCondition.IsValidNthOccurrence || (uint)choice.EventCondition.NthOccurrence == commentItem.nth) )
+                                 (!choice.EventCondition.IsValidNthOccurrence || choice.EventCondition.NthOccurrence == commentItem.nth) )
                             {
                                 ifScored = ifScored && CheckEventScore(choice.EventCondition, phaseName);
                                 found = true;
                             }
                             else if ( choice.EventValueSetCondition != null && choice.EventValueSetCondition.LogItemId == commentItem.id && choice.EventValueSetCondition.StringValue == commentItem.value &&
-                                      (!choice.EventValueSetCondition.IsValidNthOccurrence || (uint)choice.EventValueSetCondition.NthOccurrence == commentItem.nth) )
+                                      (!choice.EventValueSetCondition.IsValidNthOccurrence || choice.EventValueSetCondition.NthOccurrence == commentItem.nth) )
                             {
                                 ifScored = ifScored && CheckEventValueSetScore(choice.EventValueSetCondition, phaseName);
                                 found = true;
