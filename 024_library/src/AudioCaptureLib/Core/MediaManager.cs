@@ -78,14 +78,14 @@ namespace AudioCapture.Media
             foreach (KeyValuePair<String, String> kvp in properties)
             {
                 Char[] cKey = kvp.Key.ToCharArray();
-                Int32 bc = (Int32)(sizeof(Char) * cKey.Length);
+                Int32 bc = sizeof(Char) * cKey.Length;
                 System.Buffer.BlockCopy((System.Array)cKey, 0, buffer, pos, bc);
                 pos += bc;
                 System.Buffer.BlockCopy((System.Array)"\0".ToCharArray(), 0, buffer, pos, sizeof(Char));
                 pos += sizeof(Char);
 
                 Char[] cValue = kvp.Value.ToCharArray();
-                bc = (Int32)(sizeof(Char) * cValue.Length);
+                bc = sizeof(Char) * cValue.Length;
                 System.Buffer.BlockCopy((System.Array)cValue, 0, buffer, pos, bc);
                 pos += bc;
                 System.Buffer.BlockCopy((System.Array)"\0".ToCharArray(), 0, buffer, pos, sizeof(Char));
