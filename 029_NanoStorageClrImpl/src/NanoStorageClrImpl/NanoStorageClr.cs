@@ -153,11 +153,11 @@ namespace nanostorage
             UInt32 lim;
             UInt32[] idxs = null;
             string idxsStr = null;
-            UInt32[] v = null;
-            UInt32 v1;
+            UInt32[] bufferIdxs = null;
+            UInt32 bufferIdx;
             DTSEpisode e1 = null,
                 e2 = null;
-            IDTSection[] fin;
+            IDTSection[] bufferSections;
 
             if (sec == "EpisodesSection")
             {
@@ -205,14 +205,14 @@ namespace nanostorage
                 else
                 {
                     lim = (UInt32)buffer.Length;
-                    fin = new IDTSection[(int)lim];
+                    bufferSections = new IDTSection[(int)lim];
                     if (argMap == null || argMap.Count == 0)
                     {
-                        for (v1 = 0; v1 < lim; ++v1)
+                        for (bufferIdx = 0; bufferIdx < lim; ++bufferIdx)
                         {
-                            e1 = new DTSEpisode(((v1 * 0x0A) + 0x40), 0x0A);
-                            e1.init(buffer[v1]);
-                            fin[v1] = e1;
+                            e1 = new DTSEpisode(((bufferIdx * 0x0A) + 0x40), 0x0A);
+                            e1.init(buffer[bufferIdx]);
+                            bufferSections[bufferIdx] = e1;
                         }
                     }
                     else
@@ -222,12 +222,12 @@ namespace nanostorage
                         {
                             throw new ArgumentException("No index list given for Episodes data.");
                         }
-                        v = this._uintStrListToArr(idxsStr);
-                        if ( v.Length != lim )
+                        bufferIdxs = this._uintStrListToArr(idxsStr);
+                        if ( bufferIdxs.Length != lim )
                         {
                             throw new ArgumentException("The given index list length did not match the size of given buffer of episodes data.");
                         }
-                        foreach (uint idx in v)
+                        foreach (uint idx in bufferIdxs)
                         {
                             if (idx >= 0x10)
                             {
@@ -236,14 +236,14 @@ namespace nanostorage
                         }
 
 
-                        for (i = 0; i < v.Length; ++i)
+                        for (i = 0; i < bufferIdxs.Length; ++i)
                         {
-                            e2 = new DTSEpisode(((v[i] * 0x0A) + 0x40), 0x0A);
+                            e2 = new DTSEpisode(((bufferIdxs[i] * 0x0A) + 0x40), 0x0A);
                             e2.init(buffer[i]);
-                            fin[i] = e2;
+                            bufferSections[i] = e2;
                         }                                                
                     }
-                    res = fin;
+                    res = bufferSections;
                 }
                 return res;
             }
