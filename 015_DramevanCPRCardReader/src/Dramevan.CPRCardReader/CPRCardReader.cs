@@ -114,8 +114,7 @@ namespace CPRCardReader
             if (nanoCard.SetUpTransponder())
             {
                 NanoStorage NS = new NanoStorage(nanoCard);
-                CardData cardData =  NS.Read();
-                return cardData;
+                return NS.Read();
             }
             return null;            
         }
