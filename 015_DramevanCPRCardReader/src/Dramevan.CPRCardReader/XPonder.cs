@@ -244,8 +244,7 @@ namespace CPRCardReader
         public String getSerialNum()
         {
             if (mySerNum.Length < 2){ return ""; }
-            String sn = mySerNum.Remove(0,6);
-            return sn;
+            return mySerNum.Remove(0,6);
         }
     }
 }
