@@ -1,4 +1,4 @@
-// Joined from 003_BelreNix (src/Dramevan.UnifiedLog.Helpers/LogHelper.cs: 011's LogHelper mended to the UnifiedLog library this build uses), under the namespace this code names.
+// Joined from 003_BelreNix (src/Dramevan/UnifiedLog/Helpers/LogHelper.cs: 011's LogHelper mended to the UnifiedLog library this build uses), under the namespace this code names.
 using System;
 using System.Collections.Generic;
 using System.Linq;
