@@ -127,11 +127,15 @@ namespace DirectoryLib
             var device = _devices.Where(x => x.Id == deviceIdentity).FirstOrDefault();
             if (device != null)
             {                
-                device._BeginDeactivate((result) =>
+                try
                 {
-                    return 0;
+                    device._BeginDeactivate((result) =>
+                    {
+                        return 0;
 
-                });
+                    });
+                }
+                catch {; }
                 _devices.Remove(device);
             }
         }
