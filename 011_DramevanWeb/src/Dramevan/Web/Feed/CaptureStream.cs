@@ -30,6 +30,7 @@ namespace Dramevan.Web.Feed
 
         public CaptureStream()
         {
+            _errorLogAccess = ErrorLog.GetDefault(System.Web.HttpContext.Current);
         }
 
         private void _hostingEnvironmentLifecycleObserver_Shutdown(bool immediate)
