@@ -908,7 +908,7 @@ namespace Onvif.API
             }
             if (_ptzClient == null)
             {
-                GetPTZInfo();
+                if (!GetPTZInfo()) return;
             }
             _ptzClient.Stop(_h264Profile.token, true, true);
         }
@@ -921,7 +921,7 @@ namespace Onvif.API
             }
             if (_ptzClient == null)
             {
-                GetPTZInfo();
+                if (!GetPTZInfo()) return;
             }
             string presetToken = null;
             PTZPreset[] presets = _ptzClient.GetPresets(_h264Profile.token);
@@ -952,7 +952,7 @@ namespace Onvif.API
             }
             if (_ptzClient == null)
             {
-                GetPTZInfo();
+                if (!GetPTZInfo()) return;
             }
             string presetToken = null;
             PTZPreset[] presets = _ptzClient.GetPresets(_h264Profile.token);
@@ -978,7 +978,7 @@ namespace Onvif.API
             }
             if (_ptzClient == null)
             {
-                GetPTZInfo();
+                if (!GetPTZInfo()) return;
             }
             string presetToken = null;
             PTZPreset[] presets = _ptzClient.GetPresets(_h264Profile.token);
