@@ -342,7 +342,7 @@ namespace Dramevan.Web.Helpers.h264
                 {
                     System.IO.DirectoryInfo dirInfo = System.IO.Directory.CreateDirectory(tempPath);
                     System.Security.AccessControl.DirectorySecurity directorySecurity = dirInfo.GetAccessControl();
-                    directorySecurity.AddAccessRule(new System.Security.AccessControl.FileSystemAccessRule(new System.Security.Principal.SecurityIdentifier(System.Security.Principal.WellKnownSidType.WorldSid, null), System.Security.AccessControl.FileSystemRights.Modify, System.Security.AccessControl.InheritanceFlags.ObjectInherit | System.Security.AccessControl.InheritanceFlags.ContainerInherit, System.Security.AccessControl.PropagationFlags.None, System.Security.AccessControl.AccessControlType.Allow));
+                    directorySecurity.AddAccessRule(new System.Security.AccessControl.FileSystemAccessRule(System.Security.Principal.WindowsIdentity.GetCurrent().User, System.Security.AccessControl.FileSystemRights.Modify, System.Security.AccessControl.InheritanceFlags.ObjectInherit | System.Security.AccessControl.InheritanceFlags.ContainerInherit, System.Security.AccessControl.PropagationFlags.None, System.Security.AccessControl.AccessControlType.Allow));
                     dirInfo.SetAccessControl(directorySecurity);
                 }
                 catch (Exception ex)
