@@ -142,7 +142,11 @@ namespace ServerPages.Tests
         public static string BackupDatabase()
         {
             using (var helper = new DatabaseHelper(3600))
+            {
                 helper.BackupDatabase(null);
+                // the helper starts its timer on a thread of its own; Dispose stops that timer, so it must exist first
+                ((System.Threading.Thread)typeof(DatabaseHelper).GetField("_activeThread", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(helper)).Join();
+            }
             return Path.Combine(System.Configuration.ConfigurationManager.AppSettings["pathToSaveFiles"], "DB Backups");
         }
 
