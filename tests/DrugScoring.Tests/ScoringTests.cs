@@ -132,5 +132,17 @@ namespace DrugScoring.Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        [Fact]
+        public void AnEventAfterTimeCountsOnlyOccurrencesAfterThatTime()
+        {
+            // shock at 30 s and again at 100 s; the first shock after 60 s is the one at 100 s
+            string log = Text("Session.xml").Replace("<LogElement Id=\"4\"", "<LogElement Id=\"6\" When_msec=\"100000\" EditStatus=\"ORIGINAL\" Level=\"1\">"
+                + "<LogItem><Event EventId=\"Zalrevel.Event.Shock\" /></LogItem></LogElement><LogElement Id=\"4\"");
+            string rules = Text("Rules.xml").Replace("</ScoringRules>", "<ScoreRule Comment=\"Shock again\"><Scores Points=\"1\" ScoreCategoryTag=\"Points\" />"
+                + "<EventCondition LogItemId=\"Zalrevel.Event.Shock\" TrueWhen=\"WHEN_TRUE_AFTER_TIME\" Timeout_Seconds=\"60\" TypeOfTimeout=\"RELATIVE_SCENARIO\" />"
+                + "</ScoreRule></ScoringRules>");
+            Assert.Equal(6, Score(log, Text("Scenario.xml"), rules).Sum);
+        }
     }
 }

@@ -118,7 +118,7 @@ namespace AssessmentEngineCoreSL
                     {
                         foreach (var drugItem in logDrugEventsMap[phase])
                         {
-                            if (drugItem.drugItem.DrugId == item)
+                            if (drugItem.drugItem.DrugId == item && (relativePhase ? drugItem.timeSincePhaseStartMs : drugItem.timeSinceStartMs) > fromTimeMs)
                             {
                                 count++;
                                 if (count == nth)
@@ -169,7 +169,7 @@ namespace AssessmentEngineCoreSL
                                     }
                                 }
 
-                                if (match)
+                                if (match && (relativePhase ? eventItem.timeSincePhaseStartMs : eventItem.timeSinceStartMs) > fromTimeMs)
                                 {
                                     count++;
                                     if (count == nth)
