@@ -66,10 +66,12 @@ namespace ServerPages.Tests
         [Fact]
         public void DeviceChanges_NotForVisitors()
         {
-            Server.Run("AddCamera");
+            var camera = (int)Server.Run("AddCamera");
             var devices = (List<string>)Server.Run("Devices");
             Server.Post("Device/Create", null, "DeviceType=patientmonitor&IpAddress=127.0.0.1&Port=8096&ModelName=PM");
             Assert.Equal("/", Server.Get("SimulationManager/DeActivatedAllDevices", null).Headers["Location"]);
+            // a link (GET) removes no device, not even an administrator's
+            Server.Get("Device/Delete/" + camera, Admin);
             Assert.Equal(devices, (List<string>)Server.Run("Devices"));
         }
     }

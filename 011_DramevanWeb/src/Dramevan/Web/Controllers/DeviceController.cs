@@ -95,6 +95,7 @@ namespace Dramevan.Web.Controllers
 			return this.RedirectToAction("Index", "Configuration");
 		}
 
+		[HttpPost]
 		public JsonResult Delete(int? id)
 		{
 			if (!this.IsAuthorizedUser())
@@ -121,6 +122,7 @@ namespace Dramevan.Web.Controllers
 			return this.Json("");
 		}
 
+		[HttpPost]
 		public JsonResult Update([Bind(Prefix = "Device")] List<Device> devices)
 		{
 			if (!this.IsAuthorizedUser())
