@@ -8,6 +8,7 @@ namespace Zalrevel.UnifiedLogLib
     /// <summary>
     /// This class represents an actual log: the session data, its participants and its log elements.
     /// </summary>
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "Log", "", true, false, Conversions.ConversionType.type_none, null, false)]
     public class Log : XmlCommonBase
     {
         protected bool m_IsValidVersion;

@@ -7,6 +7,7 @@ using LiquidTechnologies.Runtime.Net40;
 
 /// <summary>A Log corresponds to the type "Log"
 /// in namespace ""</summary>
+[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.SEQUENCE , XmlObjectBase.XmlElementType.Normal , "Log" , "" , true , false , Conversions.ConversionType.NONE , null , false)]
 public class Log : XmlCommonBase
 {
  protected bool m_IsValidVersion;
