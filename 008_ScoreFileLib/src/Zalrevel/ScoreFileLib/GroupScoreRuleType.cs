@@ -6,7 +6,7 @@ namespace Zalrevel.ScoreFileLib {
     /// <summary>
     /// Class representing the GroupScoreRuleType element within the Scenario.xsd document. Currently only used within Score configuration documents uploaded as part of a scoring.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Group, XmlObjectBase.XmlElementType.Sequence, "GroupScoreRuleType", "", true, false, Conversions.ConversionType.DateTime, null, false)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Group, XmlObjectBase.XmlElementType.Sequence, "GroupScoreRuleType", "", true, false, Conversions.ConversionType.None, null, false)]
     public class GroupScoreRuleType : XmlCommonBase {
         
         protected Enumerations.SelectInGroupEnum m_RulesToSelect;
