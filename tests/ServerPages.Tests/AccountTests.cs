@@ -57,6 +57,11 @@ namespace ServerPages.Tests
             var answer = Server.Get("Account/LogOnWithToken", browser, "returnUrl=" + System.Uri.EscapeDataString("/Simulation/Details/5?token=sharedlink7"));
             Assert.Equal("true", Json(answer.Text, "LoggedOff"));
             Assert.Equal("true", Json(Server.Get("Account/LoggedIn", browser).Text, "IsLoggedIn"));
+
+            // a token that names an account logs nobody on
+            var other = new Browser();
+            Server.Get("Account/LogOnWithToken", other, "returnUrl=" + System.Uri.EscapeDataString("/Simulation/Details/5?token=admin"));
+            Assert.Equal("false", Json(Server.Get("Account/LoggedIn", other).Text, "IsLoggedIn"));
         }
 
         [Fact]

@@ -57,7 +57,7 @@ namespace Dramevan.Web.Controllers
             if ( match.Success )
             {
                 string username = match.Groups[ 1 ].ToString();
-                if ( username != HttpContext.User.Identity.Name )
+                if ( username != HttpContext.User.Identity.Name && Membership.GetUser( username ) == null )
 
                 {
                     FormsAuthentication.SetAuthCookie( username, true );
