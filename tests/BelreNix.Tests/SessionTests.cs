@@ -82,6 +82,19 @@ namespace BelreNix.Tests
         }
 
         [Fact]
+        public void SavingADrugNotInTheScenarioKeepsItsConcentration()
+        {
+            var log = SessionFiles.Open(SessionFiles.BuildSsx(SessionFiles.NewFolder(), "BLS 08")).LogResult;
+            var element = log.LogFile.LogElements.LogElementCol[1];
+            element.LogItem = new AnyLogItemType { DrugEvent = new DrugEventType { DrugId = "Ketamine", RouteEnumId = "IV", Reporter = "Ann", Role = "", NotInScenario = true, Dose_ISO = 0.005, DoseAndUnit = "5 mg", ConcentrationAndUnit = "10 mg/ml" } };
+
+            log.EditLogItem(element).Save();
+
+            Assert.Equal("10 mg/ml", element.LogItem.DrugEvent.ConcentrationAndUnit);
+            Assert.Equal("5 mg", element.LogItem.DrugEvent.DoseAndUnit);
+        }
+
+        [Fact]
         public void TheLogFiltersShowTheEssentialsAllEntriesOrTheOriginalLog()
         {
             var log = SessionFiles.Open(SessionFiles.BuildSsx(SessionFiles.NewFolder(), "BLS 04")).LogResult;

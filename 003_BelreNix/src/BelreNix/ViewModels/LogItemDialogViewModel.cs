@@ -330,7 +330,7 @@ namespace BelreNix.ViewModels
                     if (CurrentLogItem.LogItem.DrugEvent.IsValidConcentrationAndUnit && CurrentLogItem.LogItem.DrugEvent.ConcentrationAndUnit.IndexOf(" mg") > 0)
                     {
                         var s = CurrentLogItem.LogItem.DrugEvent.ConcentrationAndUnit.Substring(CurrentLogItem.LogItem.DrugEvent.ConcentrationAndUnit.IndexOf(" mg"));
-                        CurrentLogItem.LogItem.DrugEvent.ConcentrationAndUnit = (CurrentLogItem.LogItem.DrugEvent.Dose_ISO*1000).ToString() + s;
+                        CurrentLogItem.LogItem.DrugEvent.ConcentrationAndUnit = CurrentLogItem.LogItem.DrugEvent.ConcentrationAndUnit.Substring(0, CurrentLogItem.LogItem.DrugEvent.ConcentrationAndUnit.IndexOf(" mg")) + s;
                     }
 
                     if (CurrentLogItem.LogItem.DrugEvent.IsValidDoseAndUnit && CurrentLogItem.LogItem.DrugEvent.DoseAndUnit.IndexOf(" mg") > 0)
