@@ -1,4 +1,9 @@
+using System.Collections.Generic;
 using System.Linq;
+using Caliburn.Micro;
+using PrivoVio.Model;
+using PrivoVio.Utilities;
+using PrivoVio.ViewModels;
 using PrivoVio.ViewModels.Events;
 using Xunit;
 using Zalrevel.ScenarioFileLib;
@@ -33,6 +38,29 @@ namespace PrivoVio.Tests
 
             Assert.False(string.IsNullOrEmpty(view["Id"]));
             Assert.Null(view["Comment"]);
+        }
+
+        [Fact]
+        public void SavingADrugNotInTheScenarioKeepsItsConcentration()
+        {
+            var log = new Log();
+            var element = new LogElementType { When_msec = 15000, LogItem = new AnyLogItemType { DrugEvent = new Zalrevel.UnifiedLogLib.DrugEventType { DrugId = "Ketamine", RouteEnumId = "IV", Reporter = "Ann", Role = "", NotInScenario = true, Dose_ISO = 0.005, DoseAndUnit = "5 mg", ConcentrationAndUnit = "10 mg/ml" } } };
+            log.LogElements.LogElementCol.Add(element);
+            Globals.WindowManager = new NoDialogs();
+            var dialog = new LogItemDialogViewModel(new EventLibrary(), null);
+            dialog.ShowDialog(element, log, new ScenarioFile(), LogItemEditMode.Edit, null, 60000);
+
+            dialog.Save();
+
+            Assert.Equal("10 mg/ml", element.LogItem.DrugEvent.ConcentrationAndUnit);
+            Assert.Equal("5 mg", element.LogItem.DrugEvent.DoseAndUnit);
+        }
+
+        private class NoDialogs : WindowManager
+        {
+            public override void ShowDialog(object rootModel, object context = null, IDictionary<string, object> settings = null)
+            {
+            }
         }
     }
 }

@@ -473,7 +473,7 @@ namespace PrivoVio.ViewModels
                         string afterDot = CurrentLogItem.LogItem.DrugEvent.ConcentrationAndUnit.Substring(
                                     CurrentLogItem.LogItem.DrugEvent.ConcentrationAndUnit.IndexOf(" mg"));
 
-                        CurrentLogItem.LogItem.DrugEvent.ConcentrationAndUnit = ((CurrentLogItem.LogItem.DrugEvent.Dose_ISO * 1000)).ToString() + afterDot;
+                        CurrentLogItem.LogItem.DrugEvent.ConcentrationAndUnit = CurrentLogItem.LogItem.DrugEvent.ConcentrationAndUnit.Substring(0, CurrentLogItem.LogItem.DrugEvent.ConcentrationAndUnit.IndexOf(" mg")) + afterDot;
                     }
 
                     // This makes sure the dose string is good
