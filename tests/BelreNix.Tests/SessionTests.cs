@@ -52,6 +52,25 @@ namespace BelreNix.Tests
         }
 
         [Fact]
+        public void ThePatientPictureIsFoundAmongTheSessionFiles()
+        {
+            var ssx = SessionFiles.BuildSsx(SessionFiles.NewFolder(), "BLS 09");
+            using (var zip = ZipFile.Open(ssx, ZipArchiveMode.Update))
+            {
+                using (var writer = new StreamWriter(zip.CreateEntry("ScenarioPatient.xml").Open()))
+                {
+                    writer.Write(new Zalrevel.ScenarioFileLib.ScenarioPatient { Name = "Anne", PictureFile = "patient.png" }.ToXml());
+                }
+                zip.CreateEntry("patient.png").Open().Dispose();
+            }
+
+            var parser = SessionFiles.Open(ssx);
+
+            Assert.True(parser.LogResult.ScenarioPatientFileLoaded);
+            Assert.NotNull(parser.LogResult.GetType().GetProperty("ScenarioPatientImage").GetValue(parser.LogResult));
+        }
+
+        [Fact]
         public void AddACommentAndDeleteAnEntryThenSave()
         {
             var ssx = SessionFiles.BuildSsx(SessionFiles.NewFolder(), "BLS 05");

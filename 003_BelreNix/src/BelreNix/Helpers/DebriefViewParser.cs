@@ -66,7 +66,7 @@ namespace BelreNix.Helpers
         private string _folderPath;
         private string sessionLanguage = "en";
         private bool _LoadFilesComplete;
-        private Catalog _sessionFiles;
+        private Catalog _sessionFiles = new Catalog();
         private bool _timeLineVisible;
         private bool _debriefToolbarVisible;
         private string _selectedTabHeading;
@@ -310,6 +310,7 @@ namespace BelreNix.Helpers
         {
             TimelineEventlogHelper.Reset();
             _folderPath = folderPath;
+            _sessionFiles = new Catalog { PathAndFileNames = new List<string>(Directory.GetFiles(folderPath, "*", SearchOption.AllDirectories)) };
 
             var files = new List<string>(Directory.GetFiles(folderPath, "*.xml*", SearchOption.AllDirectories));
 
@@ -1017,7 +1018,7 @@ namespace BelreNix.Helpers
 
         private PathResult GetSessionFilePath(string filename)
         {
-            var path = _fileLoaders.Keys.Where(c => Path.GetFileName(c.ToLowerInvariant()).Equals(filename.ToLowerInvariant())).FirstOrDefault();
+            var path = _sessionFiles.PathAndFileNames.Where(c => Path.GetFileName(c.ToLowerInvariant()).Equals(filename.ToLowerInvariant())).FirstOrDefault();
             if( string.IsNullOrEmpty( path ) )
             {
                 return PathResult.CreateNotFound();
