@@ -54,9 +54,26 @@ namespace Simulations.Tests
             // the MP3 the viewer of the opened .ssx plays
             var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ssx");
             File.WriteAllBytes(path, ssx.Body);
+            Server.Run("Open", path);
             var mp3 = Server.Request("GET", "Simulation/GetAudioCaptureStream", "ssxFilePath=" + Uri.EscapeDataString(path) + "&mp3File=" + audio[0] + ".mp3");
             File.Delete(path);
             Assert.Equal(File.ReadAllBytes(audio[1]), mp3.Body);
+        }
+
+        [Fact]
+        public void AnSsxOtherThanTheOpenedOne_IsNotRead()
+        {
+            var ssx = Export(Made.Recorded, "ssx").Body;
+            var audio = ((string)Made.Row(Made.Recorded)["audio"]).Split(' ');
+            var opened = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ssx");
+            var other = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ssx");
+            File.WriteAllBytes(opened, ssx);
+            File.WriteAllBytes(other, ssx);
+            Server.Run("Open", opened);
+            var mp3 = Server.Request("GET", "Simulation/GetAudioCaptureStream", "ssxFilePath=" + Uri.EscapeDataString(other) + "&mp3File=" + audio[0] + ".mp3");
+            File.Delete(opened);
+            File.Delete(other);
+            Assert.Empty(mp3.Body);
         }
 
         [Fact]

@@ -92,6 +92,12 @@ namespace Simulations.Tests
             return ((Simulation)result.Model).Name;
         }
 
+        /// <summary>SimViewer/Open (behind its licence filters): the .ssx the viewer then shows, its path kept as the session file.</summary>
+        public static void Open(string filename)
+        {
+            ((SimViewerController)DependencyResolver.Current.GetService(typeof(SimViewerController))).Open(filename);
+        }
+
         /// <summary>The simulation's row: favourite flag, participants with their roles, file and recording paths.</summary>
         public static Dictionary<string, object> Row(Guid id)
         {

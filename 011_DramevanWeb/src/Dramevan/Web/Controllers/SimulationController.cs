@@ -435,9 +435,13 @@ namespace Dramevan.Web.Controllers
         {
             FileStreamResult fsResult = null;
 
-            // With session data
+            // With session data: only the .ssx the viewer opened (SimViewer/Open, or saved to)
             if (!string.IsNullOrEmpty(ssxFilePath))
             {
+                var ssxFile = Bootstrapper.Container.Resolve<ISimulationManager>().SsxFile;
+                if (string.IsNullOrEmpty(ssxFile) || Path.GetFullPath(ssxFilePath) != Path.GetFullPath(ssxFile))
+                    return fsResult;
+
                 // Create a ZipInputStream
                 ZipInputStream zis = new ZipInputStream(new FileStream(ssxFilePath, FileMode.Open, FileAccess.Read));
 
