@@ -71,9 +71,13 @@ namespace Simulations.Tests
             File.WriteAllBytes(other, ssx);
             Server.Run("Open", opened);
             var mp3 = Server.Request("GET", "Simulation/GetAudioCaptureStream", "ssxFilePath=" + Uri.EscapeDataString(other) + "&mp3File=" + audio[0] + ".mp3");
+            var report = Server.Request("GET", "Report/GetFromSSX", "ssxPath=" + Uri.EscapeDataString(other) + "&clientUTCOffset=00:00:00");
+            var openedReport = Server.Request("GET", "Report/GetFromSSX", "ssxPath=" + Uri.EscapeDataString(opened) + "&clientUTCOffset=00:00:00");
             File.Delete(opened);
             File.Delete(other);
             Assert.Empty(mp3.Body);
+            Assert.Equal(404, report.Status);
+            Assert.Equal("%PDF", Encoding.ASCII.GetString(openedReport.Body, 0, 4));
         }
 
         [Fact]

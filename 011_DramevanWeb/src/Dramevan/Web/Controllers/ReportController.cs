@@ -7,6 +7,7 @@ using Dramevan.Repositories.Interfaces;
 using Dramevan.Web.Helpers;
 using Dramevan.Web.Helpers.Report;
 using Dramevan.Poco;
+using Unity;
 
 namespace Dramevan.Web.Controllers
 {
@@ -48,6 +49,10 @@ namespace Dramevan.Web.Controllers
 
         public FileContentResult GetFromSSX(string ssxPath, string filterLevel, TimeSpan clientUTCOffset)
         {
+            // only the .ssx the viewer opened (SimViewer/Open, or saved to)
+            var ssxFile = Bootstrapper.Container.Resolve<ISimulationManager>().SsxFile;
+            if (string.IsNullOrEmpty(ssxFile) || System.IO.Path.GetFullPath(ssxPath) != System.IO.Path.GetFullPath(ssxFile))
+                throw new HttpException(404, "Not the opened session file");
             var logFilterLevel = SimulationReport.LogFilterLevel.Basic;
             Enum.TryParse(filterLevel, out logFilterLevel);
             var stream = GetStreamFromSSX(ssxPath, clientUTCOffset, logFilterLevel);
