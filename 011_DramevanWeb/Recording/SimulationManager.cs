@@ -86,6 +86,11 @@ namespace Dramevan.Web.Helpers
 
         public string SsxFile { get; set; }
 
+        public bool IsSsxFile(string path)
+        {
+            return !string.IsNullOrEmpty(SsxFile) && Path.GetFullPath(path) == Path.GetFullPath(SsxFile);
+        }
+
         public bool IsSaved { get; set; }
 
         public bool IsRemoteRecording { get; set; }

@@ -50,8 +50,7 @@ namespace Dramevan.Web.Controllers
         public FileContentResult GetFromSSX(string ssxPath, string filterLevel, TimeSpan clientUTCOffset)
         {
             // only the .ssx the viewer opened (SimViewer/Open, or saved to)
-            var ssxFile = Bootstrapper.Container.Resolve<ISimulationManager>().SsxFile;
-            if (string.IsNullOrEmpty(ssxFile) || System.IO.Path.GetFullPath(ssxPath) != System.IO.Path.GetFullPath(ssxFile))
+            if (!Bootstrapper.Container.Resolve<ISimulationManager>().IsSsxFile(ssxPath))
                 throw new HttpException(404, "Not the opened session file");
             var logFilterLevel = SimulationReport.LogFilterLevel.Basic;
             Enum.TryParse(filterLevel, out logFilterLevel);

@@ -438,8 +438,7 @@ namespace Dramevan.Web.Controllers
             // With session data: only the .ssx the viewer opened (SimViewer/Open, or saved to)
             if (!string.IsNullOrEmpty(ssxFilePath))
             {
-                var ssxFile = Bootstrapper.Container.Resolve<ISimulationManager>().SsxFile;
-                if (string.IsNullOrEmpty(ssxFile) || Path.GetFullPath(ssxFilePath) != Path.GetFullPath(ssxFile))
+                if (!Bootstrapper.Container.Resolve<ISimulationManager>().IsSsxFile(ssxFilePath))
                     return fsResult;
 
                 // Create a ZipInputStream

@@ -31,6 +31,9 @@ namespace Dramevan.Web.Helpers
 
         string SsxFile { get; set; }
 
+        /// <summary>Whether the path names the .ssx the viewer opened or saved to (SsxFile, compared as full paths).</summary>
+        bool IsSsxFile(string path);
+
         bool IsSaved { get; set; }
 
         IGraph FindGraph(int deviceId);
