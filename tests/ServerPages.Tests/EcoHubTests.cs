@@ -48,6 +48,25 @@ namespace ServerPages.Tests
             }
         }
 
+        [Fact]
+        public void Upload_WithASavedScoreCard_Succeeds()
+        {
+            SaveSettings(PagesServer.Simulations);
+            var uploads = Path.Combine(PagesServer.Site, "uploads");
+            Directory.CreateDirectory(uploads);
+            File.WriteAllText(Path.Combine(uploads, "ScoreCard.html"), "<td id=\"tdStudent\">Anna Berg</td>");
+            try
+            {
+                using (var ecoHub = new EcoHubServer(18094, new Dictionary<string, string> { { "u1", "Anna Berg" } }))
+                {
+                    var session = Guid.NewGuid().ToString();
+                    var ssx = Session(Path.Combine(PagesServer.Simulations, session), ecoHub);
+                    Assert.Equal("True", ((string[])Server.Run("EcoHubUpload", ssx, session))[1]);
+                }
+            }
+            finally { File.Delete(Path.Combine(uploads, "ScoreCard.html")); }
+        }
+
         /// <summary>A session started an hour ago in the folder, with its ecohub.xml naming the stand-in; its SSX.</summary>
         private static string Session(string folder, EcoHubServer ecoHub)
         {

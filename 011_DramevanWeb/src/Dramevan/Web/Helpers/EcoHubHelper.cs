@@ -332,7 +332,7 @@ namespace Dramevan.Web.Helpers
         {
             // Get the score card path
             string performanceFolderPath = Path.Combine(folderPath, "Performance");
-            string scoreCardPath = Path.Combine(folderPath, "Performance\\ScoreCard.html");
+            string scoreCardPath = Path.Combine(performanceFolderPath, "ScoreCard.html");
 
             if (Directory.Exists(performanceFolderPath))
             {
