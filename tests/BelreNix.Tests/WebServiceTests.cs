@@ -2,7 +2,10 @@ using System;
 using System.IO;
 using System.Net;
 using System.Threading;
+using BelreNix.Helpers;
+using BelreNix.Model;
 using BelreNix.Repositories;
+using BelreNix.Services;
 using Xunit;
 
 namespace BelreNix.Tests
@@ -35,6 +38,51 @@ namespace BelreNix.Tests
             {
                 WebService.ShowLLEAPSimulation -= handler;
                 WebService.StopWebServer();
+            }
+        }
+
+        [Fact]
+        public void EachDownloadedSessionFileComesWithItsDateAndFreesItsConnection()
+        {
+            var date = new DateTime(2024, 3, 1, 10, 30, 0, DateTimeKind.Utc);
+            var body = ((MemoryStream)SimulationFileStreamHelper.AppendStreamMetadata(new MemoryStream(new byte[] { 1, 2, 3 }), date)).ToArray();
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:18090/");
+            listener.Start();
+            new Thread(() =>
+            {
+                while (listener.IsListening)
+                {
+                    try
+                    {
+                        var context = listener.GetContext();
+                        context.Response.ContentLength64 = body.Length;
+                        context.Response.OutputStream.Write(body, 0, body.Length);
+                        context.Response.Close();
+                    }
+                    catch (Exception)
+                    {
+                        return;
+                    }
+                }
+            }) { IsBackground = true }.Start();
+            try
+            {
+                var service = new DramevanService("http://127.0.0.1:18090");
+                for (int i = 0; i < 3; i++)
+                {
+                    DramevanServiceResult<Stream> result = null;
+                    var done = new ManualResetEvent(false);
+                    service.GetSimulationFile(Guid.Empty, "EventLog.xml", r => { result = r; done.Set(); }, false);
+                    Assert.True(done.WaitOne(10000));
+                    Assert.Equal(200, result.ResponseCode);
+                    Assert.Equal(date, result.ChangeDate);
+                    Assert.Equal(new byte[] { 1, 2, 3 }, ((MemoryStream)result.Result).ToArray());
+                }
+            }
+            finally
+            {
+                listener.Close();
             }
         }
 

@@ -620,7 +620,8 @@ namespace BelreNix.Services
                 try
                 {
                     HttpWebResponse response = ((asyncResult.AsyncState as HttpWebRequest).EndGetResponse(asyncResult) as HttpWebResponse);
-                    Stream s = response.GetResponseStream();
+                    Stream s = new MemoryStream();
+                    using (var body = response.GetResponseStream()) body.CopyTo(s); s.Position = 0;
                     if (SimulationFileStreamHelper.ContainsMetaData(s))
                     {
                         fileDate = SimulationFileStreamHelper.ExtractFileDate(s);
