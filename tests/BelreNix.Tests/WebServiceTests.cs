@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Threading;
@@ -79,6 +80,37 @@ namespace BelreNix.Tests
                     Assert.Equal(date, result.ChangeDate);
                     Assert.Equal(new byte[] { 1, 2, 3 }, ((MemoryStream)result.Result).ToArray());
                 }
+            }
+            finally
+            {
+                listener.Close();
+            }
+        }
+
+        [Fact]
+        public void ASavedSessionFileGetsTheServersNewDate()
+        {
+            var date = new DateTime(2024, 3, 1, 10, 30, 0, DateTimeKind.Utc);
+            var body = ((MemoryStream)SimulationFileStreamHelper.AppendStreamMetadata(new MemoryStream(), date)).ToArray();
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:18095/");
+            listener.Start();
+            new Thread(() =>
+            {
+                var context = listener.GetContext();
+                context.Request.InputStream.CopyTo(Stream.Null);
+                context.Response.ContentLength64 = body.Length;
+                context.Response.OutputStream.Write(body, 0, body.Length);
+                context.Response.Close();
+            }) { IsBackground = true }.Start();
+            try
+            {
+                DramevanServiceResult result = null;
+                var done = new ManualResetEvent(false);
+                new DramevanService("http://127.0.0.1:18095").PutSimulationFiles(Guid.Empty, "EventLog.xml", new List<string> { "EventLog.xml" }, date.AddDays(-1), date, new List<Stream> { new MemoryStream(new byte[] { 1, 2, 3 }) }, r => { result = r; done.Set(); });
+                Assert.True(done.WaitOne(10000));
+                Assert.Equal(200, result.ResponseCode);
+                Assert.Equal(date, result.ChangeDate);
             }
             finally
             {

@@ -554,7 +554,8 @@ namespace BelreNix.Services
                     try
                     {
                         response = (HttpWebResponse)((HttpWebRequest)postResult.AsyncState).EndGetResponse(postResult);
-                        responseStream = response.GetResponseStream();
+                        responseStream = new MemoryStream();
+                        using (var body = response.GetResponseStream()) body.CopyTo(responseStream); responseStream.Position = 0;
                         if (SimulationFileStreamHelper.ContainsMetaData(responseStream))
                         {
                             newFileDate = SimulationFileStreamHelper.ExtractFileDate(responseStream);
