@@ -181,6 +181,17 @@ namespace Recording.Tests
             return new[] { ((int)response.StatusCode).ToString(), response.Headers[System.Net.HttpResponseHeader.ContentType], detail.Id.ToString(), detail.Message };
         }
 
+        /// <summary>Gives the directory's stand-in USB webcam a type (as the directory gives a device of a class it does not know); its id.</summary>
+        public static string SetUsbCameraType(DirectoryLib.DirectoryType type)
+        {
+            var directory = Bootstrapper.Container.Resolve<DirectoryLib.IDirectoryService>();
+            if (directory.Devices.Count == 0)
+                directory.Run(); // as Web.config's registration asks, which the container's stand-in leaves out
+            var camera = directory.GetDevice("multimedia://device/usb/video/0");
+            camera.Type = type;
+            return camera.Id;
+        }
+
         /// <summary>A user's layouts through the service: one chosen, the other never chosen.</summary>
         public static Guid[] Layouts(string username, Guid live)
         {

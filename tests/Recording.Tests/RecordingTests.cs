@@ -185,6 +185,25 @@ namespace Recording.Tests
         }
 
         [Fact]
+        public void LiveFeed_OfAUsbDeviceOfAnUnknownClass_OpensItsMediaWithNoType()
+        {
+            var id = (string)Server.Run("SetUsbCameraType", DirectoryLib.DirectoryType.Unknown);
+            Response feed;
+            try
+            {
+                feed = Server.Request("GET", "Feed/LiveSource.ashx", "usb_device_id=" + Uri.EscapeDataString(id), null, 1);
+            }
+            finally
+            {
+                Server.Run("SetUsbCameraType", DirectoryLib.DirectoryType.Video);
+            }
+
+            var messages = feed.Messages();
+            Assert.True((byte)LiveCommands.ReportOpenMediaCompleted == messages[0].Key, feed.Text);
+            Assert.Equal(Guid.Empty, new Guid(messages[0].Value.Take(16).ToArray()));
+        }
+
+        [Fact]
         public void LiveAudioFeed_OverHttp_YieldsThePcAudioToEachClientInTurn()
         {
             var id = (Guid)Server.Run("StartRecording");

@@ -192,8 +192,8 @@ namespace Dramevan.Web.Feed
         {
             try
             {
-                byte[] type = null;
-                byte[] subType = null;
+                byte[] type = Guid.Empty.ToByteArray();
+                byte[] subType = Guid.Empty.ToByteArray();
                 byte[] privateData = null;
 
                 switch (_directoryDevice.Type)
