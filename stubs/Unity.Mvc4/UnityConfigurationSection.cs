@@ -1,5 +1,5 @@
 // Stand-in for Unity.Configuration's UnityConfigurationSection (not served): reads the web.config <unity> section
-// (alias, namespace, assembly, container/register with mapTo, name and lifetime) and registers it in a container.
+// (alias, namespace, assembly, container/register with mapTo, name, lifetime and method) and registers it in a container.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -7,6 +7,7 @@ using System.Linq;
 using System.Xml;
 using System.Xml.Linq;
 using Unity;
+using Unity.Injection;
 using Unity.Lifetime;
 
 namespace Microsoft.Practices.Unity.Configuration
@@ -69,7 +70,8 @@ namespace Microsoft.Practices.Unity.Configuration
                 var manager = lifetime == null
                     ? new TransientLifetimeManager()
                     : (LifetimeManager)Activator.CreateInstance(resolve((string)lifetime.Attribute("type")));
-                container.RegisterType(from, to, (string)register.Attribute("name"), (ITypeLifetimeManager)manager);
+                var methods = Elements(register, "method").Select(m => (InjectionMember)new InjectionMethod((string)m.Attribute("name"))).ToArray();
+                container.RegisterType(from, to, (string)register.Attribute("name"), (ITypeLifetimeManager)manager, methods);
             }
         }
 

@@ -185,8 +185,6 @@ namespace Recording.Tests
         public static string SetUsbCameraType(DirectoryLib.DirectoryType type)
         {
             var directory = Bootstrapper.Container.Resolve<DirectoryLib.IDirectoryService>();
-            if (directory.Devices.Count == 0)
-                directory.Run(); // as Web.config's registration asks, which the container's stand-in leaves out
             var camera = directory.GetDevice("multimedia://device/usb/video/0");
             camera.Type = type;
             return camera.Id;
