@@ -47,29 +47,9 @@ namespace BelreNix.Tests
         {
             var date = new DateTime(2024, 3, 1, 10, 30, 0, DateTimeKind.Utc);
             var body = ((MemoryStream)SimulationFileStreamHelper.AppendStreamMetadata(new MemoryStream(new byte[] { 1, 2, 3 }), date)).ToArray();
-            var listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:18090/");
-            listener.Start();
-            new Thread(() =>
+            using (var server = new PrivoVio.Tests.TestServer(context => PrivoVio.Tests.TestServer.Write(context, body, "application/octet-stream")))
             {
-                while (listener.IsListening)
-                {
-                    try
-                    {
-                        var context = listener.GetContext();
-                        context.Response.ContentLength64 = body.Length;
-                        context.Response.OutputStream.Write(body, 0, body.Length);
-                        context.Response.Close();
-                    }
-                    catch (Exception)
-                    {
-                        return;
-                    }
-                }
-            }) { IsBackground = true }.Start();
-            try
-            {
-                var service = new DramevanService("http://127.0.0.1:18090");
+                var service = new DramevanService(server.Root.TrimEnd('/'));
                 for (int i = 0; i < 3; i++)
                 {
                     DramevanServiceResult<Stream> result = null;
@@ -81,10 +61,6 @@ namespace BelreNix.Tests
                     Assert.Equal(new byte[] { 1, 2, 3 }, ((MemoryStream)result.Result).ToArray());
                 }
             }
-            finally
-            {
-                listener.Close();
-            }
         }
 
         [Fact]
@@ -92,29 +68,18 @@ namespace BelreNix.Tests
         {
             var date = new DateTime(2024, 3, 1, 10, 30, 0, DateTimeKind.Utc);
             var body = ((MemoryStream)SimulationFileStreamHelper.AppendStreamMetadata(new MemoryStream(), date)).ToArray();
-            var listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:18095/");
-            listener.Start();
-            new Thread(() =>
+            using (var server = new PrivoVio.Tests.TestServer(context =>
             {
-                var context = listener.GetContext();
                 context.Request.InputStream.CopyTo(Stream.Null);
-                context.Response.ContentLength64 = body.Length;
-                context.Response.OutputStream.Write(body, 0, body.Length);
-                context.Response.Close();
-            }) { IsBackground = true }.Start();
-            try
+                PrivoVio.Tests.TestServer.Write(context, body, "application/octet-stream");
+            }))
             {
                 DramevanServiceResult result = null;
                 var done = new ManualResetEvent(false);
-                new DramevanService("http://127.0.0.1:18095").PutSimulationFiles(Guid.Empty, "EventLog.xml", new List<string> { "EventLog.xml" }, date.AddDays(-1), date, new List<Stream> { new MemoryStream(new byte[] { 1, 2, 3 }) }, r => { result = r; done.Set(); });
+                new DramevanService(server.Root.TrimEnd('/')).PutSimulationFiles(Guid.Empty, "EventLog.xml", new List<string> { "EventLog.xml" }, date.AddDays(-1), date, new List<Stream> { new MemoryStream(new byte[] { 1, 2, 3 }) }, r => { result = r; done.Set(); });
                 Assert.True(done.WaitOne(10000));
                 Assert.Equal(200, result.ResponseCode);
                 Assert.Equal(date, result.ChangeDate);
-            }
-            finally
-            {
-                listener.Close();
             }
         }
 
